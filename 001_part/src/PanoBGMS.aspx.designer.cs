@@ -1,0 +1,12 @@
+public partial class PanoBGMS
+{
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+    protected global::System.Web.UI.HtmlControls.HtmlInputHidden panoID;
+
+    protected global::System.Web.UI.HtmlControls.HtmlInputCheckBox IFBgm;
+
+    protected global::System.Web.UI.HtmlControls.HtmlSelect BgmDropList;
+
+    protected global::System.Web.UI.HtmlControls.HtmlInputButton btn_save;
+}

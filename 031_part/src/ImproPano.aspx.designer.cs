@@ -1,0 +1,4 @@
+public partial class Manager_ImproPano
+{
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using Utility;
+
+public partial class panoramaInfo : System.Web.UI.Page
+{
+    public static string imgUrl = "";
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        // The field is static and shared by every request, so it is cleared here to avoid showing
+        // a previous request's image.
+        imgUrl = "";
+        if(!ValidateUtil.IsBlank(Request.QueryString["imgUrl"]))
+        {
+            imgUrl = "../uploadFile/"+Request.QueryString["imgUrl"].ToString().Trim();
+        }
+        // The missing-image alert is raised only on first load, not on postbacks.
+        if (!IsPostBack)
+        {
+            if (string.IsNullOrEmpty(imgUrl))
+            {
+                JScript.Alert("未传入全景图地址");
+            }
+        }
+    }
+}
