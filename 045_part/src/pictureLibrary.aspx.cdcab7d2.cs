@@ -8,6 +8,11 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
+using SqlConnection = Stubs.SqlClient.SqlConnection;
+using SqlCommand = Stubs.SqlClient.SqlCommand;
+using SqlDataAdapter = Stubs.SqlClient.SqlDataAdapter;
+using SqlDataReader = Stubs.SqlClient.SqlDataReader;
+using SqlTransaction = Stubs.SqlClient.SqlTransaction;
 using System.IO;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
@@ -112,7 +117,7 @@ public class pictureLibrary : System.Web.UI.Page, System.Web.SessionState.IRequi
             conn = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["BusinessDb"].ToString());
             // Sound items (sourceType 1) show a fixed icon instead of their own path, since audio
             // has no thumbnail.
-            var cmd = new System.Data.SqlClient.SqlCommand(" select case when sourceType=1 then 'images/sounds.png' else  sourcePath end sourcepath ,sourceName,sourceID  from sourceLibrary where staffNo=@staffno", conn)
+            var cmd = new SqlCommand(" select case when sourceType=1 then 'images/sounds.png' else  sourcePath end sourcepath ,sourceName,sourceID  from sourceLibrary where staffNo=@staffno", conn)
             {
                 Parameters =
                 { 

@@ -51,12 +51,12 @@ namespace Bussiness.Public
             value = Encryption(value);
 
             HttpCookie mycookie = null;
-            if (Object.Equals(HttpContext.Current.Request.Cookies[name], null))
+            if (object.Equals(HttpContext.Current.Request.Cookies[name], null))
             {
                 mycookie = new HttpCookie(name);
             }
             else { mycookie = HttpContext.Current.Request.Cookies[name]; }
-            if (Object.Equals(mycookie.Values[key], null))
+            if (object.Equals(mycookie.Values[key], null))
             {
                 mycookie.Values.Add(key, value);
             }

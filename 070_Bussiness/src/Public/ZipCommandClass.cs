@@ -3,7 +3,7 @@ using System.Linq;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Security.AccessControl;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 
 namespace Bussiness.Public
 {

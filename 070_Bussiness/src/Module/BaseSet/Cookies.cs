@@ -78,7 +78,7 @@ namespace Bussiness.Module.BaseSet
 
            //1、检查之前是否存过名为"name"的cookie。 判断之前是否保存过"name"cookie,一般为覆盖写入新键值对
             HttpCookie cookies = null;
-            if (Object.Equals(HttpContext.Current.Request.Cookies[name], null))
+            if (object.Equals(HttpContext.Current.Request.Cookies[name], null))
             {
                 cookies = new HttpCookie(name);
             }
@@ -87,7 +87,7 @@ namespace Bussiness.Module.BaseSet
                 cookies = HttpContext.Current.Request.Cookies[name]; //加载存在的cookie
             }
             
-            if (Object.Equals(cookies.Values[key], null))
+            if (object.Equals(cookies.Values[key], null))
             {
                 cookies.Values.Add(key, value);
             }

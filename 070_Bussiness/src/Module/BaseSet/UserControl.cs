@@ -13,7 +13,6 @@ namespace Bussiness.Module.BaseSet
 {
 	public class UserControl
 	{
-		private Bussiness.Module.BaseSet.Web m_Web=new Web();
 		public UserControl()
 		{
 
@@ -28,7 +27,7 @@ namespace Bussiness.Module.BaseSet
 			if(HttpRuntime.Cache["Control_Brand"]==null)
 			{
 				//从数据库读取数据
-				dv=m_Web.WahBrandGet("","");
+				dv=Area.WahBrandGet("","");
 				// The entry expires an absolute 600 seconds (ten minutes) after it is added.
 				// TimeSpan.Zero turns off sliding expiry, so reads do not extend it. If two
 				// requests miss at once, both read the database, and Cache.Add keeps whichever

@@ -18,7 +18,7 @@ namespace Bussiness.Module.BaseSet
             Database db = DatabaseFactory.CreateDatabase("BusinessDb");
             DbCommand cmd = db.GetStoredProcCommand("basStaffLogin");
             db.AddInParameter(cmd, "LoginName", DbType.String, strLoginName);
-            db.AddInParameter(cmd, "Password", DbType.String, Function.PassWordMd5(strPassword));
+            db.AddInParameter(cmd, "Password", DbType.String, Cookies.PassWordMd5(strPassword));
             DataSet dsTemp = db.ExecuteDataSet(cmd);
             return dsTemp;
         }
@@ -27,7 +27,7 @@ namespace Bussiness.Module.BaseSet
             Database db = DatabaseFactory.CreateDatabase("BusinessDb");
             DbCommand cmd = db.GetStoredProcCommand("basStaffLogin_BS");
             db.AddInParameter(cmd, "LoginName", DbType.String, strLoginName);
-            db.AddInParameter(cmd, "Password", DbType.String, Function.PassWordMd5(strPassword));
+            db.AddInParameter(cmd, "Password", DbType.String, Cookies.PassWordMd5(strPassword));
             DataSet dsTemp = db.ExecuteDataSet(cmd);
             return dsTemp;
         }
