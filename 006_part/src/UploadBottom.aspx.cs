@@ -16,7 +16,7 @@ public partial class Manager_UploadBottom : System.Web.UI.Page
             // are queued.
             return;
         }
-        if (!ValidateUtil.IsBlank(Request.QueryString["ID"]))
+        if (!StringUtil.IsBlank(Request.QueryString["ID"]))
         {
             id = Request.QueryString["ID"];
         }

@@ -6,9 +6,6 @@ using System.Web.Services;
 using System.Web.Script.Serialization;
 
 using Utility;
-using CALMEVEX.BLL;
-using Model.Config;
-using Model;
 
 public partial class AddChildAccount : System.Web.UI.Page
 {
@@ -37,7 +34,7 @@ public partial class AddChildAccount : System.Web.UI.Page
     [WebMethod(EnableSession = true)]
     public static string AddAccount(string strUserName, string strPhone,string staffNo)
     {
-        string Password =Utility.Function.PassWordMd5("123456");//默认密码为123456
+        string Password =Bussiness.Public.Cookies.PassWordMd5("123456");//默认密码为123456
 
         return Bussiness.Public.Public.SaveDataXML("<root><basstaff Password='" + Password + "' SuperiorAccount='" + System.Security.SecurityElement.Escape(staffNo) + "' MobileTel='" + System.Security.SecurityElement.Escape(strPhone) + "' StaffName='" + System.Security.SecurityElement.Escape(strUserName) + "' UserType='2' Flag='1' ></basstaff></root>", "childBasstaffAddNew");
      

@@ -1,4 +1,3 @@
-using Microsoft.Practices.EnterpriseLibrary.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Data;

@@ -38,7 +38,7 @@ public class ConstructionSiteDetailed : System.Web.UI.Page
     protected string m_strID = "";
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (!ValidateUtil.IsBlank(Request.QueryString["ID"]))
+        if (!StringUtil.IsBlank(Request.QueryString["ID"]))
         {
             m_strID = Request.QueryString["ID"];
         }

@@ -230,7 +230,7 @@ public class AccountSettingV : System.Web.UI.Page, System.Web.SessionState.IRequ
     [WebMethod(EnableSession = true)]
     public static string UpdateAccountPwd(string pwd)
     {
-        string str = Function.PassWordMd5(pwd);
+        string str = Bussiness.Public.Cookies.PassWordMd5(pwd);
         var paraXML = "<root>" +
                    "<basstaff  " +
                    "  StaffNo='" + UserInfo.StaffNo + "' Flag='2' Password='" + str + "'></basstaff>" +

@@ -63,7 +63,7 @@ public partial class Manager_AddAccount : System.Web.UI.Page
     [WebMethod(EnableSession = true)]
     public static string AddAccount(string staffName, string  strPassword, string userType, string telephone, string beginDate, string endDate,string SuperiorAccount)
     {
-        string strPassword2 = Function.PassWordMd5(strPassword);
+        string strPassword2 = Bussiness.Public.Cookies.PassWordMd5(strPassword);
         staffName = SecurityElement.Escape(staffName);
         telephone = SecurityElement.Escape(telephone);
         userType = SecurityElement.Escape(userType);

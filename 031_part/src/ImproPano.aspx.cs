@@ -50,7 +50,7 @@ public partial class Manager_ImproPano : System.Web.UI.Page
                             // zipped to "D:\p\x.zip".
                             var paths = filepath.Remove(filepath.Length - 1);
                             
-                            Public.ZipHelper.CreateZip(filepath, paths + ".zip");
+                            Bussiness.Public.ZipHelper.CreateZip(filepath, paths + ".zip");
                             Response.ContentType = "application/x-zip-compressed";
                             Response.AddHeader("Content-Disposition", "attachment;filename=vtour.zip");
                             Response.TransmitFile(paths + ".zip");

@@ -1,6 +1,5 @@
-using ConstructiontManagement.Bussiness.Dev;
-using ConstructiontManagement.Bussiness.Public;
-using ConstructiontManagement.Utility;
+using Bussiness.Public;
+using Utility;
 using System;
 using System.Data;
 using System.Data.SqlClient;

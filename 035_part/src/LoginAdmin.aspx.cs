@@ -30,7 +30,7 @@ public partial class Maneger_LoginAdmin : System.Web.UI.Page
             SqlCommand cmd = new SqlCommand("select * from basstaff where MobileTel=@telephone and Password=@pwd and userType=3", conn) { Parameters = { { "@telephone", SqlDbType.VarChar }, { "@pwd", SqlDbType.VarChar } } };
             cmd.Parameters["@telephone"].Value = telephone;
 
-            cmd.Parameters["@pwd"].Value = Function.PassWordMd5(pwd);
+            cmd.Parameters["@pwd"].Value = Bussiness.Public.Cookies.PassWordMd5(pwd);
             SqlDataAdapter sda = new SqlDataAdapter(cmd);
             DataSet ds = new DataSet();
             sda.Fill(ds);

@@ -5,7 +5,7 @@ using System.Data;
 using Bussiness.Public;
 using Utility;
 
-public class MyConstructionSiteSave : IHttpHandler
+public class MyConstructionSiteSaveHandler : IHttpHandler
 {
     public void ProcessRequest(HttpContext context)
     {

@@ -31,7 +31,7 @@ public partial class newTest : System.Web.UI.Page
             // always taken; the session token is never reused here.
             if (Session["access_token"].ToStr() == "" || accesstoken == null)
             {
-                if (!ValidateUtil.IsBlank(Request["code"]))//微信传过来的code
+                if (!StringUtil.IsBlank(Request["code"]))//微信传过来的code
                     code = Request["code"];
                 if (string.IsNullOrEmpty(code))
                 {

@@ -15,7 +15,7 @@ public partial class panoramaInfo : System.Web.UI.Page
         // The field is static and shared by every request, so it is cleared here to avoid showing
         // a previous request's image.
         imgUrl = "";
-        if(!ValidateUtil.IsBlank(Request.QueryString["imgUrl"]))
+        if(!StringUtil.IsBlank(Request.QueryString["imgUrl"]))
         {
             imgUrl = "../uploadFile/"+Request.QueryString["imgUrl"].ToString().Trim();
         }

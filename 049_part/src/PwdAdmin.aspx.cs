@@ -17,7 +17,7 @@ public partial class Manager_PwdAdmin : System.Web.UI.Page, IRequiresSessionStat
             Utility.JScript.GoHistory(-1);
             return;
         }
-        if (!Utility.ValidateUtil.IsBlank(Request.QueryString["ID"]))
+        if (!Utility.StringUtil.IsBlank(Request.QueryString["ID"]))
         {
             id = Request.QueryString["ID"];
         }
@@ -27,7 +27,7 @@ public partial class Manager_PwdAdmin : System.Web.UI.Page, IRequiresSessionStat
     [System.Web.Services.WebMethod(EnableSession = true)]
     public static string UpdateAccountPwd(string pwd, string staffno)
     {
-        string md5String = Utility.Function.PassWordMd5(pwd);
+        string md5String = Bussiness.Public.Cookies.PassWordMd5(pwd);
         return Bussiness.Public.Public.SaveDataXML("<root><basstaff  StaffNo='" + SecurityElement.Escape(staffno) + "' Flag='2' Password='" + md5String + "'></basstaff></root>", "BasstaffupdatePartial");
 
 

@@ -26,7 +26,7 @@ public partial class register_zfb : System.Web.UI.Page
             return "验证码错误";
         }
         HttpContext.Current.Session.Remove(CaptchaSessionKey);
-        String md5Password = Utility.Function.PassWordMd5(strPassword);
+        String md5Password = Bussiness.Public.Cookies.PassWordMd5(strPassword);
 
         return Bussiness.Public.Public.SaveDataXML("<root><basstaff Password='" + md5Password + "' MobileTel='" + System.Security.SecurityElement.Escape(strUserName) + "'  UserType='0' Flag='1' OpenID='" + System.Security.SecurityElement.Escape(Utility.UserInfo.OpenID) + "' ></basstaff></root>", "childBasstaffAddNew");
     }

@@ -50,7 +50,7 @@ public class SGBD : System.Web.UI.Page, System.Web.SessionState.IRequiresSession
     protected void Page_Load(object sender, EventArgs e)
     {          
         // A blank or missing CID leaves the ID empty, so the page behaves as a new entry.
-        if (false == ValidateUtil.IsBlank(Request.QueryString["CID"]))
+        if (false == StringUtil.IsBlank(Request.QueryString["CID"]))
         {
             this.m_strCID = Request.QueryString["CID"];
         }

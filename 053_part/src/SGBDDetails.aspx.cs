@@ -34,7 +34,7 @@ public partial class ConsForm_SGBDDetails : System.Web.UI.Page, IRequiresSession
     protected void Page_Load(object sender, EventArgs e)
     {
 
-        if (!ValidateUtil.IsBlank(Request.QueryString["ID"]))
+        if (!StringUtil.IsBlank(Request.QueryString["ID"]))
         {
             m_strID = Request.QueryString["ID"];
         }

@@ -45,7 +45,7 @@ public class ConsForm_SGBDRead : System.Web.UI.Page, System.Web.SessionState.IRe
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Utility.ValidateUtil.IsBlank(Request.QueryString["CID"]) == false)
+        if (Utility.StringUtil.IsBlank(Request.QueryString["CID"]) == false)
         {
             m_strCID = Request.QueryString["CID"];//获取单据编号，如果没有则新增
         }

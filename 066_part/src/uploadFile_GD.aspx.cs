@@ -2,7 +2,6 @@ using System;
 using System.Web;
 
 using Utility;
-using Bussiness.ProjectManagement;
 using Bussiness.Public;
 using System.Data;
 

@@ -18,7 +18,7 @@ public class Manager_UploadLogo : System.Web.UI.Page, System.Web.SessionState.IR
         if (string.IsNullOrEmpty(Utility.UserInfo.StaffNo_BS)) { Utility.JScript.Alert("请重新登陆"); Utility.JScript.GoHistory(-1); return; }
         // A blank or missing ID keeps id empty, so the hidden field is still written, with an
         // empty value.
-        if (!Utility.ValidateUtil.IsBlank(Request.QueryString["ID"]))
+        if (!Utility.StringUtil.IsBlank(Request.QueryString["ID"]))
         {
             id = Request.QueryString["ID"];
         }
