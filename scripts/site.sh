@@ -1,0 +1,102 @@
+#!/usr/bin/env bash
+# Builds and starts the site on 127.0.0.1: MariaDB in a data folder of its own, the database from
+# sql/*.sql, the site root laid out under $RUN_DIR/site, fastcgi-mono-server4 behind nginx.
+#   bash scripts/site.sh start     build, start everything, print the address (processes stay up)
+#   bash scripts/site.sh stop      stop what start started
+# Settings (environment): SITE_PORT (8080), FCGI_PORT (SITE_PORT+1000), DB_PORT (SITE_PORT+5226),
+# RUN_DIR (.run/<SITE_PORT>), OSS=1 for OSS mode against the stand-in object store.
+set -euo pipefail
+ROOT="$(cd "$(dirname "$0")/.." && pwd)"
+SITE_PORT="${SITE_PORT:-8080}"
+FCGI_PORT="${FCGI_PORT:-$((SITE_PORT + 1000))}"
+DB_PORT="${DB_PORT:-$((SITE_PORT + 5226))}"
+RUN_DIR="${RUN_DIR:-$ROOT/.run/$SITE_PORT}"
+SITE="$RUN_DIR/site"
+export BUILD_ROOT="${BUILD_ROOT:-$RUN_DIR/build}"
+export MONO_IOMAP=all
+
+log() { echo "site: $*" >&2; }
+
+build() {
+  log "building"
+  dotnet build "$ROOT/Site.csproj" -c Release -nologo -v q -clp:ErrorsOnly >&2
+}
+
+db() { mariadb --protocol=socket -S "$RUN_DIR/db.sock" -uroot "$@"; }
+
+start_db() {
+  if [ -S "$RUN_DIR/db.sock" ] && db -e "select 1" >/dev/null 2>&1; then return; fi
+  rm -rf "$RUN_DIR/db" && mkdir -p "$RUN_DIR/db"
+  mariadb-install-db --no-defaults --datadir="$RUN_DIR/db" --user=root --auth-root-authentication-method=socket >/dev/null
+  mariadbd --no-defaults --datadir="$RUN_DIR/db" --user=root --socket="$RUN_DIR/db.sock" \
+    --port="$DB_PORT" --bind-address=127.0.0.1 --skip-name-resolve --pid-file="$RUN_DIR/db.pid" \
+    --sql-mode="MSSQL" --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
+    --log-bin-trust-function-creators=1 --lower-case-table-names=1 \
+    --log-error="$RUN_DIR/db.log" &
+  for _ in $(seq 60); do db -e "select 1" >/dev/null 2>&1 && break; sleep 0.5; done
+  load_db
+}
+
+load_db() {
+  log "creating the database from sql/"
+  db -e "drop database if exists renovation; create database renovation;
+         create user if not exists 'site'@'127.0.0.1' identified by 'site';
+         grant all on renovation.* to 'site'@'127.0.0.1';"
+  for f in "$ROOT"/sql/*.sql; do db renovation < "$f"; done
+}
+
+layout() {
+  log "laying out $SITE"
+  mkdir -p "$SITE/bin" "$SITE/App_Data"
+  cp "$BUILD_ROOT"/bin/Site/Release/*.dll "$SITE/bin/"
+  sed -e "s/Port=13306;/Port=$DB_PORT;/" "$ROOT/web.config" > "$SITE/web.config"
+  grep -v '^#' "$ROOT/site.map" | while read -r src dst; do
+    [ -n "$src" ] || continue
+    mkdir -p "$(dirname "$SITE/$dst")"
+    sed -E 's/\bcodefile=/CodeBehind=/I' "$ROOT/$src" > "$SITE/$dst"
+  done
+  bash "$ROOT/scripts/assets.sh" "$SITE"
+}
+
+start_web() {
+  stop_web
+  log "starting fastcgi-mono-server4 on 127.0.0.1:$FCGI_PORT and nginx on 127.0.0.1:$SITE_PORT"
+  fastcgi-mono-server4 /applications=/:"$SITE/" /socket=tcp:127.0.0.1:"$FCGI_PORT" \
+    /logfile="$RUN_DIR/fastcgi.log" /printlog=False > "$RUN_DIR/mono.out" 2>&1 &
+  echo $! > "$RUN_DIR/fastcgi.pid"
+  sed -e "s#@SITE@#$SITE#g; s#@RUN@#$RUN_DIR#g; s#@SITE_PORT@#$SITE_PORT#g; s#@FCGI_PORT@#$FCGI_PORT#g" \
+    "$ROOT/scripts/nginx.conf" > "$RUN_DIR/nginx.conf"
+  nginx -c "$RUN_DIR/nginx.conf" -p "$RUN_DIR"
+  for _ in $(seq 120); do
+    curl -s -o /dev/null "http://127.0.0.1:$SITE_PORT/Manager/LoginAdmin.aspx" && \
+      [ "$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$SITE_PORT/Manager/LoginAdmin.aspx")" != 502 ] && return
+    sleep 1
+  done
+  log "the site did not answer; see $RUN_DIR/mono.out"; return 1
+}
+
+stop_web() {
+  [ -f "$RUN_DIR/nginx.pid" ] && kill "$(cat "$RUN_DIR/nginx.pid")" 2>/dev/null || true
+  [ -f "$RUN_DIR/fastcgi.pid" ] && kill "$(cat "$RUN_DIR/fastcgi.pid")" 2>/dev/null || true
+  rm -f "$RUN_DIR/nginx.pid" "$RUN_DIR/fastcgi.pid"
+}
+
+stop_all() {
+  stop_web
+  [ -f "$RUN_DIR/db.pid" ] && kill "$(cat "$RUN_DIR/db.pid")" 2>/dev/null || true
+}
+
+case "${1:-start}" in
+  start)
+    mkdir -p "$RUN_DIR"
+    build
+    start_db
+    layout
+    start_web
+    echo "http://127.0.0.1:$SITE_PORT/"
+    ;;
+  restart-web) build; layout; start_web; echo "http://127.0.0.1:$SITE_PORT/" ;;
+  reload-db) load_db ;;
+  stop) stop_all ;;
+  *) echo "usage: $0 start|stop|restart-web|reload-db" >&2; exit 2 ;;
+esac
