@@ -77,7 +77,48 @@ namespace Tests
             return PostForm(path, fields);
         }
 
+        /// <summary>Logs in on LoginNew.aspx as a user does; returns the page method's answer ("1" on success).</summary>
+        public string LoginUser(Account account)
+        {
+            return (string)PageMethod("LoginNew.aspx", "checkPwd", new { telephone = account.Mobile, pwd = account.Password });
+        }
+
+        /// <summary>Logs in on Manager/LoginAdmin.aspx; returns checkPwd's answer ("1" on success).</summary>
+        public string LoginAdmin(Account account)
+        {
+            return (string)PageMethod("Manager/LoginAdmin.aspx", "checkPwd", new { telephone = account.Mobile, pwd = account.Password });
+        }
+
+        /// <summary>A new client logged in as a new account of the given type.</summary>
+        public static SiteClient As(Account account)
+        {
+            var client = new SiteClient();
+            string answer = account.UserType == 3 ? client.LoginAdmin(account) : client.LoginUser(account);
+            if (answer != "1") throw new InvalidOperationException("login failed: " + answer);
+            return client;
+        }
+
         public void Dispose() { http.Dispose(); }
+    }
+
+    /// <summary>An account made for one test (basStaff row, password stored as PassWordMd5 stores it).</summary>
+    public class Account
+    {
+        static int counter;
+        public int StaffNo;
+        public string Mobile;
+        public string Password = "pw123456";
+        public int UserType;
+
+        /// <summary>userType: 0 free, 1 VIP, 2 child (of superior), 3 admin.</summary>
+        public static Account Create(int userType = 0, int? superior = null, string name = "测试用户")
+        {
+            var a = new Account { UserType = userType };
+            a.Mobile = "139" + (DateTime.Now.Ticks % 10000000).ToString("D7") + System.Threading.Interlocked.Increment(ref counter) % 10;
+            a.StaffNo = Db.Insert("insert into basStaff (StaffName, MobileTel, Password, userType, SuperiorAccount, VIPStartTime, VIPEndTime) values (@p0, @p1, upper(md5(@p2)), @p3, @p4, @p5, @p6)",
+                name, a.Mobile, a.Password, userType, superior, DateTime.Today, DateTime.Today.AddYears(1));
+            return a;
+        }
     }
 
     /// <summary>The database the test script starts, for arranging data and reading what a job wrote.</summary>

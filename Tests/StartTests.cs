@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Issue 3: logins, the two home pages, the navigation page.</summary>
+    public class StartTests
+    {
+        [Fact]
+        public void User_logs_in_and_lands_on_home_with_company_and_account_type()
+        {
+            var user = Account.Create(1);
+            Db.Exec("insert into EnterpriseInfo (staffNo, companyName) values (@p0, '安居装饰')", user.StaffNo);
+            using (var site = new SiteClient())
+            {
+                Assert.Contains("请先登录", site.Get("Index.aspx"));
+                Assert.Equal("1", site.LoginUser(user));
+                string home = site.Get("Index.aspx");
+                Assert.Contains("安居装饰", home);
+                Assert.Contains("【VIP用户】", home);
+                Assert.Contains("MyConstructionSite.aspx", home);
+            }
+        }
+
+        [Fact]
+        public void User_login_refuses_wrong_password_and_empty_fields()
+        {
+            var user = Account.Create();
+            using (var site = new SiteClient())
+            {
+                Assert.Equal("账号或密码不正确！", site.PageMethod("LoginNew.aspx", "checkPwd", new { telephone = user.Mobile, pwd = "wrong" }).ToString());
+                Assert.Equal("请填写手机号和密码", site.PageMethod("LoginNew.aspx", "checkPwd", new { telephone = "", pwd = "x" }).ToString());
+                Assert.Contains("请先登录", site.Get("Index.aspx"));
+            }
+        }
+
+        [Fact]
+        public void Admin_logs_in_and_sees_the_manager_menu()
+        {
+            var admin = Account.Create(3);
+            using (var site = new SiteClient())
+            {
+                Assert.Equal("1", site.LoginAdmin(admin));
+                string menu = site.Get("Manager/index.aspx");
+                Assert.Contains("Account.aspx", menu);
+                Assert.Contains("UserTypeControl.aspx", menu);
+            }
+        }
+
+        [Fact]
+        public void Admin_login_refuses_a_user_account_and_a_wrong_password()
+        {
+            var user = Account.Create(0);
+            var admin = Account.Create(3);
+            using (var site = new SiteClient())
+            {
+                Assert.Equal("0", site.LoginAdmin(user));
+                Assert.Equal("0", site.PageMethod("Manager/LoginAdmin.aspx", "checkPwd", new { telephone = admin.Mobile, pwd = "wrong" }).ToString());
+                Assert.Contains("无权限!", site.Get("Manager/index.aspx"));
+            }
+        }
+
+        [Fact]
+        public void Navigation_page_shows_its_three_links()
+        {
+            using (var site = new SiteClient())
+            {
+                string page = site.Get("ConsForm/Navigate.aspx");
+                Assert.Contains("LoginJXS.aspx", page);
+                Assert.Contains("\"Login.aspx", page);
+                Assert.Contains("ContactUs.aspx", page);
+            }
+        }
+    }
+}
