@@ -21,5 +21,7 @@ cp "$M/webuploader/dist/webuploader.min.js" "$M/webuploader/dist/webuploader.js"
 cp "$M/three/build/three.min.js" "$SITE/js/jsQJ/three.min.js"
 cp "$M/photo-sphere-viewer/dist/photo-sphere-viewer.min.js" "$M/uevent/uevent.min.js" "$M/dot/doT.min.js" "$SITE/js/jsQJ/" 2>/dev/null \
   || cp "$M/photo-sphere-viewer/dist/photo-sphere-viewer.min.js" "$SITE/js/jsQJ/"
+mkdir -p "$SITE/js/vtour" && cp "$ROOT/stubs/krpano/tour.js" "$SITE/js/vtour/tour.js"   # krpano viewer stand-in
+cp "$ROOT/stubs/jcDate/jQuery-jcDate.js" "$SITE/js/jQuery-jcDate.js"   # jcDate date-picker stand-in
 [ -d "$ROOT/assets" ] && cp -r "$ROOT/assets/." "$SITE/"
 python3 "$ROOT/scripts/placeholders.py" "$ROOT" "$SITE"

@@ -4,7 +4,7 @@ import base64, os, re, sys
 
 repo, site = sys.argv[1], sys.argv[2]
 PNG = base64.b64decode("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8/5+hHgAHggJ/PchI7wAAAABJRU5ErkJggg==")
-REF = re.compile(r'(?:src|href)=\\?"([A-Za-z0-9_./-]+\.(?:js|css|png|jpg|jpeg|gif|ico|mp3))\\?"', re.I)
+REF = re.compile(r'(?:src|href)=\\?"([A-Za-z0-9_./-]+\.(?:js|css|png|jpg|jpeg|gif|ico|mp3))(?:\?[^"\\]*)?\\?"', re.I)
 VPATH = re.compile(r'AppRelativeVirtualPath = "~/([^"]*)"')
 
 def pages():
@@ -22,12 +22,17 @@ def pages():
                 if m:
                     yield os.path.join(dirpath, n), os.path.dirname(m.group(1))
 
+CODE_REF = re.compile(r"src\s*=\s*'([A-Za-z0-9_./-]+\.(?:png|jpg|jpeg|gif))'", re.I)  # HTML built in code-behind
+
 for path, vdir in pages():
     text = open(path, encoding="utf-8-sig", errors="replace").read()
+    code = re.search(r'CodeFile="([^"]+\.cs)"', text, re.I)
+    if code and os.path.exists(os.path.join(os.path.dirname(path), code.group(1))):
+        text += "".join('src="%s"' % r for r in CODE_REF.findall(open(os.path.join(os.path.dirname(path), code.group(1)), encoding="utf-8-sig", errors="replace").read()))
     for ref in REF.findall(text):
         target = ref.lstrip("/") if ref.startswith("/") else os.path.normpath(os.path.join(vdir, ref))
-        if target.startswith(".."):
-            continue
+        while target.startswith("../"):  # a browser stops at the site root
+            target = target[3:]
         full = os.path.join(site, target)
         if os.path.exists(full):
             continue

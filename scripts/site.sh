@@ -26,10 +26,10 @@ db() { mariadb --protocol=socket -S "$RUN_DIR/db.sock" -uroot "$@"; }
 
 start_db() {
   if [ -S "$RUN_DIR/db.sock" ] && db -e "select 1" >/dev/null 2>&1; then return; fi
-  rm -rf "$RUN_DIR/db" && mkdir -p "$RUN_DIR/db"
+  rm -rf "$RUN_DIR/db" "$RUN_DIR/dbtmp" && mkdir -p "$RUN_DIR/db" "$RUN_DIR/dbtmp"
   mariadb-install-db --no-defaults --datadir="$RUN_DIR/db" --user=root --auth-root-authentication-method=socket >/dev/null
   mariadbd --no-defaults --datadir="$RUN_DIR/db" --user=root --socket="$RUN_DIR/db.sock" \
-    --port="$DB_PORT" --bind-address=127.0.0.1 --skip-name-resolve --pid-file="$RUN_DIR/db.pid" \
+    --port="$DB_PORT" --bind-address=127.0.0.1 --tmpdir="$RUN_DIR/dbtmp" --skip-name-resolve --pid-file="$RUN_DIR/db.pid" \
     --sql-mode="MSSQL" --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
     --log-bin-trust-function-creators=1 --lower-case-table-names=1 \
     --log-error="$RUN_DIR/db.log" &
@@ -50,19 +50,46 @@ layout() {
   mkdir -p "$SITE/bin" "$SITE/App_Data"
   cp "$BUILD_ROOT"/bin/Site/Release/*.dll "$SITE/bin/"
   sed -e "s/Port=13306;/Port=$DB_PORT;/" "$ROOT/web.config" > "$SITE/web.config"
+  [ "${OSS:-0}" = 1 ] && sed -i -e "s#\"Oss:Enabled\" value=\"false\"#\"Oss:Enabled\" value=\"true\"#; s#\"Oss:Endpoint\" value=\"\"#\"Oss:Endpoint\" value=\"$OSS_ENDPOINT\"#
+    s#\"Oss:Bucket\" value=\"\"#\"Oss:Bucket\" value=\"$OSS_BUCKET\"#; s#\"Oss:AccessKeyId\" value=\"\"#\"Oss:AccessKeyId\" value=\"$OSS_ID\"#
+    s#\"Oss:AccessKeySecret\" value=\"\"#\"Oss:AccessKeySecret\" value=\"$OSS_SECRET\"#
+    s#\"Oss:CdnBaseUrl\" value=\"\"#\"Oss:CdnBaseUrl\" value=\"https://$OSS_BUCKET.$OSS_ENDPOINT\"#" "$SITE/web.config"
   grep -v '^#' "$ROOT/site.map" | while read -r src dst; do
     [ -n "$src" ] || continue
     mkdir -p "$(dirname "$SITE/$dst")"
     sed -E 's/\bcodefile=/CodeBehind=/I' "$ROOT/$src" > "$SITE/$dst"
+    # links in the pages spell some names in lower case (IIS ignores case; Linux does not)
+    lower="$(dirname "$dst")/$(basename "$dst" | tr 'A-Z' 'a-z')"
+    [ "$lower" = "$(dirname "$dst")/$(basename "$dst")" ] || ln -sf "$(basename "$dst")" "$SITE/$lower"
   done
   bash "$ROOT/scripts/assets.sh" "$SITE"
+  mkdir -p "$SITE/krpano" && cp -r "$ROOT/stubs/krpano/." "$SITE/krpano/"   # krpano tools stand-in
+}
+
+# OSS mode: the stand-in object store (stubs/OssStore) on https://$OSS_BUCKET.$OSS_ENDPOINT, that
+# host mapped to 127.0.0.1 in /etc/hosts, its self-signed certificate in Mono's trust store.
+OSS_PORT="${OSS_PORT:-$((SITE_PORT + 43))}" OSS_BUCKET=site-bucket OSS_ID=stand-in-id OSS_SECRET=stand-in-secret
+OSS_ENDPOINT="oss.test:$OSS_PORT"
+start_oss() {
+  [ -f "$RUN_DIR/oss.pid" ] && kill -0 "$(cat "$RUN_DIR/oss.pid")" 2>/dev/null && return
+  grep -q " $OSS_BUCKET.oss.test\$" /etc/hosts || echo "127.0.0.1 $OSS_BUCKET.oss.test" >> /etc/hosts
+  local c="$ROOT/.run/oss-cert"
+  [ -f "$c/cert.pem" ] || { mkdir -p "$c"; openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=oss.test" \
+    -addext "subjectAltName=DNS:oss.test,DNS:*.oss.test" -keyout "$c/key.pem" -out "$c/cert.pem" 2>/dev/null; }
+  cert-sync --user "$c/cert.pem" >/dev/null
+  log "starting the object store stand-in on https://$OSS_BUCKET.$OSS_ENDPOINT/"
+  python3 "$ROOT/stubs/OssStore/oss_store.py" --port "$OSS_PORT" --dir "$RUN_DIR/oss" --cert "$c/cert.pem" \
+    --key "$c/key.pem" --id "$OSS_ID" --secret "$OSS_SECRET" --page-size 5 > "$RUN_DIR/oss.log" 2>&1 &
+  echo $! > "$RUN_DIR/oss.pid"
+  for _ in $(seq 20); do curl -sk -o /dev/null "https://127.0.0.1:$OSS_PORT/" && return; sleep 0.5; done
 }
 
 start_web() {
   stop_web
+  [ "${OSS:-0}" = 1 ] && start_oss
   log "starting fastcgi-mono-server4 on 127.0.0.1:$FCGI_PORT and nginx on 127.0.0.1:$SITE_PORT"
-  fastcgi-mono-server4 /applications=/:"$SITE/" /socket=tcp:127.0.0.1:"$FCGI_PORT" \
-    /logfile="$RUN_DIR/fastcgi.log" /printlog=False > "$RUN_DIR/mono.out" 2>&1 &
+  (cd "$RUN_DIR" && exec fastcgi-mono-server4 /applications=/:"$SITE/" /socket=tcp:127.0.0.1:"$FCGI_PORT" \
+    /logfile="$RUN_DIR/fastcgi.log" /printlog=False > "$RUN_DIR/mono.out" 2>&1) &
   echo $! > "$RUN_DIR/fastcgi.pid"
   sed -e "s#@SITE@#$SITE#g; s#@RUN@#$RUN_DIR#g; s#@SITE_PORT@#$SITE_PORT#g; s#@FCGI_PORT@#$FCGI_PORT#g" \
     "$ROOT/scripts/nginx.conf" > "$RUN_DIR/nginx.conf"
@@ -84,6 +111,7 @@ stop_web() {
 stop_all() {
   stop_web
   [ -f "$RUN_DIR/db.pid" ] && kill "$(cat "$RUN_DIR/db.pid")" 2>/dev/null || true
+  [ -f "$RUN_DIR/oss.pid" ] && kill "$(cat "$RUN_DIR/oss.pid")" 2>/dev/null && rm -f "$RUN_DIR/oss.pid" || true
 }
 
 case "${1:-start}" in

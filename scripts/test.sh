@@ -9,11 +9,12 @@ export RUN_DIR="$ROOT/.run/test-$SITE_PORT"
 export DB_PORT="${DB_PORT:-$((SITE_PORT + 5226))}"
 export BUILD_ROOT="${BUILD_ROOT:-$RUN_DIR/build}"
 bash "$ROOT/scripts/site.sh" stop 2>/dev/null
-rm -rf "$RUN_DIR/site" "$RUN_DIR/db" "$RUN_DIR/db.sock"
+rm -rf "$RUN_DIR/site" "$RUN_DIR/db" "$RUN_DIR/db.sock" "$RUN_DIR/oss"
 bash "$ROOT/scripts/site.sh" start || exit 1
 dotnet build "$ROOT/Tests/Tests.csproj" -c Release -nologo -v q -clp:ErrorsOnly || { bash "$ROOT/scripts/site.sh" stop; exit 1; }
 export SITE_URL="http://127.0.0.1:$SITE_PORT/" SITE_ROOT="$RUN_DIR/site"
 export TEST_DB="Server=127.0.0.1;Port=$DB_PORT;Database=renovation;User ID=site;Password=site;Character Set=utf8mb4;Allow User Variables=true"
+[ "${OSS:-0}" = 1 ] || set -- -notrait mode=oss "$@"   # the OSS tests need the site in OSS mode
 RUNNER="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)"
 MONO_IOMAP=all mono "$RUNNER" "$BUILD_ROOT/bin/Tests/Release/Tests.dll" -parallel none -noshadow -xml "$RUN_DIR/results.xml" "$@"
 rc=$?

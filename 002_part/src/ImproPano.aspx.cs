@@ -50,6 +50,7 @@ public partial class ImproPano : System.Web.UI.Page
                         // directory is called.
                         Response.AddHeader("Content-Disposition", "attachment;filename=vtour.zip");
                         Response.TransmitFile(fileName);
+                        Response.End();
                     }
                 }
                 else

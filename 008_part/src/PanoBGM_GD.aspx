@@ -26,7 +26,7 @@
         <!--第二部分-->
         <div style="margin:auto;width:80%;text-align:center;margin-top:20px;">
          <!--选择背景音乐-->
-            <div class="layui-form-item" pane >
+            <div class="layui-form-item layui-form" pane >
                 <label class="layui-form-label">启用环境音效</label>
                  <div class="layui-input-inline">
                          <input type="checkbox" runat="server" id="IFBgm" name="open" lay-skin="switch" lay-filter="switchTest" lay-text="开启|关闭" />
@@ -54,6 +54,33 @@
                 </table>
         </div>
         </div>
+        <script>
+            layui.use('form', function () {
+                layui.form.render();
+            });
+
+            function saveBgm() {
+                $.ajax({
+                    type: "POST",
+                    url: "PanoBGM_GD.aspx/SaveBGM",
+                    contentType: "application/json; charset=utf-8",
+                    dataType: "json",
+                    data: JSON.stringify({
+                        panoID: $("#panoID").val(),
+                        BgmID: $("#BgmDropList").val(),
+                        state: $("#IFBgm").is(":checked") ? "1" : "0",
+                        bgm: $("#BgmDropList option:selected").text()
+                    }),
+                    success: function (data) {
+                        if (data.d == "1") {
+                            location.href = "PanoBGM_GD.aspx?ID=" + encodeURIComponent($("#panoID").val());
+                        } else {
+                            alert(data.d);
+                        }
+                    }
+                });
+            }
+        </script>
     </form>
 </body>
 </html>

@@ -2,6 +2,11 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using System.Web.Services;
+using System.Data;
+using System.Data.Common;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Utility;
 
 public partial class Manager_ProjectControlP : System.Web.UI.Page
 {
@@ -22,5 +27,17 @@ public partial class Manager_ProjectControlP : System.Web.UI.Page
         }
         staffNo = Utility.UserInfo.StaffNo_BS;
 
+    }
+
+    /// <summary>
+    /// 管道图报单列表(管理员)
+    /// </summary>
+    [WebMethod(EnableSession = true)]
+    public static string SGBDList()
+    {
+        Database db = DatabaseFactory.CreateDatabase("BusinessDb");
+        DbCommand oCmd = db.GetStoredProcCommand("selectSGBD_Admin");
+        db.AddInParameter(oCmd, "staffNo", DbType.String, Utility.UserInfo.StaffNo_BS);
+        return db.ExecuteDataSet(oCmd).Tables[0].ToJson();
     }
 }

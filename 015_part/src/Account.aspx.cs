@@ -29,6 +29,18 @@ public partial class Maneger_Account : System.Web.UI.Page
 		staffNo = UserInfo.StaffNo_BS;
 	}
 
+	/// <summary>
+	/// 账户列表
+	/// </summary>
+	[WebMethod(EnableSession = true)]
+	public static string AccountList()
+	{
+		AccessDB accessDB = new AccessDB();
+		SqlParameter[] sqlParameters = new SqlParameter[] { new SqlParameter("@staffNo", SqlDbType.Int) };
+		sqlParameters[0].Value = UserInfo.StaffNo_BS;
+		return accessDB.GetDataSet("selectAccount_Admin", sqlParameters).Tables[0].ToJson();
+	}
+
 	[WebMethod(EnableSession = true)]
 	public static string DelAccount(string unsubscribe)
 	{

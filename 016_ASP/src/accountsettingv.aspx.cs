@@ -191,6 +191,17 @@ public class AccountSettingV : System.Web.UI.Page, System.Web.SessionState.IRequ
         }
         return "{\"childAccount\":" + dt.Rows[0]["ifChildAccount"].ToStr() + ",\"html\":\"" + returnHtml + "\"}";
     }
+    /// <summary>
+    /// 子账号列表
+    /// </summary>
+    [WebMethod(EnableSession = true)]
+    public static string ChildAccountList()
+    {
+        AccessDB access = new AccessDB();
+        SqlParameter[] para = new SqlParameter[] { new SqlParameter("@staffNo", SqlDbType.Int) };
+        para[0].Value = UserInfo.StaffNo;
+        return access.GetDataSet("selectChildAccount", para).Tables[0].ToJson();
+    }
     [WebMethod(EnableSession = true)]
     public static string DelAccount(string unsubscribe)
     {

@@ -22,7 +22,7 @@ public partial class Manager_AddAccount : System.Web.UI.Page
 
         if (string.IsNullOrEmpty(UserInfo.StaffNo_BS))
         {
-            JScript.AlertAndRedirect("请重新登陆", "LoginNew.aspx");
+            JScript.AlertAndRedirect("请重新登陆", "LoginAdmin.aspx");
             return;
         }
         LoginBang();

@@ -24,7 +24,7 @@ public class Manager_AddUserType : System.Web.UI.Page, System.Web.SessionState.I
 
         if (string.IsNullOrEmpty(Utility.UserInfo.StaffNo_BS))  
         {
-            Utility.JScript.AlertAndRedirect("请重新登陆", "LoginNew.aspx");
+            Utility.JScript.AlertAndRedirect("请重新登陆", "LoginAdmin.aspx");
             return;
         }
          

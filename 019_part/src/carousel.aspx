@@ -35,7 +35,7 @@
 </head>
 <body>
     <div class="layui-carousel" id="test1" style="position:absolute">
-        <div id="PicList" carousel-item>
+        <div id="PicList" runat="server" carousel-item="">
         </div>
     </div>
     <script>

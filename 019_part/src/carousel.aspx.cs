@@ -22,7 +22,7 @@ public partial class ConsForm_carousel : System.Web.UI.Page
     public static string Group;
     public static string Index;
     protected string ShareTitle = "水路图";
-    protected string ShareDesc = "鐐瑰嚮鏌ョ湅";
+    protected string ShareDesc = "点击查看";
     protected string ShareImage = "";
     protected string ShareUrl = "";
 

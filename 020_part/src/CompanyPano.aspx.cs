@@ -349,8 +349,8 @@ public class CompanyPano : System.Web.UI.Page
             {
                 Title.Value = ds.Tables[0].Rows[i]["Title"].ToString();
                 OfficialWebAddress.Value = ds.Tables[0].Rows[i]["OfficialWebAddress"].ToString();
-                SkinFormwork.Value = ds.Tables[0].Rows[i]["OfficialWebAddress"].ToString();
-                FirstScene.Value = ds.Tables[0].Rows[i]["OfficialWebAddress"].ToString();
+                SkinFormwork.Value = ds.Tables[0].Rows[i]["SkinFormwork"].ToString();
+                FirstScene.Value = ds.Tables[0].Rows[i]["FirstScene"].ToString();
                 IFBrowsePasswords.Checked = ds.Tables[0].Rows[i]["IFBrowsePasswords"].ToString() == "1";
                 IFRollingCaptions.Checked = ds.Tables[0].Rows[i]["IFRollingCaptions"].ToString() == "1";
                 IFProjectRotation.Checked = ds.Tables[0].Rows[i]["IFProjectRotation"].ToString() == "1";

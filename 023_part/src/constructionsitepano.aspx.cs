@@ -135,11 +135,11 @@ public class ConstructionSitePano : System.Web.UI.Page
                                          ,new SqlParameter("@ifHuxing",SqlDbType.Int)
                                     };
         parameters[0].Value = UserInfo.StaffNo;
-        parameters[1].Value = panoID;
+        parameters[1].Value = projectID;
         parameters[2].Value = 0;
 
         DataSet ds = accessDB.GetDataSet("selectTypeof_imgInfoOfPanosProjectNewGD", parameters);
-        return GetShowSource(panoID,"1", ds.Tables[0]) + GetShowSource(panoID,"2", ds.Tables[1]) + GetShowSource(panoID,"3", ds.Tables[2]) + GetShowSource(panoID,"4", ds.Tables[3]) + GetShowSource(panoID,"5", ds.Tables[4]) + GetShowSource(panoID,"6", ds.Tables[5]);
+        return GetShowSource(projectID,"1", ds.Tables[0]) + GetShowSource(projectID,"2", ds.Tables[1]) + GetShowSource(projectID,"3", ds.Tables[2]) + GetShowSource(projectID,"4", ds.Tables[3]) + GetShowSource(projectID,"5", ds.Tables[4]) + GetShowSource(projectID,"6", ds.Tables[5]);
     }
     /// <summary>
     /// 经 ashx / AppSource 入口删除时片名从 query 读取，若含 '@' 会在 Split('@') 后数组下标错位；改用单段参数并在 KR 里再解析。
@@ -205,8 +205,8 @@ public class ConstructionSitePano : System.Web.UI.Page
         tmp = "<div class='group' id='group"+groupValue+"' style='display:none'>";
         Random rd = new Random();
         double random = rd.NextDouble();
-        string url2 = "ShowPano.aspx?ID=" + panoID + "&Group="+groupValue;//预览页
-        string url3 = "tour_editor.aspx?ID=" + panoID + "&Group=" + groupValue;
+        string url2 = "ShowPano.aspx?ID=" + projectID + "&Group="+groupValue;//预览页
+        string url3 = "tour_editor.aspx?ID=" + projectID + "&Group=" + groupValue;
         foreach (DataRow dr in dt.Rows)
         {
             string url_panoshow_all = url2 + "&fs=" + dr["FileName"].ToStr().Split('.')[0] + "&x=" + random;          
@@ -517,8 +517,8 @@ public class ConstructionSitePano : System.Web.UI.Page
                 {
                     Title.Value = ds.Tables[0].Rows[i]["Title"].ToString();
                     OfficialWebAddress.Value = ds.Tables[0].Rows[i]["OfficialWebAddress"].ToString();
-                    SkinFormwork.Value = ds.Tables[0].Rows[i]["OfficialWebAddress"].ToString();
-                    FirstScene.Value = ds.Tables[0].Rows[i]["OfficialWebAddress"].ToString();
+                    SkinFormwork.Value = ds.Tables[0].Rows[i]["SkinFormwork"].ToString();
+                    FirstScene.Value = ds.Tables[0].Rows[i]["FirstScene"].ToString();
                     IFBrowsePasswords.Checked = (ds.Tables[0].Rows[i]["IFBrowsePasswords"].ToString() == "1");
                     IFRollingCaptions.Checked = (ds.Tables[0].Rows[i]["IFRollingCaptions"].ToString() == "1");
                     IFProjectRotation.Checked = (ds.Tables[0].Rows[i]["IFProjectRotation"].ToString() == "1");

@@ -11,7 +11,7 @@ using Bussiness.Public;
 using Utility;
 using System.Data.SqlClient;
 
-public class Manager_EditUserType : System.Web.UI.Page
+public class Manager_EditUserType : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
     #region 帐号
 
@@ -63,7 +63,7 @@ public class Manager_EditUserType : System.Web.UI.Page
         }
         if (string.IsNullOrEmpty(Utility.UserInfo.StaffNo_BS))
         {
-            JScript.AlertAndRedirect("请重新登陆", "LoginNew.aspx");
+            JScript.AlertAndRedirect("请重新登陆", "LoginAdmin.aspx");
             return;
         }
         if (string.IsNullOrEmpty(Request["ID"]))

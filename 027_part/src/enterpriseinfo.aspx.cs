@@ -162,7 +162,6 @@ public partial class EnterpriseInfo : System.Web.UI.Page
             return true;
         }
         string uploadsDir = string.Concat("uploadFile/companyLogo/", staffNo, "/");
-        LogoHelper.ClearLogoVariants(uploadsDir);
         string serverDir = Utility.OssHelper.MapPath(uploadsDir);
         if (!Directory.Exists(serverDir))
         {
@@ -180,6 +179,7 @@ public partial class EnterpriseInfo : System.Web.UI.Page
             errorMessage = "图片内容超过5M";
             return false;
         }
+        LogoHelper.ClearLogoVariants(uploadsDir);
         string logoFile = "Logo.jpg";
         imgName = uploadsDir.TrimEnd('/') + "/" + logoFile;
         serverDir = Path.Combine(serverDir.TrimEnd('\\', '/'), logoFile);

@@ -94,7 +94,8 @@ public class fileupload : IHttpHandler, System.Web.SessionState.IRequiresSession
         HttpContext context = HttpContext.Current;
         if (context != null)
             return context.Server.MapPath("~/");
-        return HostingEnvironment.MapPath("~/");
+        // Mono's HostingEnvironment.MapPath answers null outside a request (the background slicing thread)
+        return HostingEnvironment.MapPath("~/") ?? HttpRuntime.AppDomainAppPath;
     }
 
     private static string GetKrpanoToolExe()
@@ -237,6 +238,9 @@ public class fileupload : IHttpHandler, System.Web.SessionState.IRequiresSession
                 throw new TimeoutException(
                     "krpano 执行超时(已运行 " + elapsedSec + " 秒, 上限 " + (timeoutMs / 60000) + " 分钟)");
             }
+            // WaitForExit(timeout) returns before the redirected output is read to its end; without
+            // this the tool's refusal of the licence key could be lost and registration pass
+            process.WaitForExit();
 
             string combined = output.ToString().Trim();
             if (failOnNonZeroExit && process.ExitCode != 0)
@@ -446,6 +450,7 @@ public class fileupload : IHttpHandler, System.Web.SessionState.IRequiresSession
         string[] candidates = new string[]
         {
             HostingEnvironment.MapPath("~/App_Data/upload-background.log"),
+            Path.Combine(GetAppRootPath(), "App_Data", "upload-background.log"),
             Path.Combine(Path.GetTempPath(), "PanoramaNew-upload-background.log")
         };
         foreach (string path in candidates)
@@ -934,7 +939,7 @@ public class fileupload : IHttpHandler, System.Web.SessionState.IRequiresSession
 
         // 添加一条记录，方便在线删除上传资料功能
         string contentType = uploadFiles[0].ContentType; // 文件类型
-        if ("|image/bmp|image/x-png|image/pjpeg|image/gif|audio/mp3|image/jpeg|".ToLower().IndexOf(contentType) > 0
+        if ("|image/bmp|image/x-png|image/pjpeg|image/gif|audio/mp3|audio/mpeg|image/jpeg|image/png|".ToLower().IndexOf(contentType) > 0
             && IsAllowedUploadExtension(Path.GetExtension(uploadFiles[0].FileName), true))  // 启用类型控制
         {
             if ((uploadFiles[0].ContentLength / 1048576) <= enabledMb)

@@ -54,6 +54,9 @@ public partial class Manager_ImproPano : System.Web.UI.Page
                             Response.ContentType = "application/x-zip-compressed";
                             Response.AddHeader("Content-Disposition", "attachment;filename=vtour.zip");
                             Response.TransmitFile(paths + ".zip");
+                            // Nothing of the page may follow the zip (Response.End would land in the catch below).
+                            Response.Flush();
+                            Response.SuppressContent = true;
                         }
                         else
                         {

@@ -9,7 +9,7 @@ using System.Data;
 using System.Web.Services;
 using System.IO;
 
-public class MyConstructionSite : System.Web.UI.Page
+public class MyConstructionSite : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
     protected System.Web.UI.HtmlControls.HtmlInputHidden StaffNo;
     protected System.Web.UI.HtmlControls.HtmlForm form1;

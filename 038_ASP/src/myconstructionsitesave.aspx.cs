@@ -5,7 +5,7 @@ using Utility;
 /// <summary>
 /// 我的工地-修改页
 /// </summary>
-public partial class MyConstructionSiteSave : System.Web.UI.Page
+public partial class MyConstructionSiteSave : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
     protected void Page_Load(object sender, EventArgs e)
     {

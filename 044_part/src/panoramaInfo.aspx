@@ -11,10 +11,12 @@
 <link rel="stylesheet" type="text/css" href="../css/cssQJ/default.css" />
 <link rel="stylesheet" href="../css/cssQJ/example1.css">
 	<script src="../js/jsQJ/three.min.js"></script>
+	<script src="../js/jsQJ/uevent.min.js"></script>
+	<script src="../js/jsQJ/doT.min.js"></script>
 	<script src="../js/jsQJ/photo-sphere-viewer.min.js"></script>
     <title>全景</title>
     <script type="text/javascript">
-        
+        window.onload = function () {
     	var PSV = new PhotoSphereViewer({
     		
     		
@@ -34,6 +36,7 @@
     		},
     	});
     	PSV.resize({ width: document.body.clientWidth, height: document.body.clientHeight });
+        };
     		
 
     </script>

@@ -50,10 +50,10 @@
                     <div style="width:49%;float:left;text-align:center;position:relative">
                         
                       
-                  <img src="<%#: Eval("sourcePath") %>" style="width: 150px;height: 130px;padding-top:20px" class="m12" data-role="<%#: Eval("sourceID") %>"/>
+                  <img src="<%# HttpUtility.HtmlEncode(Eval("sourcePath")) %>" style="width: 150px;height: 130px;padding-top:20px" class="m12" data-role="<%# HttpUtility.HtmlEncode(Eval("sourceID")) %>"/>
                           
                         <div style="display:block;height:17px">
-                            <span style="width: 99%; font-size: 13px; position: relative; overflow: hidden; text-overflow: ellipsis; white-space: nowrap; display: block;"><%#: Eval("sourceName") %></span>
+                            <span style="width: 99%; font-size: 13px; position: relative; overflow: hidden; text-overflow: ellipsis; white-space: nowrap; display: block;"><%# HttpUtility.HtmlEncode(Eval("sourceName")) %></span>
                         </div>
                       </div>
                 </ItemTemplate>

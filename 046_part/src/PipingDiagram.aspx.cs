@@ -103,6 +103,9 @@ public class ConsForm_PipingDiagram : System.Web.UI.Page
                 case "22":
                     group = "22";
                     break;
+                case "23":
+                    group = "23";
+                    break;
                 default:
                     group = "1";
                     break;

@@ -23,15 +23,9 @@
 <body>
         <form id="form2" runat="server">
             <div class=" layui-row layui-col-space10">
-            <div class="layui-col-md1 layui-form ">
-<input type="text" name="title" id="staffNo"  placeholder="账户" autocomplete="off" class="layui-input"/>   
+            <div class="layui-col-md2 layui-form ">
+<input type="text" name="title" id="keyWord"  placeholder="标题/工单号/账户/手机号关键字" autocomplete="off" class="layui-input"/>   
             </div>
-            <div class="layui-col-md1 layui-form ">
-<input type="text" name="title" id="userType"  placeholder="账户类型关键字" autocomplete="off" class="layui-input"/>  
-            </div>
-            <div class="layui-col-md1">
-<input type="text" name="title" id="phoneNumber"  placeholder="手机号关键字" autocomplete="off" class="layui-input"/>  
-            </div>     
             <div class="layui-col-md1" style="text-align:center">
             <input type="button" value="查询" 	class="layui-btn layui-btn-normal"  id="search" />
            </div>                
@@ -44,56 +38,62 @@
       </script>
     </form>
 <script type="text/javascript">
-
-$("#search").click(function () {
-	 layui.use('table', function () {
-                var staffNo=$("#staffNo").val();
-                var userType=$("#userType").val();
-                var phoneNumber=$("#phoneNumber").val();
-                layui.table.reload('demo', {
-                    url: '/home/GetPersonCertInfo?staffNo='+'<%=staffNo%>'
-                    , where: { staffNoKey: staffNo, userType: userType, phoneNumber: phoneNumber }
-                    , page: { curr: 1 }
-                });
-        });
-});
-$(document).ready(function () {
-     layui.use(['element', 'table'], function () {
-                var element = layui.element
-                    , table = layui.table;
-                
-                var tableData = table.render({
+//项目列表(ProjectControl.aspx/GetProjects),前端分页
+function loadProjects() {
+    $.ajax({
+        url: 'ProjectControl.aspx/GetProjects',
+        data: JSON.stringify({ keyWord: $("#keyWord").val() }),
+        type: 'post',
+        dataType: 'json',
+        contentType: "application/json",
+        success: function (datas) {
+            layui.use(['element', 'table'], function () {
+                var table = layui.table;
+                table.render({
                     elem: '#demo'
                     , cellMinWidth: '150'
-                    , url: '/home/GetPersonCertInfo?staffNo='+'<%=staffNo%>'
+                    , data: JSON.parse(datas.d)
                     , height: $(window).height() - 150
                     , cols: [[
-                        { field: 'StaffNo', width: 150, title: '账户' }
-                        , { field: 'Username', width: 150, title: '账户名称' }
-                        , { field: 'PhoneNumber', width: 150, title: '手机号' }
-                        , { field: 'UserType', width: 150, title: '账户类型' }
-                        , { field: 'CheckStatus', width: 150, title: '身份照审核状态' }
+                        { field: 'ID', width: 80, title: '编号' }
+                        , { field: 'Title', width: 200, title: '标题' }
+                        , { field: 'DocNo', width: 150, title: '工单号' }
+                        , { field: 'projectType', width: 100, title: '类型' }
+                        , { field: 'SiteState', width: 100, title: '状态' }
+                        , { field: 'StaffName', width: 150, title: '账户名称' }
+                        , { field: 'MobileTel', width: 150, title: '手机号' }
+                        , { field: 'CreateDate', width: 160, title: '创建时间' }
                         , {
-                            width: 200, title: '操作', toolbar: '#barDemo'                        
+                            width: 100, title: '操作', toolbar: '#barDemo'
                         }
                     ]]
                     , page: true
                     , limit: 15
                     , limits: [15, 20, 30, 40, 50, 100]
                 });
-
+            });
+        }
+    });
+}
+$("#search").click(function () {
+    loadProjects();
+});
+$(document).ready(function () {
+     layui.use(['element', 'table'], function () {
+                var table = layui.table;
+                loadProjects();
                 table.on('tool(child)', function (obj) {  
                     if (obj.event === 'edit') {
                            var index = layui.layer.open({
-                                title: obj.data.Username+'审核',
+                                title: obj.data.Title,
                                 type: 2,
-                                content: "PersonAIDCheckpage.aspx?id="+obj.data.ID,
-                                area: [$(window).width()-500+'px',$(window).height()-50+'px'],
+                                content: "ProjectDetail.aspx?ID="+obj.data.ID,
+                                area: [$(window).width()-100+'px',$(window).height()-50+'px'],
                                 maxmin: true,
                                 cancel:function(index){
                                 },
                                 end:function(){   
-                                    tableData.reload();
+                                    loadProjects();
                                 }
                             });
                     }

@@ -35,6 +35,9 @@
                     <input type="password" id="pwd2" runat="server" value="" class="layui-input" placeholder="再次输入新登录密码" maxlength="16" onkeydown="if(event.keyCode==32) return false" />
                 </div>
             </div>
+            <div class="layui-row" style="padding:10px;text-align:right">
+                <input type="button" class="layui-btn layui-btn-danger" value="保存" id="btnPwd" />
+            </div>
     </form>
     <script>
         layui.use('layer', function () {

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SGBD.aspx.cs" Inherits="Web.ConsForm.SGBD" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SGBD.aspx.cs" Inherits="SGBD" %>
 
 <!DOCTYPE html>
 

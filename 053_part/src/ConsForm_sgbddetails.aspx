@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="ConsForm_sgbddetails.aspx.cs" Inherits="ConsForm_SGBDDetails" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="SGBDDetails.aspx.cs" Inherits="ConsForm_SGBDDetails" %>
 
 <!DOCTYPE html>
 

@@ -74,15 +74,15 @@ public class ConsForm_SGBDRead : System.Web.UI.Page, System.Web.SessionState.IRe
 
         if (dv.Table.Rows.Count > 0)
         {
-            lblName.Text = dv.Table.Rows[0]["StaffName"].ToString();
-            lblTel.Text = dv.Table.Rows[0]["StaffName"].ToString();
-            lblAddress.Text = dv.Table.Rows[0]["StaffName"].ToString();
-            lblAddressDetail.Text = dv.Table.Rows[0]["StaffName"].ToString();
+            lblName.Text = dv.Table.Rows[0]["YZName"].ToString();
+            lblTel.Text = dv.Table.Rows[0]["YZTel"].ToString();
+            lblAddress.Text = dv.Table.Rows[0]["YZAddress"].ToString();
+            lblAddressDetail.Text = dv.Table.Rows[0]["YZAddressD"].ToString();
             lblJXS.Text = dv.Table.Rows[0]["StaffName"].ToString();
-            lblDocNo.Text = dv.Table.Rows[0]["StaffName"].ToString();
-            lblSGName.Text = dv.Table.Rows[0]["StaffName"].ToString();
-            lblSGTel.Text = dv.Table.Rows[0]["StaffName"].ToString();
-            lblMemo.Text = dv.Table.Rows[0]["StaffName"].ToString();
+            lblDocNo.Text = dv.Table.Rows[0]["DocNo"].ToString();
+            lblSGName.Text = dv.Table.Rows[0]["SGName"].ToString();
+            lblSGTel.Text = dv.Table.Rows[0]["SGTel"].ToString();
+            lblMemo.Text = dv.Table.Rows[0]["Memo"].ToString();
         }
     }
 
@@ -141,17 +141,17 @@ public class ConsForm_SGBDRead : System.Web.UI.Page, System.Web.SessionState.IRe
 
     protected void btnAdd_Click(object sender, EventArgs e)
     {
-        Response.Redirect("ConsForm/SGBD.aspx");
+        Response.Redirect("SGBD.aspx");
     }
 
     protected void btnEdit_Click(object sender, EventArgs e)
     {
-        Response.Redirect("ConsForm/SGBD.aspx");
+        Response.Redirect("SGBD.aspx");
     }
 
     protected void btnExit_Click(object sender, EventArgs e)
     {
-        Response.Redirect("ConsForm/SGBDList.aspx");
+        Response.Redirect("SGBDList.aspx");
     }
 
     protected void btnDel_Click(object sender, EventArgs e)

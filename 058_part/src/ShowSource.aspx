@@ -53,32 +53,20 @@
     script1.src = '../js/base64.js';
     document.getElementsByTagName('head')[0].appendChild(script1);
 </script>
-<script type="text/javascript" src="../js/vtour/swfobject.js"></script>
+<script type="text/javascript" src="../js/vtour/tour.js"></script>
 
 <body scroll="no">
-    <div id="flashviewer" style="position: absolute; width: 100%;">
+    <div id="flashviewer" style="position: absolute; width: 100%; height: 100%;">
+        <div id="pano" style="position: absolute; width: 100%; height: 100%;"></div>
         <script type="text/javascript">
-            var flashvars = {
-                pano: "<%=HttpUtility.JavaScriptStringEncode(ViewerPath)%>vtour/tour.swf",
+            embedpano({
                 xml: "<%=HttpUtility.JavaScriptStringEncode(ViewerPath)%>vtour/tour.xml",
-                startscene: "scene_0",
-                startlookat: "0,0,80"
-            };
-
-            var params = {
-                bgcolor: "#000000",
-                allowfullscreen: "true",
-                allowscriptaccess: "always"
-            };
-
-            
-            var attributes =
-            {
-                name: "krpanoSWFObject"
-            }
-            swfobject.embedSWF("../vtour/tour.swf", "flashviewer", "100%", "100%", "10.1.0", false, flashvars, params, attributes);
+                target: "pano",
+                html5: "only",
+                vars: { startscene: "scene_0", startlookat: "0,0,80" }
+            });
         </script>
-        <marquee direction="left" id="mar" runat="server"></marquee>
+        <marquee direction="left" id="mar" runat="server" style="position: absolute; top: 0; width: 100%;"></marquee>
 </div>
     <div class="overlay overlay-right" style="top:30px">
         <div class="tool-panel">

@@ -11,7 +11,7 @@ using Utility;
 public partial class ConsForm_ShowSource : System.Web.UI.Page
 {
     protected string ShareTitle = "管道图全景";
-    protected string ShareDesc = "鐐瑰嚮鏌ョ湅";
+    protected string ShareDesc = "点击查看";
     protected string ShareImage = "";
     protected string ShareUrl = "";
     public static string path = "";

@@ -14,7 +14,7 @@ using Utility;
 public partial class ConsForm_ShowSourceP :System.Web.UI.Page 
 {
     protected string ShareTitle = "水路图";
-    protected string ShareDesc = "鐐瑰嚮鏌ョ湅";
+    protected string ShareDesc = "点击查看";
     protected string ShareImage = "";
     protected string ShareUrl = "";
     private string _shareDocNo = "";
@@ -97,7 +97,7 @@ public partial class ConsForm_ShowSourceP :System.Web.UI.Page
     {
         ShareTitle = ShareUrlHelper.ResolveShareTitle(Utility.UserInfo.ConTitle, "水路图");
         ShareDesc = ShareUrlHelper.ResolveMemoShareDescription(ShareUrlHelper.GetPipingMemo(_shareDocNo, Utility.UserInfo.TempCID, null));
-        if (ShareDesc == "鐐瑰嚮鏌ョ湅" && !string.IsNullOrEmpty(Utility.UserInfo.MarStr))
+        if (ShareDesc == "点击查看" && !string.IsNullOrEmpty(Utility.UserInfo.MarStr))
         {
             ShareDesc = ShareUrlHelper.ResolveMemoShareDescription(Utility.UserInfo.MarStr);
         }

@@ -7,7 +7,7 @@ using System.Data;
 using Utility;
 using System.Web.Services;
 
-public partial class Maneger_UpdateAccount : System.Web.UI.Page
+public partial class Maneger_UpdateAccount : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
     /// <summary>
     /// 编辑子账号
@@ -18,7 +18,7 @@ public partial class Maneger_UpdateAccount : System.Web.UI.Page
             return;
         if (string.IsNullOrEmpty(Utility.UserInfo.StaffNo_BS))
         {
-            JScript.AlertAndRedirect("请重新登陆", "LoginNew.aspx");
+            JScript.AlertAndRedirect("请重新登陆", "LoginAdmin.aspx");
             return;
         }
 

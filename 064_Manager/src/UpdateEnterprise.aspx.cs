@@ -82,7 +82,7 @@ public partial class Manager_UpdateEnterprise : System.Web.UI.Page
 
         if (String.IsNullOrEmpty(companyName.Value))
         {
-            JScript.AlertAndRedirect("公司名称不能为空！", "EnterpriseInfo.aspx");
+            JScript.AlertAndRedirect("公司名称不能为空！", "UpdateEnterprise.aspx?ID=" + staffno);
             return;
         }
         String filename = "";
@@ -90,7 +90,6 @@ public partial class Manager_UpdateEnterprise : System.Web.UI.Page
         {
             int MaxFileSize = 5;
             string retVal = "uploadFile/companyLogo/" + staffno + "/";
-            LogoHelper.ClearLogoVariants(retVal);
             string path = OssHelper.MapPath(retVal);
             if (!System.IO.Directory.Exists(path))
             {
@@ -101,6 +100,7 @@ public partial class Manager_UpdateEnterprise : System.Web.UI.Page
                 if (FileUpload1.PostedFile.ContentLength / 1048576 <= MaxFileSize)
                 {
 
+                    LogoHelper.ClearLogoVariants(retVal);
                     string fileExt = "Logo.jpg";
 
 
@@ -118,12 +118,14 @@ public partial class Manager_UpdateEnterprise : System.Web.UI.Page
                 }
                 else
                 {
-                    JScript.AlertAndRedirect("图片内容超过5M", "EnterpriseInfo.aspx");
+                    JScript.AlertAndRedirect("图片内容超过5M", "UpdateEnterprise.aspx?ID=" + staffno);
+                    return;
                 }
             }
             else
             {
-                JScript.AlertAndRedirect("仅支持jpg/png/gif/bmp格式文件", "EnterpriseInfo.aspx");
+                JScript.AlertAndRedirect("仅支持jpg/png/gif/bmp格式文件", "UpdateEnterprise.aspx?ID=" + staffno);
+                return;
             }
         }
         else

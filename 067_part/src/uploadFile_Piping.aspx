@@ -97,5 +97,86 @@
             </div>
         </div>
     </form>
+    <script type="text/javascript">
+        $("#status").hide();
+        var uploader = WebUploader.create({
+            auto: false,
+            swf: '../js/webuploader/Uploader.swf',
+            // 文件接收服务端:管路图图片(TP=pp)
+            server: '../js/webuploader/fileupload.ashx',
+            pick: '#filePicker',
+            duplicate: true,
+            accept: {
+                title: 'Images',
+                extensions: 'jpg,jpeg,png,gif,bmp',
+                mimeTypes: 'image/*'
+            }
+        });
+        //添加文件
+        $("#_addBtn").click(function () {
+            $("#filePicker input[type='file']").click();
+        });
+        uploader.on('fileQueued', function (file) {
+            var $li = $('<li id="' + file.id + '"><p class="imgWrap"><img></p><p class="title">' + file.name + '</p><p class="progress"><span></span></p></li>');
+            $(".filelist").append($li);
+            uploader.makeThumb(file, function (error, src) {
+                if (!error) $li.find('img').attr('src', src);
+            }, 110, 110);
+        });
+        uploader.on('uploadProgress', function (file, percentage) {
+            $('#' + file.id).find('.progress span').css('width', percentage * 100 + '%');
+            $(".processNum").text(Math.round(percentage * 100) + '%');
+        });
+        //上传前添加工单和房间参数
+        uploader.on('uploadBeforeSend', function (obj, data, headers) {
+            data.TP = "pp";
+            data.projectID = $("#panoID").val();
+            data.groupGD = $("#SourceGroup").val();
+        });
+        uploader.on('uploadSuccess', function (file, response) {
+            if (response._raw == "")
+                $('#' + file.id).append('<span class="success">上传成功</span>');
+            else
+                $('#' + file.id).append('<span class="error" style="color:red">' + response.errorMsg + '</span>');
+        });
+        uploader.on('uploadError', function (file) {
+            $('#' + file.id).append('<span class="error" style="color:red">文件上传失败</span>');
+        });
+        uploader.on('uploadFinished', function () {
+            $("#status").show();
+        });
+        $("#ctlBtn").click(function () {
+            webUploaderStart();
+        });
+        //开始
+        function webUploaderStart() {
+            if (uploader.getFiles("inited", "queued", "interrupt").length == 0) {
+                layer.msg('请选择上传图片');
+                return;
+            }
+            uploader.upload();
+        }
+        //暂停
+        function webUploaderStop() {
+            uploader.stop(true);
+        }
+        //删除未上传的文件
+        function webUploaderRemove() {
+            $.each(uploader.getFiles("inited", "queued", "interrupt"), function (i, file) {
+                uploader.removeFile(file, true);
+                $('#' + file.id).remove();
+            });
+        }
+        //全部删除:清空列表
+        function deleteUrl() {
+            uploader.reset();
+            $(".filelist").empty();
+            $("#status").hide();
+        }
+        //上传完成,返回
+        function CloseBoXSave() {
+            window.location.href = "PipingDiagram.aspx?ID=" + encodeURIComponent($("#panoID").val()) + "&Group=" + encodeURIComponent($("#SourceGroup").val());
+        }
+    </script>
 </body>
 </html>

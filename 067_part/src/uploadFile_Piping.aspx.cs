@@ -22,7 +22,7 @@ public partial class ConsForm_uploadFile_Piping : System.Web.UI.Page
         {
             if (string.IsNullOrEmpty(Utility.UserInfo.StaffNo))
             {
-                Utility.JScript.AlertAndRedirect("请先登录", "LoginNew.aspx");
+                Utility.JScript.AlertAndRedirect("请先登录", "../LoginNew.aspx");
                 // Stops the rest of the load so no data is queried without a staff number.
                 return;
             }
@@ -34,8 +34,8 @@ public partial class ConsForm_uploadFile_Piping : System.Web.UI.Page
                 LoginBang(Request["ID"].ToString());
                 if (!string.IsNullOrEmpty(Request["Group"]))
                 {
-                    // Only the strings "1" to "22" are kept as given. Any other value, such as
-                    // "23" or "abc", falls back to "1".
+                    // Only the strings "1" to "23" are kept as given. Any other value, such as
+                    // "24" or "abc", falls back to "1".
                     switch (Request["Group"].ToStr())
                     {
                         case "1":
@@ -103,6 +103,9 @@ public partial class ConsForm_uploadFile_Piping : System.Web.UI.Page
                             break;
                         case "22":
                             group = "22";
+                            break;
+                        case "23":
+                            group = "23";
                             break;
                         default:
                             group = "1";

@@ -48,5 +48,70 @@
   {{#  } }}
 </script>
     </form>
+<script type="text/javascript">
+//账户类型列表(UserTypeControl.aspx/UserTypeList)
+function loadUserTypes() {
+    $.ajax({
+        url: 'UserTypeControl.aspx/UserTypeList',
+        data: '{}',
+        type: 'post',
+        dataType: 'json',
+        contentType: "application/json",
+        success: function (datas) {
+            layui.use(['element', 'table'], function () {
+                layui.table.render({
+                    elem: '#demo'
+                    , data: JSON.parse(datas.d)
+                    , cols: [[
+                        { field: 'userType', width: 80, title: '编号' }
+                        , { field: 'typeName', width: 150, title: '类型名称' }
+                        , { field: 'projectlimit', width: 100, title: '工地限制' }
+                        , { field: 'childlimit', width: 100, title: '子账号限制' }
+                        , { field: 'ifDownload', width: 100, title: '下载', templet: '#qxTpl' }
+                        , { field: 'ifTransfer', width: 100, title: '转移', templet: '#qxTp2' }
+                        , { field: 'ifChildAccount', width: 100, title: '子账号', templet: '#qxTp3' }
+                        , { width: 150, title: '操作', toolbar: '#barDemo' }
+                    ]]
+                    , page: true
+                    , limit: 15
+                });
+            });
+        }
+    });
+}
+$(document).ready(function () {
+    layui.use(['element', 'table', 'layer'], function () {
+        var table = layui.table, layer = layui.layer;
+        loadUserTypes();
+        table.on('tool(child)', function (obj) {
+            if (obj.event === 'edit') {
+                location.href = "EditUserType.aspx?ID=" + obj.data.userType;
+            } else if (obj.event === 'del') {
+                layer.confirm("确定删除该账户类型吗？", function (index) {
+                    layer.close(index);
+                    $.ajax({
+                        url: "UserTypeControl.aspx/DelUserType",
+                        data: JSON.stringify({ unsubscribe: String(obj.data.userType) }),
+                        type: "post",
+                        dataType: "json",
+                        contentType: "application/json",
+                        success: function (datas) {
+                            if (datas.d == "1") {
+                                layer.msg('删除成功', { icon: 1, time: 1500 });
+                                loadUserTypes();
+                            } else {
+                                layer.msg(datas.d);
+                            }
+                        },
+                        error: function () {
+                            layer.msg("服务器开小差了,请稍后重试！");
+                        }
+                    });
+                });
+            }
+        });
+    });
+});
+</script>
 </body>
 </html>

@@ -23,6 +23,18 @@ public partial class Manager_UserTypeControl : System.Web.UI.Page
 
         staffNo = Utility.UserInfo.StaffNo_BS;
     }
+
+    /// <summary>
+    /// 账户类型列表
+    /// </summary>
+    [WebMethod(EnableSession = true)]
+    public static string UserTypeList()
+    {
+        AccessDB access = new AccessDB();
+        SqlParameter[] param = new SqlParameter[] { new SqlParameter("@staffNo", System.Data.SqlDbType.Int) };
+        param[0].Value = Utility.UserInfo.StaffNo_BS;
+        return access.GetDataSet("UserTypeALl_Admin", param).Tables[0].ToJson();
+    }
     [WebMethod(EnableSession = true)]
     public static string DelUserType(string unsubscribe)
     {

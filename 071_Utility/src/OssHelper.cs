@@ -56,7 +56,9 @@ namespace Utility
             {
                 return ctx.Server.MapPath(virtualPath);
             }
-            return System.Web.Hosting.HostingEnvironment.MapPath(virtualPath);
+            // Mono's HostingEnvironment.MapPath answers null outside a request (the background slicing thread)
+            return System.Web.Hosting.HostingEnvironment.MapPath(virtualPath)
+                ?? Path.Combine(HttpRuntime.AppDomainAppPath, virtualPath.TrimStart('~', '/'));
         }
 
         private static string WebRootPath
@@ -1191,7 +1193,9 @@ namespace Utility
                 {
                     stream.CopyTo(reqStream);
                 }
-                GetResponse(req);
+                using (GetResponse(req))
+                {
+                }
             }
 
             public void DownloadObject(string objectKey, string localPath)

@@ -192,7 +192,7 @@ namespace Utility
         /// <summary>
         /// 临时授权使用人工作路径
         /// </summary>
-        public static string TempPath { set { SetValue("TempCID", value); } get { return (GetValue("TempCID")); } }
+        public static string TempPath { set { SetValue("TempPath", value); } get { return (GetValue("TempPath")); } }
 
 
         /// <summary>

@@ -45,7 +45,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
         {
             var p = new MySqlParameter(ParameterName(name), value ?? DBNull.Value);
             if (value != null && value != DBNull.Value) p.DbType = dbType;
-            if (dbType == DbType.Int32 && value is string) p.Value = Convert.ToInt32(value);
+            int number; // a string that is no number goes on as it is: the real client converts only when the command runs
+            if (dbType == DbType.Int32 && value is string && int.TryParse((string)value, out number)) p.Value = number;
             command.Parameters.Add(p);
         }
 

@@ -290,7 +290,7 @@ namespace Bussiness.Public
                     byte[] buffer = new byte[fileStream.Length];
                     fileStream.Read(buffer, 0, buffer.Length);
 
-                    ZipEntry entry = new ZipEntry(file.Substring(staticFile.LastIndexOf("\\") + 1));
+                    ZipEntry entry = new ZipEntry(file.Substring(staticFile.LastIndexOf(Path.DirectorySeparatorChar) + 1));
 
                     entry.DateTime = DateTime.Now;
                     entry.Size = fileStream.Length;
