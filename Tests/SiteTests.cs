@@ -59,6 +59,8 @@ namespace Tests
                 Assert.Equal("1", (string)list["right"][0]["ifDownload"]);
                 Assert.Equal("1", (string)list["right"][0]["ifTransfer"]);
                 Assert.Contains("MyConstructionSite_Pagelogin", site.Get("MyConstructionSite.aspx"));
+                // the new site's six scene groups are there for its uploads and its editor
+                Assert.Contains("默认项目组6", site.Get("uploadFile_GD.aspx?ID=" + (string)list["data"][0]["ID"] + "&Group=6"));
             }
             using (var anonymous = new SiteClient())
             {

@@ -101,6 +101,10 @@ BEGIN
       siteXmlValue(chrXML, 'RenovationTotalPrice'), siteXmlValue(chrXML, 'DecorationStyle'),
       siteXmlValue(chrXML, 'DecorationMethod'), siteXmlValue(chrXML, 'BuildingInformation'),
       siteXmlValue(chrXML, 'Contacts'), siteXmlValue(chrXML, 'ContactNumber'), siteXmlValue(chrXML, 'HouseDescription'));
+    -- a new site starts with the six scene groups its editor and uploads use
+    SET siteID = LAST_INSERT_ID();
+    INSERT INTO ConstructionSiteGroupInfo (ConstructionSiteID, value, GroupName)
+    SELECT siteID, n, CONCAT('默认项目组', n) FROM (SELECT 1 n UNION SELECT 2 UNION SELECT 3 UNION SELECT 4 UNION SELECT 5 UNION SELECT 6) six;
     SET chrReturn = '1';
   ELSEIF flag = '2' THEN
     UPDATE MyConstructionSite m

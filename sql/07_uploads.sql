@@ -39,6 +39,9 @@ BEGIN
       INTO chrReturn;
     INSERT INTO imgInfoOfPanosProject (projectID, staffNo, projectGroup, FileName, imgPath, SceneTitle, orderNo)
     VALUES (projectID, staffNo, projectGroup, FileName, imgPath, chrReturn, nextNo);
+    -- a site saved without a folder keeps the one its images went to
+    UPDATE MyConstructionSite m SET m.ProjectPath = LEFT(imgPath, CHAR_LENGTH(imgPath) - CHAR_LENGTH(FileName))
+    WHERE m.ID = projectID AND NULLIF(TRIM(m.ProjectPath), '') IS NULL;
   END IF;
 END //
 
