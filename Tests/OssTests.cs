@@ -86,9 +86,12 @@ namespace Tests
 
         static void WaitFor(string path, HttpStatusCode status)
         {
-            using (var site = new SiteClient())
-                for (int i = 0; site.Send(HttpMethod.Get, path).StatusCode != status; i++)
+            // A request that reaches the site while it restarts can hang: each try waits 5 s at most.
+            using (var http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { Timeout = TimeSpan.FromSeconds(5) })
+                for (int i = 0; ; i++)
                 {
+                    try { if (http.GetAsync(SiteClient.BaseUrl + path).Result.StatusCode == status) return; }
+                    catch (AggregateException) { }
                     Assert.True(i < 120, path + " never answered " + status);
                     Thread.Sleep(250);
                 }
@@ -149,7 +152,7 @@ namespace Tests
             {
                 // ResolveUrl gives the CDN address (Oss:CdnBaseUrl, the bucket itself here), with the
                 // version of the copy LogoHelper brings into the work folder.
-                string src = Regex.Match(site.Get("Index.aspx"), "url\\('(" + Regex.Escape(Cdn + "/" + logo) + "\\?v=\\d+)'\\)").Groups[1].Value;
+                string src = Regex.Match(site.Get("Index.aspx"), "url\\(&#39;(" + Regex.Escape(Cdn + "/" + logo) + "\\?v=\\d+)&#39;\\)").Groups[1].Value;
                 Assert.Equal(Png, Https(src));
                 Assert.Equal(Cdn + "/" + plan, (string)site.PageMethod("ShowPano_GD.aspx", "ShowTypeImg", new { panoid = id.ToString() }));
 

@@ -86,7 +86,8 @@ start_oss() {
 
 start_web() {
   stop_web
-  [ "${OSS:-0}" = 1 ] && { start_oss; export MONO_MANAGED_WATCHER=1; }   # OSS tests change web.config: a polling watcher, no inotify instance
+  [ "${OSS:-0}" = 1 ] && start_oss
+  export MONO_MANAGED_WATCHER=1   # a polling file watcher: inotify instances are few and shared by every site here
   log "starting fastcgi-mono-server4 on 127.0.0.1:$FCGI_PORT and nginx on 127.0.0.1:$SITE_PORT"
   (cd "$RUN_DIR" && exec fastcgi-mono-server4 /applications=/:"$SITE/" /socket=tcp:127.0.0.1:"$FCGI_PORT" \
     /logfile="$RUN_DIR/fastcgi.log" /printlog=False > "$RUN_DIR/mono.out" 2>&1) &

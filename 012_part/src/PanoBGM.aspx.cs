@@ -140,7 +140,7 @@ public partial class PanoBGM : System.Web.UI.Page
         // Both paths go through GetFullPath so "..", mixed separators and relative parts are
         // resolved before the prefix test. The root is forced to end in exactly one separator, so
         // a sibling folder such as "panoBGMx" does not pass the StartsWith check.
-        string bgmRoot = System.IO.Path.GetFullPath(OssHelper.MapPath("panoBGM")).TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
+        string bgmRoot = System.IO.Path.GetFullPath(OssHelper.MapPath("panoBGM/")).TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
         string bgmPath = System.IO.Path.GetFullPath(OssHelper.MapPath("panoBGM/" + bgmName));
         // 修改背景音乐的 xml
         // 在<krpano>下增加<plugin name="soundinterface" url.flash="%SWFPATH%/plugins/soundinterface.swf" url.html5="%SWFPATH%/plugins/soundinterface.js"  rootpath="" preload="true" keep="true" /> 

@@ -1,15 +1,16 @@
 #!/usr/bin/env python3
-"""Stand-in for Aliyun OSS (the object store Utility.OssHelper keeps files in when Oss:Enabled is
-true), with only the calls Utility.OssRestClient (071_Utility/src/OssHelper.cs) makes:
-HEAD, GET, PUT and DELETE of an object, and the bucket listing GET /?max-keys=&prefix=[&marker=]
-with its continuation (IsTruncated, NextMarker). HTTPS on 127.0.0.1; the bucket is the first label
-of the Host header (<bucket>.<endpoint>). Objects are files under --dir/<bucket>/<key>, their
-Content-Type under --dir/.types/<bucket>/<key>. A signed request carries "Authorization: OSS
-<id>:<signature>", the signature being Base64(HMAC-SHA1(secret, VERB\\nContent-MD5\\nContent-Type\\n
-Date\\n/<bucket>/<key>[?<query as sent>])), the string the client signs; a request
-that is not signed so gets 403 SignatureDoesNotMatch. The bucket is public-read: a GET or HEAD of an object without an
-Authorization header is answered (that is how Oss:CdnBaseUrl, pointed at the bucket, stands in for
-the CDN). --page-size caps max-keys so that the continuation is used.
+"""Stand-in for Aliyun OSS, the object store Utility.OssHelper keeps files in when Oss:Enabled is
+true. It answers only the calls Utility.OssRestClient (071_Utility/src/OssHelper.cs) makes: HEAD,
+GET, PUT and DELETE of an object, and the bucket listing GET /?max-keys=&prefix=[&marker=] with its
+continuation (IsTruncated, NextMarker). HTTPS on 127.0.0.1; the bucket is the first label of the
+Host header (<bucket>.<Oss:Endpoint>). Objects are files under --dir/<bucket>/<key>, their
+Content-Type under --dir/.types/<bucket>/<key>.
+A signed request carries "Authorization: OSS <id>:<signature>", the signature being
+Base64(HMAC-SHA1(secret, VERB\nContent-MD5\nContent-Type\nDate\n/<bucket>/<key>[?<query as sent>])),
+the string the client signs; any other signature gets 403 SignatureDoesNotMatch. The bucket is
+public-read: a GET or HEAD of an object without an Authorization header is answered (so
+Oss:CdnBaseUrl, pointed at the bucket, stands in for the CDN). --page-size caps max-keys, so that
+the continuation is used. scripts/site.sh starts it in OSS mode (OSS=1):
   python3 oss_store.py --port 8943 --dir DATA --cert cert.pem --key key.pem --id ID --secret SECRET
 """
 import argparse, base64, hashlib, hmac, os, ssl, sys, tempfile
