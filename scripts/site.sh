@@ -103,16 +103,24 @@ start_web() {
   log "the site did not answer; see $RUN_DIR/mono.out"; return 1
 }
 
+# stops the process named in a pid file and waits until it is gone (its port is free again)
+stop_pid() {
+  [ -f "$1" ] || return 0
+  local pid; pid="$(cat "$1")"; rm -f "$1"
+  kill "$pid" 2>/dev/null || return 0
+  for _ in $(seq 100); do kill -0 "$pid" 2>/dev/null || return 0; sleep 0.1; done
+  kill -9 "$pid" 2>/dev/null || true
+}
+
 stop_web() {
-  [ -f "$RUN_DIR/nginx.pid" ] && kill "$(cat "$RUN_DIR/nginx.pid")" 2>/dev/null || true
-  [ -f "$RUN_DIR/fastcgi.pid" ] && kill "$(cat "$RUN_DIR/fastcgi.pid")" 2>/dev/null || true
-  rm -f "$RUN_DIR/nginx.pid" "$RUN_DIR/fastcgi.pid"
+  stop_pid "$RUN_DIR/nginx.pid"
+  stop_pid "$RUN_DIR/fastcgi.pid"
 }
 
 stop_all() {
   stop_web
-  [ -f "$RUN_DIR/db.pid" ] && kill "$(cat "$RUN_DIR/db.pid")" 2>/dev/null || true
-  [ -f "$RUN_DIR/oss.pid" ] && kill "$(cat "$RUN_DIR/oss.pid")" 2>/dev/null && rm -f "$RUN_DIR/oss.pid" || true
+  stop_pid "$RUN_DIR/db.pid"
+  stop_pid "$RUN_DIR/oss.pid"
 }
 
 case "${1:-start}" in
