@@ -74,8 +74,9 @@ start_oss() {
   [ -f "$RUN_DIR/oss.pid" ] && kill -0 "$(cat "$RUN_DIR/oss.pid")" 2>/dev/null && return
   grep -q " $OSS_BUCKET.oss.test\$" /etc/hosts || echo "127.0.0.1 $OSS_BUCKET.oss.test" >> /etc/hosts
   local c="$ROOT/.run/oss-cert"
-  [ -f "$c/cert.pem" ] || { mkdir -p "$c"; openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=oss.test" \
+  [ -f "$c/cert.pem" ] || { mkdir -p "$c"; openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=oss.test/O=$(date +%s%N)" \
     -addext "subjectAltName=DNS:oss.test,DNS:*.oss.test" -keyout "$c/key.pem" -out "$c/cert.pem" 2>/dev/null; }
+  # a subject of its own for each new certificate: Mono's trust store files certificates by subject hash
   cert-sync --user "$c/cert.pem" >/dev/null
   log "starting the object store stand-in on https://$OSS_BUCKET.$OSS_ENDPOINT/"
   python3 "$ROOT/stubs/OssStore/oss_store.py" --port "$OSS_PORT" --dir "$RUN_DIR/oss" --cert "$c/cert.pem" \
