@@ -1,23 +1,16 @@
 -- Uploads: the material library (fileupload.ashx methodType, pictureLibrary), panorama images into
 -- the groups of a project (fileupload.ashx projectID + Group / GroupGD, uploadFile_company,
 -- uploadFile_GD) and the replacement of one scene's image (ReplaceImg, fileupload.ashx TP).
--- A project is the account's when it is its own or one of its child accounts' (as the editors and
--- the viewer read it, sql/08_tours.sql, sql/09_viewing.sql).
+-- A project is the account's when it is its own or one of its child accounts' (panoProjectOwned,
+-- and its folder panoProjectPath, both in sql/08_tours.sql; routines resolve when they are called).
 DELIMITER //
-
-CREATE FUNCTION uploadProjectOwned(staffNo INT, projectID INT) RETURNS INT READS SQL DATA
-  RETURN EXISTS (SELECT 1 FROM MyConstructionSite m
-                 WHERE m.ID = projectID
-                   AND (m.StaffNo = staffNo OR m.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.SuperiorAccount = staffNo))) //
 
 -- fileupload.ashx GetSavePath, ImproPano: no row when the project does not exist; res 3 when it is
 -- another account's; otherwise res 1 and myPath, the project's folder (site-relative, ending in '/';
 -- a site saved without one gets the folder the pages build for it, userSource_GD/{StaffNo}/{ID}/).
 CREATE PROCEDURE relationshipBetweenProjectIDandStaffNo(IN staffNo INT, IN projectID INT)
 BEGIN
-  SELECT IF(uploadProjectOwned(staffNo, projectID) = 1, 1, 3) AS res,
-         COALESCE(NULLIF(TRIM(m.ProjectPath), ''),
-                  CONCAT(IF(m.projectType = 1, 'userSource/', 'userSource_GD/'), m.StaffNo, '/', m.ID, '/')) AS myPath
+  SELECT IF(panoProjectOwned(staffNo, projectID) = 1, 1, 3) AS res, panoProjectPath(m.ID) AS myPath
   FROM MyConstructionSite m
   WHERE m.ID = projectID;
 END //
@@ -30,7 +23,7 @@ CREATE PROCEDURE saveimgInfoOfPanosProject_PanoSource(IN staffNo VARCHAR(20), IN
 BEGIN
   DECLARE nextNo INT;
   SET chrReturn = '';
-  IF uploadProjectOwned(staffNo, projectID) = 1 THEN
+  IF panoProjectOwned(staffNo, projectID) = 1 THEN
     SELECT COALESCE(MAX(i.orderNo), 0) + 1 INTO nextNo
     FROM imgInfoOfPanosProject i
     WHERE i.projectID = projectID AND i.projectGroup = projectGroup AND i.ifHuxing = 0;
@@ -52,7 +45,7 @@ BEGIN
   SET chrReturn = '0';
   SELECT LEFT(i.imgPath, CHAR_LENGTH(i.imgPath) - CHAR_LENGTH(i.FileName)) INTO chrReturn
   FROM imgInfoOfPanosProject i
-  WHERE i.ID = imgID AND i.ifHuxing = 0 AND uploadProjectOwned(staffNo, i.projectID) = 1;
+  WHERE i.ID = imgID AND i.ifHuxing = 0 AND panoProjectOwned(staffNo, i.projectID) = 1;
 END //
 
 -- fileupload.ashx RepalceImg: the scene keeps its row, title and place; its file becomes the new
@@ -63,7 +56,7 @@ BEGIN
   SET chrReturn = '0';
   SELECT i.FileName INTO chrReturn
   FROM imgInfoOfPanosProject i
-  WHERE i.ID = imgID AND i.ifHuxing = 0 AND uploadProjectOwned(staffNo, i.projectID) = 1;
+  WHERE i.ID = imgID AND i.ifHuxing = 0 AND panoProjectOwned(staffNo, i.projectID) = 1;
   IF chrReturn <> '0' THEN
     UPDATE imgInfoOfPanosProject i SET i.FileName = FileName, i.imgPath = imgPath
     WHERE i.ID = imgID;
@@ -99,7 +92,7 @@ BEGIN
   SELECT g.ConstructionSiteID, g.GroupName, g.value
   FROM MyConstructionSite m
   JOIN ConstructionSiteGroupInfo g ON g.ConstructionSiteID = m.ID
-  WHERE m.ID = id AND uploadProjectOwned(staffNo, m.ID) = 1
+  WHERE m.ID = id AND panoProjectOwned(staffNo, m.ID) = 1
   ORDER BY g.value;
 END //
 
