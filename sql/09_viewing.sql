@@ -12,12 +12,12 @@ BEGIN
   SELECT m.*
   FROM MyConstructionSite m
   WHERE m.ID = id
-    AND (m.StaffNo = staffNo OR m.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.SuperiorAccount = staffNo));
+    AND panoProjectOwned(staffNo, m.ID) = 1;
   SELECT g.ConstructionSiteID, g.GroupName, g.value, g.Visable
   FROM ConstructionSiteGroupInfo g
   JOIN MyConstructionSite m ON m.ID = g.ConstructionSiteID
   WHERE g.ConstructionSiteID = id
-    AND (m.StaffNo = staffNo OR m.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.SuperiorAccount = staffNo))
+    AND panoProjectOwned(staffNo, m.ID) = 1
   ORDER BY g.value;
 END //
 
@@ -31,8 +31,7 @@ BEGIN
   JOIN MyConstructionSite m ON m.ID = i.projectID
   WHERE i.projectID = projectID AND i.ifHuxing = ifHuxing
     AND (projectGroup IS NULL OR i.projectGroup = projectGroup)
-    AND (m.IFshare = 1 OR m.StaffNo = staffNo
-         OR m.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.SuperiorAccount = staffNo))
+    AND (m.IFshare = 1 OR panoProjectOwned(staffNo, m.ID) = 1)
   ORDER BY i.orderNo, i.ID;
 END //
 
