@@ -109,6 +109,7 @@ namespace Tests
             using (var site = SiteClient.As(admin))
             {
                 string path = "Manager/UpdateEnterprise.aspx?ID=" + user.StaffNo;
+                Assert.Contains("href=\"UpdateEnterprise.aspx?ID={{d.StaffNo}}\"", site.Get("Manager/Account.aspx"));   // the account row's 企业信息
                 Assert.Contains("value=\"原名称\"", site.Get(path));
                 Assert.Contains("提交成功", Submit(site, path, "新名称", Png, "image/png"));
                 string logo = "uploadFile/companyLogo/" + user.StaffNo + "/Logo.jpg";
@@ -165,6 +166,7 @@ namespace Tests
             string rel = string.Format(file, user.StaffNo);
             using (var site = SiteClient.As(admin))
             {
+                Assert.Contains("href=\"" + page + "?ID={{d.StaffNo}}\"", site.Get("Manager/Account.aspx"));   // the account row's Logo / 底图
                 Assert.Contains("name=\"staffNo\" id=\"staffNo\" type=\"hidden\" value=\"" + user.StaffNo + "\"", site.Get("Manager/" + page + "?ID=" + user.StaffNo));
                 // What WebUploader posts: its file fields, the page's TP and staffNo, the file.
                 var fields = new Dictionary<string, string> { { "id", "WU_FILE_0" }, { "name", "a.png" }, { "TP", tp }, { "staffNo", user.StaffNo.ToString() } };

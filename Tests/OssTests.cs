@@ -224,7 +224,13 @@ namespace Tests
                     var response = site.Send(HttpMethod.Get, key + "?x=5");
                     Assert.Equal(HttpStatusCode.Found, response.StatusCode);
                     Assert.Equal(Cdn + "/" + key + "?x=5", response.Headers.Location.ToString());
-                    Assert.Equal(Bytes(TourXml("a")), Https(response.Headers.Location.ToString()));
+                    // The viewer reads the xml from the bucket, another origin than the page: the bucket's CORS rule lets it.
+                    using (var http = new HttpClient())
+                    {
+                        var read = http.GetAsync(response.Headers.Location).Result;
+                        Assert.Equal("*", read.Headers.GetValues("Access-Control-Allow-Origin").Single());
+                        Assert.Equal(Bytes(TourXml("a")), read.Content.ReadAsByteArrayAsync().Result);
+                    }
                 }
             });
         }

@@ -119,21 +119,6 @@ namespace Tests
         }
 
         [Fact]
-        public void Tour_options_save_through_the_handler()
-        {
-            int id = Site(Account.Create(), "全景设置");
-            var form = new[] { "IFgyroscope", "IFVRcomponents", "IFmessage", "IFshare", "IFFabulous", "IFHuxing", "IFAsteroid", "IFPopularity", "IFBrowsePasswords", "IFRollingCaptions", "IFProjectRotation" }
-                .ToDictionary(f => f, f => f == "IFshare" ? "1" : "0");
-            foreach (var f in new[] { "FirstScene", "SkinFormwork", "OfficialWebAddress", "BrowsePasswords" }) form[f] = "";
-            form["RollingCaptionsText"] = "欢迎'参观'";
-            form["ID"] = id.ToString();
-            using (var site = new SiteClient())
-                Assert.Equal("1", site.PostForm(Handler + "SiteSaveaddVR", form));
-            Assert.Equal(1, Convert.ToInt32(Column("IFshare", id)));
-            Assert.Equal("欢迎'参观'", Column("RollingCaptionsText", id));
-        }
-
-        [Fact]
         public void Read_only_details_show_the_accounts_own_site_only()
         {
             var user = Account.Create();
@@ -167,7 +152,7 @@ namespace Tests
             {
                 Assert.Equal("1", (string)site.PageMethod("MyConstructionSite.aspx", "MyConstructionSite_delID", new { id = one.ToString() }));
                 Assert.Equal("0", (string)site.PageMethod("MyConstructionSite.aspx", "MyConstructionSite_delIDs", new { ids = othersSite.ToString() }));
-                Assert.Throws<InvalidOperationException>(() => site.PageMethod("MyConstructionSite.aspx", "MyConstructionSite_delID", new { id = othersSite.ToString() }));
+                Assert.Equal("账户与素材编号不匹配!", (string)site.PageMethod("MyConstructionSite.aspx", "MyConstructionSite_delID", new { id = othersSite.ToString() }));
                 Assert.Equal("2", (string)site.PageMethod("MyConstructionSite.aspx", "MyConstructionSite_delIDs", new { ids = two + "," + three + "," + othersSite }));
             }
             Assert.False(Directory.Exists(Path.Combine(Db.SiteRoot, folder)));

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Xunit;
 
@@ -19,6 +20,11 @@ namespace Tests
                 Assert.Contains("安居装饰", home);
                 Assert.Contains("【VIP用户】", home);
                 Assert.Contains("MyConstructionSite.aspx", home);
+                Assert.Contains("到期时间:" + DateTime.Today.AddYears(1).ToString("yyyy/M/d") + " <", home);
+                byte[] icon = site.Send(System.Net.Http.HttpMethod.Get, "images/u46.png").Content.ReadAsByteArrayAsync().Result;
+                Assert.True(icon[19] >= 48 && icon[23] >= 48, "the icon links are large enough to click");   // PNG width, height
+                site.Get("LoginNew.aspx");   // 退出登录
+                Assert.Contains("请先登录", site.Get("Index.aspx"));
             }
         }
 
@@ -44,6 +50,7 @@ namespace Tests
                 string menu = site.Get("Manager/index.aspx");
                 Assert.Contains("Account.aspx", menu);
                 Assert.Contains("UserTypeControl.aspx", menu);
+                Assert.DoesNotContain("UploadLogo.aspx", menu);   // opened per account from Account.aspx
             }
         }
 
@@ -66,9 +73,11 @@ namespace Tests
             using (var site = new SiteClient())
             {
                 string page = site.Get("ConsForm/Navigate.aspx");
-                Assert.Contains("LoginJXS.aspx", page);
+                Assert.Contains("\"../LoginNew.aspx", page);
                 Assert.Contains("\"Login.aspx", page);
                 Assert.Contains("ContactUs.aspx", page);
+                foreach (string target in new[] { "LoginNew.aspx", "ConsForm/Login.aspx", "ConsForm/ContactUs.aspx" })
+                    Assert.Equal(System.Net.HttpStatusCode.OK, site.Send(System.Net.Http.HttpMethod.Get, target).StatusCode);
             }
         }
     }

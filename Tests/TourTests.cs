@@ -177,12 +177,12 @@ namespace Tests
                 var form = new[] { "IFgyroscope", "IFVRcomponents", "IFmessage", "IFshare", "IFFabulous", "IFHuxing", "IFAsteroid", "IFPopularity", "IFBrowsePasswords", "IFRollingCaptions", "IFProjectRotation" }
                     .ToDictionary(k => k, k => k == "IFRollingCaptions" ? "1" : "0");
                 form["FirstScene"] = "3"; form["SkinFormwork"] = "简洁皮肤"; form["OfficialWebAddress"] = "http://example.test";
-                form["BrowsePasswords"] = "8888"; form["RollingCaptionsText"] = "欢迎参观"; form["ID"] = id.ToString();
+                form["BrowsePasswords"] = "8888"; form["RollingCaptionsText"] = "欢迎'参观'"; form["ID"] = id.ToString();
                 Assert.Equal("1", site.PostForm("MyConstructionSiteSave.ashx?procName=SiteSaveaddVR", form));
                 page = site.Get("ConstructionSitePano.aspx?ID=" + id);
                 Assert.Contains("<option selected=\"selected\" value=\"3\">油漆</option>", page);
                 Assert.Contains("<option selected=\"selected\" value=\"简洁皮肤\">", page);
-                Assert.Contains("value=\"欢迎参观\"", page);
+                Assert.Contains("value=\"欢迎&#39;参观&#39;\"", page);
                 Assert.Contains("id=\"IFRollingCaptions\" type=\"checkbox\" lay-text=\"开启|关闭\" lay-skin=\"switch\" checked=\"checked\"", page);
             }
         }
@@ -265,18 +265,24 @@ namespace Tests
             string track = Name() + ".mp3";
             Directory.CreateDirectory(File_("panoBGM/"));
             File.WriteAllText(File_("panoBGM/" + track), "global-track");
-            int bgm = Db.Insert("insert into panoBGM (BgmName) values (@p0)", track);
+            Db.Exec("delete from panoBGM");   // a fresh site lists no global track
             var user = Account.Create();
             using (var site = SiteClient.As(user))
             {
                 string folder, siteFolder; int[] ids;
                 int company = Company(site, user, out folder, out ids);
+                string empty = site.Get("PanoBGM.aspx?projectID=" + company);
+                Assert.Contains("PanoBGMS.aspx?projectID=" + company, empty);
+                Assert.DoesNotContain("history.go(", empty);
+                int bgm = Db.Insert("insert into panoBGM (BgmName) values (@p0)", track);
                 Assert.Contains(">" + track + "</option>", site.Get("PanoBGM.aspx?projectID=" + company));
                 Assert.Equal("1", Call(site, "PanoBGM.aspx", "SaveBGM", new { panoID = company.ToString(), BgmID = bgm.ToString(), state = "1", bgm = track }));
                 Assert.Equal("global-track", File.ReadAllText(File_(folder, "vtour/bgm.mp3")));
                 AssertMusic(folder, true);
                 // the track in use is listed first, so the page shows it chosen
-                Assert.Matches("id=\"BgmDropList\"[^>]*>\\s*<option value=\"" + bgm + "\"", site.Get("PanoBGM.aspx?projectID=" + company));
+                string chosen = site.Get("PanoBGM.aspx?projectID=" + company);
+                Assert.Matches("id=\"BgmDropList\"[^>]*>\\s*<option value=\"" + bgm + "\"", chosen);
+                Assert.Contains("<i style=\"color:#F6122B\">" + track + "</i>", chosen);
                 Assert.Equal("1", Call(site, "PanoBGM.aspx", "SaveBGM", new { panoID = company.ToString(), BgmID = bgm.ToString(), state = "0", bgm = track }));
                 AssertMusic(folder, false);
                 Assert.Equal(0, Col("IFBgm", company));
@@ -305,6 +311,7 @@ namespace Tests
                 Assert.Equal("1", Call(site, "PanoBGMS.aspx", "SaveBGM", new { panoID = company.ToString(), BgmID = source.ToString(), state = "1", bgm = "我的音乐" }));
                 Assert.Equal("own-track", File.ReadAllText(File_(folder, "vtour/bgm.mp3")));
                 AssertMusic(folder, true);
+                Assert.Contains("<span style=\"color:red;\">我的音乐</span>", site.Get("PanoBGMS.aspx?projectID=" + company));
 
                 int id = Site(user, out siteFolder, out ids);
                 Assert.Contains("我的音乐</option>", site.Get("PanoBGMS_GD.aspx?ID=" + id));

@@ -76,11 +76,14 @@ namespace Tests
             using (var site = SiteClient.As(user))
             {
                 Assert.Equal("", Upload(site, "wall.png", Png, "image/png", "methodType", "SourceUpload"));
-                int id = Convert.ToInt32(Db.Scalar("select sourceID from sourceLibrary where staffNo = @p0", user.StaffNo));
+                Assert.Equal("", Upload(site, "song.mp3", Mp3, "audio/mpeg", "methodType", "SourceUpload"));
+                int id = Convert.ToInt32(Db.Scalar("select sourceID from sourceLibrary where staffNo = @p0 and sourceType = 0", user.StaffNo));
                 string path = (string)Db.Scalar("select sourcePath from sourceLibrary where sourceID = @p0", id);
                 string page = site.Get("pictureLibrary.aspx");
                 Assert.Contains("src=\"" + path + "\"", page);
                 Assert.Contains("data-role=\"" + id + "\"", page);
+                Assert.Contains("src=\"images/sounds.png\"", page);   // the mp3's icon
+                Assert.Equal(System.Net.HttpStatusCode.OK, site.Send(System.Net.Http.HttpMethod.Get, "images/sounds.png").StatusCode);
                 Assert.DoesNotContain("others.png", page);
 
                 Assert.Equal("账户与素材编号不匹配!", (string)site.PageMethod("pictureLibrary.aspx", "Source_delID", new { id = othersId.ToString() }));

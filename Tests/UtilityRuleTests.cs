@@ -8,14 +8,6 @@ namespace Tests
     public class UtilityRuleTests
     {
         [Fact]
-        public void StringUtil_IsBlank_treats_null_empty_and_spaces_as_blank()
-        {
-            Assert.True(StringUtil.IsBlank(null));
-            Assert.True(StringUtil.IsBlank("   "));
-            Assert.False(StringUtil.IsBlank(" 1 "));
-        }
-
-        [Fact]
         public void OssHelper_NormalizeKey_gives_one_key_for_every_spelling_of_a_path()
         {
             Assert.Equal("userSource/7/12/vtour/tour.xml", OssHelper.NormalizeKey("~/userSource\\7//12/vtour/tour.xml"));

@@ -96,7 +96,7 @@ namespace Tests
             Order(owner, piping);
             using (var site = new SiteClient())
             {
-                Assert.DoesNotMatch("^[12]$", Lookup(site, "NOSUCH" + DocNo()));
+                Assert.Equal("工单号无效", Lookup(site, "NOSUCH" + DocNo()));
                 Assert.Contains("alert('工单号无效')", site.Get("ConsForm/ShowSource.aspx?DocNo=NOSUCH"));
                 Assert.Contains("alert('工单号无效')", site.Get("ConsForm/ShowSourceP.aspx?DocNo=NOSUCH"));
                 Assert.Contains("alert('请先输入工单号')", site.Get("ConsForm/ShowSource.aspx"));
@@ -215,6 +215,10 @@ namespace Tests
                 Assert.Contains("<span id=\"lblSGTel\" class=\"\">13800002222</span>", read);
                 Assert.Contains("<img src=\"../" + photo + "\"", read);
                 Assert.Contains("\"/ConsForm/SGBDList.aspx\"", site.PostBack("ConsForm/SGBDRead.aspx?CID=" + cid, new Dictionary<string, string> { { "btnExit", "退出" } }));
+                Assert.Contains("\"/ConsForm/SGBDDetails.aspx?ID=" + cid + "\"", site.PostBack("ConsForm/SGBDRead.aspx?CID=" + cid, new Dictionary<string, string> { { "btnEdit", "编辑" } }));
+                Assert.Contains("\"/ConsForm/SGBDList.aspx\"", site.PostBack("ConsForm/SGBDRead.aspx?CID=" + cid, new Dictionary<string, string> { { "btnDel", "删除" } }));
+                Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from zfbConsM where CID = @p0", cid)));
+                Assert.False(File.Exists(SitePath(photo)));
             }
         }
 
@@ -247,7 +251,10 @@ namespace Tests
             int one = Order(owner, DocNo()), two = Order(owner, DocNo()), three = Order(owner, DocNo());
             string photo = Photo(owner, one, 1), photo3 = Photo(owner, three, 5);
             using (var other = SiteClient.As(Account.Create(1)))
+            {
                 Assert.Equal("0", (string)other.PageMethod("ConsForm/SGBDList.aspx", "SGBD_delIDs", new { ids = one + "," + two }));
+                Assert.Equal("账户与素材编号不匹配!", (string)other.PageMethod("ConsForm/SGBDList.aspx", "SGBD_delID", new { id = one.ToString() }));
+            }
             Assert.True(File.Exists(SitePath(photo)));
             using (var site = SiteClient.As(owner))
             {

@@ -3,7 +3,8 @@ the repo does not hold. Usage: placeholders.py <repo> <site root>"""
 import base64, os, re, sys
 
 repo, site = sys.argv[1], sys.argv[2]
-PNG = base64.b64decode("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8/5+hHgAHggJ/PchI7wAAAABJRU5ErkJggg==")
+# 48x48 pixels of one light colour, large enough to see and click where an icon is the only link
+PNG = base64.b64decode("iVBORw0KGgoAAAANSUhEUgAAADAAAAAwCAIAAADYYG7QAAAAOklEQVR42u3OMQ0AAAgDsPn3yMeNBlwQjiYV0FTPKxESEhISEhISEhISEhISEhISEhISEhISEhISurPoDChpWFGDoAAAAABJRU5ErkJggg==")
 REF = re.compile(r'(?:src|href)=\\?"([A-Za-z0-9_./-]+\.(?:js|css|png|jpg|jpeg|gif|ico|mp3))(?:\?[^"\\]*)?\\?"', re.I)
 VPATH = re.compile(r'AppRelativeVirtualPath = "~/([^"]*)"')
 
@@ -22,13 +23,15 @@ def pages():
                 if m:
                     yield os.path.join(dirpath, n), os.path.dirname(m.group(1))
 
-CODE_REF = re.compile(r"src\s*=\s*'([A-Za-z0-9_./-]+\.(?:png|jpg|jpeg|gif))'", re.I)  # HTML built in code-behind
+CODE_REF = re.compile(r"(?:src\s*=\s*|then )'([A-Za-z0-9_./-]+\.(?:png|jpg|jpeg|gif))'", re.I)  # HTML or SQL in code-behind
 
 for path, vdir in pages():
     text = open(path, encoding="utf-8-sig", errors="replace").read()
     code = re.search(r'CodeFile="([^"]+\.cs)"', text, re.I)
-    if code and os.path.exists(os.path.join(os.path.dirname(path), code.group(1))):
-        text += "".join('src="%s"' % r for r in CODE_REF.findall(open(os.path.join(os.path.dirname(path), code.group(1)), encoding="utf-8-sig", errors="replace").read()))
+    # a page without CodeFile= has its code-behind beside it as <page>.<hash>.cs
+    for cs in [code.group(1)] if code else [n for n in os.listdir(os.path.dirname(path)) if n.startswith(os.path.basename(path) + ".") and n.endswith(".cs")]:
+        if os.path.exists(os.path.join(os.path.dirname(path), cs)):
+            text += "".join('src="%s"' % r for r in CODE_REF.findall(open(os.path.join(os.path.dirname(path), cs), encoding="utf-8-sig", errors="replace").read()))
     for ref in REF.findall(text):
         target = ref.lstrip("/") if ref.startswith("/") else os.path.normpath(os.path.join(vdir, ref))
         while target.startswith("../"):  # a browser stops at the site root

@@ -5,8 +5,13 @@ CREATE FUNCTION getdate() RETURNS DATETIME NOT DETERMINISTIC RETURN NOW() //
 
 CREATE FUNCTION len(s LONGTEXT) RETURNS INT DETERMINISTIC RETURN CHAR_LENGTH(RTRIM(s)) //
 
-CREATE FUNCTION STUFF(s LONGTEXT, startAt INT, deleteLength INT, replaceWith LONGTEXT) RETURNS LONGTEXT DETERMINISTIC
-  RETURN INSERT(s, startAt, deleteLength, replaceWith) //
+-- The text of attribute attr of the first element under <root> in the chrXML of SaveDataXML
+-- (escaped by SecurityElement.Escape or XmlDocument; ExtractValue leaves the escapes as they are).
+CREATE FUNCTION xmlAttr(chrXML LONGTEXT, attr VARCHAR(64)) RETURNS LONGTEXT DETERMINISTIC
+  RETURN REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(
+    ExtractValue(chrXML, CONCAT('/root/*[1]/@', attr)),
+    '&lt;', '<'), '&gt;', '>'), '&quot;', '"'), '&apos;', ''''),
+    '&#xA;', CHAR(10)), '&#xD;', CHAR(13)), '&#x9;', CHAR(9)), '&amp;', '&') //
 
 -- Given SQL that reaches the database as text (sysQuerySql, the paging procedures' search
 -- fragments) is written in T-SQL: TOP n, two-argument ISNULL and DATEADD are rewritten here.

@@ -10,13 +10,21 @@ BEGIN
   WHERE MobileTel = LoginName AND basStaff.Password = Password;
 END //
 
+-- The account that owns the company of an account (a child account's parent, otherwise itself).
+CREATE FUNCTION companyOwner(staffNo INT) RETURNS INT NOT DETERMINISTIC READS SQL DATA
+  RETURN (SELECT IF(s.userType = 2 AND s.SuperiorAccount IS NOT NULL, s.SuperiorAccount, s.StaffNo)
+          FROM basStaff s WHERE s.StaffNo = staffNo) //
+
+-- 1 when account accountNo is staffNo's own or one of its child accounts (whose projects and work
+-- orders staffNo sees and changes).
+CREATE FUNCTION accountOwned(staffNo INT, accountNo INT) RETURNS INT READS SQL DATA
+  RETURN accountNo = staffNo OR EXISTS (SELECT 1 FROM basStaff s WHERE s.StaffNo = accountNo AND s.SuperiorAccount = staffNo) //
+
 -- Table 0: the company information of the account (a child account sees its parent's) with the
 -- owner's VIP end date; no row when none was saved. Table 1: the account's type.
 CREATE PROCEDURE sysGetEnterpriseInfo(IN staffNo INT)
 BEGIN
-  DECLARE owner INT;
-  SELECT IF(s.userType = 2 AND s.SuperiorAccount IS NOT NULL, s.SuperiorAccount, s.StaffNo) INTO owner
-  FROM basStaff s WHERE s.StaffNo = staffNo;
+  DECLARE owner INT DEFAULT companyOwner(staffNo);
   SELECT e.*, o.VIPEndTime
   FROM EnterpriseInfo e JOIN basStaff o ON o.StaffNo = e.staffNo
   WHERE e.staffNo = owner;

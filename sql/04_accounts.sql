@@ -6,13 +6,6 @@
 -- (userType 3); otherwise they return no row, which the pages show as "无编辑权限!".
 DELIMITER //
 
--- The text of one attribute of the first element under <root> in the XML that SaveDataXML sends
--- (SecurityElement.Escape encodes it; ExtractValue leaves entities as they are).
-CREATE FUNCTION accountXmlValue(chrXML LONGTEXT, attr VARCHAR(64)) RETURNS LONGTEXT DETERMINISTIC
-  RETURN REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(
-    ExtractValue(chrXML, CONCAT('/root/*[1]/@', attr)),
-    '&lt;', '<'), '&gt;', '>'), '&quot;', '"'), '&apos;', ''''), '&amp;', '&') //
-
 -- 1 when the first element under <root> carries the attribute (even empty), else 0.
 CREATE FUNCTION accountXmlHas(chrXML LONGTEXT, attr VARCHAR(64)) RETURNS INT DETERMINISTIC
   RETURN ExtractValue(chrXML, CONCAT('count(/root/*[1]/@', attr, ')')) //
@@ -22,14 +15,14 @@ CREATE FUNCTION accountXmlHas(chrXML LONGTEXT, attr VARCHAR(64)) RETURNS INT DET
 -- Flag 2 name and mobile number (UpdateChildAccount). chrReturn '1' or the reason.
 CREATE PROCEDURE childBasstaffAddNew(IN chrXML LONGTEXT, OUT chrReturn VARCHAR(100))
 BEGIN
-  DECLARE flag VARCHAR(10) DEFAULT accountXmlValue(chrXML, 'Flag');
-  DECLARE accountNo VARCHAR(20) DEFAULT accountXmlValue(chrXML, 'StaffNo');
-  DECLARE mobile VARCHAR(30) DEFAULT TRIM(accountXmlValue(chrXML, 'MobileTel'));
-  DECLARE newName VARCHAR(50) DEFAULT NULLIF(accountXmlValue(chrXML, 'StaffName'), '');
-  DECLARE typeNo VARCHAR(20) DEFAULT accountXmlValue(chrXML, 'UserType');
-  DECLARE superior VARCHAR(20) DEFAULT NULLIF(accountXmlValue(chrXML, 'SuperiorAccount'), '');
-  DECLARE vipStart VARCHAR(30) DEFAULT NULLIF(accountXmlValue(chrXML, 'VIPStartTime'), '');
-  DECLARE vipEnd VARCHAR(30) DEFAULT NULLIF(accountXmlValue(chrXML, 'VIPEndTime'), '');
+  DECLARE flag VARCHAR(10) DEFAULT xmlAttr(chrXML, 'Flag');
+  DECLARE accountNo VARCHAR(20) DEFAULT xmlAttr(chrXML, 'StaffNo');
+  DECLARE mobile VARCHAR(30) DEFAULT TRIM(xmlAttr(chrXML, 'MobileTel'));
+  DECLARE newName VARCHAR(50) DEFAULT NULLIF(xmlAttr(chrXML, 'StaffName'), '');
+  DECLARE typeNo VARCHAR(20) DEFAULT xmlAttr(chrXML, 'UserType');
+  DECLARE superior VARCHAR(20) DEFAULT NULLIF(xmlAttr(chrXML, 'SuperiorAccount'), '');
+  DECLARE vipStart VARCHAR(30) DEFAULT NULLIF(xmlAttr(chrXML, 'VIPStartTime'), '');
+  DECLARE vipEnd VARCHAR(30) DEFAULT NULLIF(xmlAttr(chrXML, 'VIPEndTime'), '');
   IF flag <> '1' AND NOT EXISTS (SELECT 1 FROM basStaff s WHERE s.StaffNo = accountNo) THEN
     SET chrReturn = '账户不存在';
   ELSEIF mobile = '' THEN
@@ -42,8 +35,8 @@ BEGIN
     SET chrReturn = '所属父账户不存在';
   ELSEIF flag = '1' THEN
     INSERT INTO basStaff (StaffName, MobileTel, Password, userType, SuperiorAccount, VIPStartTime, VIPEndTime, OpenID)
-    VALUES (newName, mobile, accountXmlValue(chrXML, 'Password'), typeNo, superior, vipStart, vipEnd,
-            NULLIF(accountXmlValue(chrXML, 'OpenID'), ''));
+    VALUES (newName, mobile, xmlAttr(chrXML, 'Password'), typeNo, superior, vipStart, vipEnd,
+            NULLIF(xmlAttr(chrXML, 'OpenID'), ''));
     SET chrReturn = '1';
   ELSEIF flag = '0' THEN
     UPDATE basStaff s SET s.StaffName = newName, s.MobileTel = mobile, s.userType = typeNo,
@@ -60,15 +53,15 @@ END //
 -- number it replaces), Password (hash) or StaffName (AccountSettingV, PwdAdmin).
 CREATE PROCEDURE BasstaffupdatePartial(IN chrXML LONGTEXT, OUT chrReturn VARCHAR(100))
 BEGIN
-  DECLARE accountNo VARCHAR(20) DEFAULT accountXmlValue(chrXML, 'StaffNo');
-  DECLARE mobile VARCHAR(30) DEFAULT TRIM(accountXmlValue(chrXML, 'MobileTel'));
+  DECLARE accountNo VARCHAR(20) DEFAULT xmlAttr(chrXML, 'StaffNo');
+  DECLARE mobile VARCHAR(30) DEFAULT TRIM(xmlAttr(chrXML, 'MobileTel'));
   SET chrReturn = '1';
   IF NOT EXISTS (SELECT 1 FROM basStaff s WHERE s.StaffNo = accountNo) THEN
     SET chrReturn = '账户不存在';
   ELSEIF accountXmlHas(chrXML, 'MobileTel') THEN
     IF mobile = '' THEN
       SET chrReturn = '手机号不能为空';
-    ELSEIF NOT EXISTS (SELECT 1 FROM basStaff s WHERE s.StaffNo = accountNo AND s.MobileTel = TRIM(accountXmlValue(chrXML, 'oldPhone'))) THEN
+    ELSEIF NOT EXISTS (SELECT 1 FROM basStaff s WHERE s.StaffNo = accountNo AND s.MobileTel = TRIM(xmlAttr(chrXML, 'oldPhone'))) THEN
       SET chrReturn = '原手机号不正确';
     ELSEIF EXISTS (SELECT 1 FROM basStaff s WHERE s.MobileTel = mobile AND s.StaffNo <> accountNo) THEN
       SET chrReturn = '该手机号已注册';
@@ -76,12 +69,12 @@ BEGIN
       UPDATE basStaff s SET s.MobileTel = mobile WHERE s.StaffNo = accountNo;
     END IF;
   ELSEIF accountXmlHas(chrXML, 'Password') THEN
-    UPDATE basStaff s SET s.Password = accountXmlValue(chrXML, 'Password') WHERE s.StaffNo = accountNo;
+    UPDATE basStaff s SET s.Password = xmlAttr(chrXML, 'Password') WHERE s.StaffNo = accountNo;
   ELSEIF accountXmlHas(chrXML, 'StaffName') THEN
-    IF accountXmlValue(chrXML, 'StaffName') = '' THEN
+    IF xmlAttr(chrXML, 'StaffName') = '' THEN
       SET chrReturn = '姓名不能为空';
     ELSE
-      UPDATE basStaff s SET s.StaffName = accountXmlValue(chrXML, 'StaffName') WHERE s.StaffNo = accountNo;
+      UPDATE basStaff s SET s.StaffName = xmlAttr(chrXML, 'StaffName') WHERE s.StaffNo = accountNo;
     END IF;
   END IF;
 END //
@@ -183,14 +176,14 @@ END //
 -- SaveDataXML <basUserType .../>: Flag 1 a new type (the next free number), Flag 2 an edit.
 CREATE PROCEDURE userTypeAdd_admin(IN chrXML LONGTEXT, OUT chrReturn VARCHAR(100))
 BEGIN
-  DECLARE flag VARCHAR(10) DEFAULT accountXmlValue(chrXML, 'Flag');
-  DECLARE typeNo VARCHAR(20) DEFAULT accountXmlValue(chrXML, 'userType');
-  DECLARE newTypeName VARCHAR(50) DEFAULT TRIM(accountXmlValue(chrXML, 'typeName'));
-  DECLARE projectlimit INT DEFAULT IFNULL(NULLIF(accountXmlValue(chrXML, 'projectlimit'), ''), 0);
-  DECLARE childlimit INT DEFAULT IFNULL(NULLIF(accountXmlValue(chrXML, 'childlimit'), ''), 0);
-  DECLARE ifDownload INT DEFAULT IFNULL(NULLIF(accountXmlValue(chrXML, 'ifDownload'), ''), 0);
-  DECLARE ifTransfer INT DEFAULT IFNULL(NULLIF(accountXmlValue(chrXML, 'ifTransfer'), ''), 0);
-  DECLARE ifChildAccount INT DEFAULT IFNULL(NULLIF(accountXmlValue(chrXML, 'ifChildAccount'), ''), 0);
+  DECLARE flag VARCHAR(10) DEFAULT xmlAttr(chrXML, 'Flag');
+  DECLARE typeNo VARCHAR(20) DEFAULT xmlAttr(chrXML, 'userType');
+  DECLARE newTypeName VARCHAR(50) DEFAULT TRIM(xmlAttr(chrXML, 'typeName'));
+  DECLARE projectlimit INT DEFAULT IFNULL(NULLIF(xmlAttr(chrXML, 'projectlimit'), ''), 0);
+  DECLARE childlimit INT DEFAULT IFNULL(NULLIF(xmlAttr(chrXML, 'childlimit'), ''), 0);
+  DECLARE ifDownload INT DEFAULT IFNULL(NULLIF(xmlAttr(chrXML, 'ifDownload'), ''), 0);
+  DECLARE ifTransfer INT DEFAULT IFNULL(NULLIF(xmlAttr(chrXML, 'ifTransfer'), ''), 0);
+  DECLARE ifChildAccount INT DEFAULT IFNULL(NULLIF(xmlAttr(chrXML, 'ifChildAccount'), ''), 0);
   IF newTypeName = '' THEN
     SET chrReturn = '类型名称不能为空';
   ELSEIF flag = '1' THEN

@@ -6,13 +6,6 @@
 -- (projectType 1) is left out of the user's lists.
 DELIMITER //
 
--- The text of one attribute of the first element under <root> in the XML that SaveDataXML sends
--- (SecurityElement.Escape encodes it; ExtractValue leaves entities as they are).
-CREATE FUNCTION siteXmlValue(chrXML LONGTEXT, attr VARCHAR(64)) RETURNS LONGTEXT DETERMINISTIC
-  RETURN REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(
-    ExtractValue(chrXML, CONCAT('/root/*[1]/@', attr)),
-    '&lt;', '<'), '&gt;', '>'), '&quot;', '"'), '&apos;', ''''), '&amp;', '&') //
-
 -- The rights row of the lists (Tables[2]: ifDownload, ifTransfer) of an account; a child account
 -- has the rights of its parent's account type. Always one row (0 when the account is unknown).
 CREATE PROCEDURE siteListRights(IN staffNo VARCHAR(20))
@@ -46,10 +39,10 @@ BEGIN
     ' a.DocNo, a.RoomType1, a.RoomType2, a.RoomType3, a.ArchitectureAcreage, a.RenovationTotalPrice,',
     ' a.DetailedAddress, a.BuildingInformation, a.DecorationMethod, a.DecorationStyle, a.InformationType,',
     ' CASE a.InformationType WHEN 1 THEN ''线下'' ELSE ''线上'' END AS caseInformationType,',
-    ' a.SiteState, a.CreateDate, s.StaffName', @siteWhere, ') p ORDER BY p.rownum LIMIT ',
-    (pageIndex - 1) * pageSize, ', ', pageSize);
+    ' a.SiteState, a.CreateDate, s.StaffName', @siteWhere, ') p ORDER BY p.rownum LIMIT ?, ?');
+  SET @siteSkip = (pageIndex - 1) * pageSize, @siteSize = pageSize;
   PREPARE siteStmt FROM @siteSql;
-  EXECUTE siteStmt USING @siteNo;
+  EXECUTE siteStmt USING @siteNo, @siteSkip, @siteSize;
   DEALLOCATE PREPARE siteStmt;
   CALL siteListRights(chrNo);
 END //
@@ -80,12 +73,12 @@ END //
 CREATE PROCEDURE constructionSiteAddNew(IN chrXML LONGTEXT, OUT chrReturn VARCHAR(100))
 BEGIN
   DECLARE flag, staff, siteID, infoType, siteState VARCHAR(20);
-  SET flag = siteXmlValue(chrXML, 'flag');
-  SET staff = siteXmlValue(chrXML, 'StaffNo');
-  SET siteID = siteXmlValue(chrXML, 'ID');
-  SET infoType = IF(siteXmlValue(chrXML, 'InformationType') = '1', 1, 0);
-  SET siteState = IF(siteXmlValue(chrXML, 'SiteState') = '1', 1, 0);
-  IF TRIM(siteXmlValue(chrXML, 'Title')) = '' THEN
+  SET flag = xmlAttr(chrXML, 'flag');
+  SET staff = xmlAttr(chrXML, 'StaffNo');
+  SET siteID = xmlAttr(chrXML, 'ID');
+  SET infoType = IF(xmlAttr(chrXML, 'InformationType') = '1', 1, 0);
+  SET siteState = IF(xmlAttr(chrXML, 'SiteState') = '1', 1, 0);
+  IF TRIM(xmlAttr(chrXML, 'Title')) = '' THEN
     SET chrReturn = '信息标题不能为空！';
   ELSEIF flag = '1' AND NOT EXISTS (SELECT 1 FROM basStaff s WHERE s.StaffNo = staff AND staff <> '') THEN
     SET chrReturn = '请先登录！';
@@ -95,12 +88,12 @@ BEGIN
     INSERT INTO MyConstructionSite (StaffNo, projectType, Title, DocNo, Region, DetailedAddress, InformationType,
       SiteState, RoomType1, RoomType2, RoomType3, ArchitectureAcreage, RenovationTotalPrice, DecorationStyle,
       DecorationMethod, BuildingInformation, Contacts, ContactNumber, HouseDescription)
-    VALUES (staff, 0, siteXmlValue(chrXML, 'Title'), siteXmlValue(chrXML, 'DocNo'), siteXmlValue(chrXML, 'Region'),
-      siteXmlValue(chrXML, 'DetailedAddress'), infoType, siteState, siteXmlValue(chrXML, 'RoomType1'),
-      siteXmlValue(chrXML, 'RoomType2'), siteXmlValue(chrXML, 'RoomType3'), siteXmlValue(chrXML, 'ArchitectureAcreage'),
-      siteXmlValue(chrXML, 'RenovationTotalPrice'), siteXmlValue(chrXML, 'DecorationStyle'),
-      siteXmlValue(chrXML, 'DecorationMethod'), siteXmlValue(chrXML, 'BuildingInformation'),
-      siteXmlValue(chrXML, 'Contacts'), siteXmlValue(chrXML, 'ContactNumber'), siteXmlValue(chrXML, 'HouseDescription'));
+    VALUES (staff, 0, xmlAttr(chrXML, 'Title'), xmlAttr(chrXML, 'DocNo'), xmlAttr(chrXML, 'Region'),
+      xmlAttr(chrXML, 'DetailedAddress'), infoType, siteState, xmlAttr(chrXML, 'RoomType1'),
+      xmlAttr(chrXML, 'RoomType2'), xmlAttr(chrXML, 'RoomType3'), xmlAttr(chrXML, 'ArchitectureAcreage'),
+      xmlAttr(chrXML, 'RenovationTotalPrice'), xmlAttr(chrXML, 'DecorationStyle'),
+      xmlAttr(chrXML, 'DecorationMethod'), xmlAttr(chrXML, 'BuildingInformation'),
+      xmlAttr(chrXML, 'Contacts'), xmlAttr(chrXML, 'ContactNumber'), xmlAttr(chrXML, 'HouseDescription'));
     -- a new site starts with the six scene groups its editor and uploads use
     SET siteID = LAST_INSERT_ID();
     INSERT INTO ConstructionSiteGroupInfo (ConstructionSiteID, value, GroupName)
@@ -108,15 +101,15 @@ BEGIN
     SET chrReturn = '1';
   ELSEIF flag = '2' THEN
     UPDATE MyConstructionSite m
-    SET m.Title = siteXmlValue(chrXML, 'Title'), m.DocNo = siteXmlValue(chrXML, 'DocNo'),
-        m.Region = siteXmlValue(chrXML, 'Region'), m.DetailedAddress = siteXmlValue(chrXML, 'DetailedAddress'),
+    SET m.Title = xmlAttr(chrXML, 'Title'), m.DocNo = xmlAttr(chrXML, 'DocNo'),
+        m.Region = xmlAttr(chrXML, 'Region'), m.DetailedAddress = xmlAttr(chrXML, 'DetailedAddress'),
         m.InformationType = infoType, m.SiteState = siteState,
-        m.RoomType1 = siteXmlValue(chrXML, 'RoomType1'), m.RoomType2 = siteXmlValue(chrXML, 'RoomType2'),
-        m.RoomType3 = siteXmlValue(chrXML, 'RoomType3'), m.ArchitectureAcreage = siteXmlValue(chrXML, 'ArchitectureAcreage'),
-        m.RenovationTotalPrice = siteXmlValue(chrXML, 'RenovationTotalPrice'),
-        m.DecorationStyle = siteXmlValue(chrXML, 'DecorationStyle'), m.DecorationMethod = siteXmlValue(chrXML, 'DecorationMethod'),
-        m.BuildingInformation = siteXmlValue(chrXML, 'BuildingInformation'), m.Contacts = siteXmlValue(chrXML, 'Contacts'),
-        m.ContactNumber = siteXmlValue(chrXML, 'ContactNumber'), m.HouseDescription = siteXmlValue(chrXML, 'HouseDescription')
+        m.RoomType1 = xmlAttr(chrXML, 'RoomType1'), m.RoomType2 = xmlAttr(chrXML, 'RoomType2'),
+        m.RoomType3 = xmlAttr(chrXML, 'RoomType3'), m.ArchitectureAcreage = xmlAttr(chrXML, 'ArchitectureAcreage'),
+        m.RenovationTotalPrice = xmlAttr(chrXML, 'RenovationTotalPrice'),
+        m.DecorationStyle = xmlAttr(chrXML, 'DecorationStyle'), m.DecorationMethod = xmlAttr(chrXML, 'DecorationMethod'),
+        m.BuildingInformation = xmlAttr(chrXML, 'BuildingInformation'), m.Contacts = xmlAttr(chrXML, 'Contacts'),
+        m.ContactNumber = xmlAttr(chrXML, 'ContactNumber'), m.HouseDescription = xmlAttr(chrXML, 'HouseDescription')
     WHERE m.ID = siteID;
     SET chrReturn = '1';
   ELSE
@@ -152,17 +145,12 @@ BEGIN
   END IF;
 END //
 
--- The account that owns the company of an account (a child account's parent, otherwise itself).
-CREATE FUNCTION siteCompanyOwner(staffNo INT) RETURNS INT NOT DETERMINISTIC READS SQL DATA
-  RETURN (SELECT IF(s.userType = 2 AND s.SuperiorAccount IS NOT NULL, s.SuperiorAccount, s.StaffNo)
-          FROM basStaff s WHERE s.StaffNo = staffNo) //
-
 -- handler/WorkingHandler.ashx GetGDBranchTableEmployee: the other accounts of the same company
 -- (the parent account and its child accounts). Tables[0] Count = number of rows, Tables[1] the
 -- page's rows (StaffNo, RealName).
 CREATE PROCEDURE selectBranchEmployee(IN staffNo INT, IN pageIndex INT, IN pageSize INT)
 BEGIN
-  DECLARE owner INT DEFAULT siteCompanyOwner(staffNo);
+  DECLARE owner INT DEFAULT companyOwner(staffNo);
   DECLARE skip INT;
   SET pageSize = IF(IFNULL(pageSize, 0) < 1, 10, pageSize);
   SET skip = (IF(IFNULL(pageIndex, 0) < 1, 1, pageIndex) - 1) * pageSize;
@@ -185,7 +173,7 @@ BEGIN
   ELSEIF NOT EXISTS (SELECT 1 FROM MyConstructionSite m WHERE m.ID = projectID AND m.StaffNo = staffNo AND projectID <> '') THEN
     SET chrReturn = '账户与工地编号不匹配!';
   ELSEIF targetStaff = staffNo OR NOT EXISTS (SELECT 1 FROM basStaff s WHERE s.StaffNo = targetStaff AND targetStaff <> ''
-      AND siteCompanyOwner(s.StaffNo) = siteCompanyOwner(staffNo)) THEN
+      AND companyOwner(s.StaffNo) = companyOwner(staffNo)) THEN
     SET chrReturn = '转发对象有误!';
   ELSE
     UPDATE MyConstructionSite m SET m.StaffNo = targetStaff WHERE m.ID = projectID;

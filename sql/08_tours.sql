@@ -6,9 +6,7 @@
 DELIMITER //
 
 CREATE FUNCTION panoProjectOwned(staffNo INT, projectID INT) RETURNS INT READS SQL DATA
-  RETURN EXISTS (SELECT 1 FROM MyConstructionSite m
-                 WHERE m.ID = projectID
-                   AND (m.StaffNo = staffNo OR m.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.SuperiorAccount = staffNo))) //
+  RETURN EXISTS (SELECT 1 FROM MyConstructionSite m WHERE m.ID = projectID AND accountOwned(staffNo, m.StaffNo)) //
 
 -- The project's tour folder (site-relative, ending in '/'): ProjectPath, else the folder the pages
 -- build for it (userSource/{StaffNo}/{ID}/ for the company panorama, userSource_GD/... for a site).
@@ -147,6 +145,9 @@ BEGIN
       WHERE l.staffNo = staffno AND l.sourceType = 1
       ORDER BY (kind = 1 AND l.sourceID = current) DESC, l.sourceID;
     END IF;
+    -- second table, one row even when the list is empty: the switch and the track in force
+    SELECT onoff AS ifbgm, IF(onoff = 1, IF(kind = 1, (SELECT l.sourceName FROM sourceLibrary l WHERE l.sourceID = current),
+      (SELECT b.BgmName FROM panoBGM b WHERE b.BgmID = current)), '') AS bgmInForce;
     SET chrReturn = '0';
   END IF;
 END //

@@ -4,7 +4,7 @@
 -- carousel, CarouselSelf) and the admin's list and delete (Manager/ProjectControlP, ProjectPDetail).
 --
 -- Whose orders: an account sees and changes its own orders and those of its child accounts
--- (basStaff.SuperiorAccount), as SGBDDetails' own query reads them.
+-- (basStaff.SuperiorAccount: accountOwned), as SGBDDetails' own query reads them.
 -- Room groups: the photos store pipingGroupInfo.GroupIndex (1..23) in projectGroup, which is the
 -- value PipingDiagram and uploadFile_Piping send. The procedures that return one table per group
 -- return them in GroupIndex order, so result table i is group i+1; the viewers (ShowP,
@@ -13,14 +13,6 @@
 -- An order's photos lie under its ProjectPath, userSource_GLT/{StaffNo}/{CID}/ (the folder the
 -- account's removal clears), set when the order is created.
 DELIMITER //
-
--- The text of attribute attr of /root/datam in the chrXML that Util.XmlToSqlxml builds
--- (ExtractValue leaves the XML escapes in place).
-CREATE FUNCTION zfbXmlAttr(chrXML LONGTEXT, attr VARCHAR(64)) RETURNS LONGTEXT DETERMINISTIC
-  RETURN REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(
-    ExtractValue(chrXML, CONCAT('/root/datam/@', attr)),
-    '&lt;', '<'), '&gt;', '>'), '&quot;', '"'), '&apos;', ''''),
-    '&#xA;', CHAR(10)), '&#xD;', CHAR(13)), '&#x9;', CHAR(9)), '&amp;', '&') //
 
 -- ConsForm/Login getShowSource, ShowSource, ShowSourceP: what an order number opens. A panorama
 -- site with that DocNo gives ttype 1 (ShowSource.aspx), else a work order gives ttype 2
@@ -42,30 +34,30 @@ END //
 CREATE PROCEDURE new_wahAdjustSave(IN chrXML LONGTEXT, OUT chrReturn VARCHAR(100))
 BEGIN
   DECLARE vFlag, vStaffNo, vCID, vDocNo VARCHAR(50);
-  SET vFlag = zfbXmlAttr(chrXML, 'Flag'), vStaffNo = zfbXmlAttr(chrXML, 'StaffNo'),
-      vCID = zfbXmlAttr(chrXML, 'CID'), vDocNo = TRIM(zfbXmlAttr(chrXML, 'DocNo'));
+  SET vFlag = xmlAttr(chrXML, 'Flag'), vStaffNo = xmlAttr(chrXML, 'StaffNo'),
+      vCID = xmlAttr(chrXML, 'CID'), vDocNo = TRIM(xmlAttr(chrXML, 'DocNo'));
   IF NOT EXISTS (SELECT 1 FROM basStaff s WHERE s.StaffNo = vStaffNo AND vStaffNo <> '') THEN
     SET chrReturn = '请先登录';
   ELSEIF vFlag = '2' AND NOT EXISTS (SELECT 1 FROM zfbConsM z WHERE z.CID = vCID AND vCID <> ''
-      AND z.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.StaffNo = vStaffNo OR s.SuperiorAccount = vStaffNo)) THEN
+      AND accountOwned(vStaffNo, z.StaffNo)) THEN
     SET chrReturn = '工单号不匹配！';
   ELSEIF vDocNo <> '' AND EXISTS (SELECT 1 FROM zfbConsM z WHERE z.DocNo = vDocNo
       AND (vFlag <> '2' OR z.CID <> vCID)) THEN
     SET chrReturn = '工单号已存在！';
   ELSEIF vFlag = '2' THEN
-    UPDATE zfbConsM z SET z.Title = zfbXmlAttr(chrXML, 'Title'), z.StaffName = zfbXmlAttr(chrXML, 'StaffName'),
-      z.YZName = zfbXmlAttr(chrXML, 'YZName'), z.YZTel = zfbXmlAttr(chrXML, 'YZTel'),
-      z.YZAddress = zfbXmlAttr(chrXML, 'YZAddress'), z.YZAddressD = zfbXmlAttr(chrXML, 'YZAddressD'),
-      z.SGName = zfbXmlAttr(chrXML, 'SGName'), z.SGTel = zfbXmlAttr(chrXML, 'SGTel'),
-      z.DocNo = vDocNo, z.Memo = zfbXmlAttr(chrXML, 'Memo')
+    UPDATE zfbConsM z SET z.Title = xmlAttr(chrXML, 'Title'), z.StaffName = xmlAttr(chrXML, 'StaffName'),
+      z.YZName = xmlAttr(chrXML, 'YZName'), z.YZTel = xmlAttr(chrXML, 'YZTel'),
+      z.YZAddress = xmlAttr(chrXML, 'YZAddress'), z.YZAddressD = xmlAttr(chrXML, 'YZAddressD'),
+      z.SGName = xmlAttr(chrXML, 'SGName'), z.SGTel = xmlAttr(chrXML, 'SGTel'),
+      z.DocNo = vDocNo, z.Memo = xmlAttr(chrXML, 'Memo')
     WHERE z.CID = vCID;
     SET chrReturn = '1';
   ELSE
     INSERT INTO zfbConsM (StaffNo, DocNo, Title, StaffName, YZName, YZTel, YZAddress, YZAddressD, SGName, SGTel, Memo)
-    VALUES (vStaffNo, vDocNo, zfbXmlAttr(chrXML, 'Title'), zfbXmlAttr(chrXML, 'StaffName'),
-      zfbXmlAttr(chrXML, 'YZName'), zfbXmlAttr(chrXML, 'YZTel'), zfbXmlAttr(chrXML, 'YZAddress'),
-      zfbXmlAttr(chrXML, 'YZAddressD'), zfbXmlAttr(chrXML, 'SGName'), zfbXmlAttr(chrXML, 'SGTel'),
-      zfbXmlAttr(chrXML, 'Memo'));
+    VALUES (vStaffNo, vDocNo, xmlAttr(chrXML, 'Title'), xmlAttr(chrXML, 'StaffName'),
+      xmlAttr(chrXML, 'YZName'), xmlAttr(chrXML, 'YZTel'), xmlAttr(chrXML, 'YZAddress'),
+      xmlAttr(chrXML, 'YZAddressD'), xmlAttr(chrXML, 'SGName'), xmlAttr(chrXML, 'SGTel'),
+      xmlAttr(chrXML, 'Memo'));
     UPDATE zfbConsM z SET z.ProjectPath = CONCAT('userSource_GLT/', z.StaffNo, '/', z.CID, '/')
     WHERE z.CID = LAST_INSERT_ID();
     SET chrReturn = '1';
@@ -77,12 +69,12 @@ END //
 CREATE PROCEDURE SGBDList_Pagelogin(IN chrNo VARCHAR(50), IN pageIndex INT, IN pageSize INT)
 BEGIN
   SELECT CEIL(COUNT(*) / pageSize) AS "Count" FROM zfbConsM z
-  WHERE z.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.StaffNo = chrNo OR s.SuperiorAccount = chrNo);
+  WHERE accountOwned(chrNo, z.StaffNo);
   SELECT t.* FROM (
     SELECT ROW_NUMBER() OVER (ORDER BY z.CID DESC) AS rownum, z.CID AS cid, z.Title, z.DocNo,
            z.YZAddressD, z.StaffName, z.SGName, z.YZName, z.YZTel
     FROM zfbConsM z
-    WHERE z.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.StaffNo = chrNo OR s.SuperiorAccount = chrNo)
+    WHERE accountOwned(chrNo, z.StaffNo)
   ) t
   WHERE t.rownum > (pageIndex - 1) * pageSize AND t.rownum <= pageIndex * pageSize ORDER BY t.rownum;
 END //
@@ -93,17 +85,17 @@ CREATE PROCEDURE SGBDList_Page(IN chrNo VARCHAR(50), IN test1 VARCHAR(500), IN t
   IN DocNo VARCHAR(1000), IN pageIndex INT, IN pageSize INT)
 BEGIN
   SET @sgbdNo = chrNo, @sgbdSize = pageSize, @sgbdFrom = (pageIndex - 1) * pageSize, @sgbdTo = pageIndex * pageSize;
-  SET @sgbdWhere = CONCAT(' FROM zfbConsM a WHERE a.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.StaffNo = ? OR s.SuperiorAccount = ?)',
+  SET @sgbdWhere = CONCAT(' FROM zfbConsM a WHERE accountOwned(?, a.StaffNo)',
     IFNULL(test1, ''), IFNULL(test2, ''), IFNULL(DocNo, ''));
   SET @sgbdSql = tsql(CONCAT('SELECT CEIL(COUNT(*) / ?) AS "Count"', @sgbdWhere));
   PREPARE sgbdStmt FROM @sgbdSql;
-  EXECUTE sgbdStmt USING @sgbdSize, @sgbdNo, @sgbdNo;
+  EXECUTE sgbdStmt USING @sgbdSize, @sgbdNo;
   DEALLOCATE PREPARE sgbdStmt;
   SET @sgbdSql = tsql(CONCAT('SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY a.CID DESC) AS rownum, a.CID, a.Title, a.DocNo,',
     ' a.YZAddressD, a.StaffName, a.SGName, a.YZName, a.YZTel', @sgbdWhere,
     ') t WHERE t.rownum > ? AND t.rownum <= ? ORDER BY t.rownum'));
   PREPARE sgbdStmt FROM @sgbdSql;
-  EXECUTE sgbdStmt USING @sgbdNo, @sgbdNo, @sgbdFrom, @sgbdTo;
+  EXECUTE sgbdStmt USING @sgbdNo, @sgbdFrom, @sgbdTo;
   DEALLOCATE PREPARE sgbdStmt;
 END //
 
@@ -116,7 +108,7 @@ BEGIN
   CREATE TEMPORARY TABLE DeleteSGBDIds AS
     SELECT z.CID FROM zfbConsM z
     WHERE FIND_IN_SET(z.CID, REPLACE(id, ' ', '')) > 0
-      AND z.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.StaffNo = staffNo OR s.SuperiorAccount = staffNo);
+      AND accountOwned(staffNo, z.StaffNo);
   SELECT p.imgpath AS imgPath FROM imgInfoOfPiping p WHERE p.CID IN (SELECT d.CID FROM DeleteSGBDIds d);
   SELECT d.CID FROM DeleteSGBDIds d;
   DELETE FROM imgInfoOfPiping WHERE CID IN (SELECT d.CID FROM DeleteSGBDIds d);
@@ -129,7 +121,7 @@ END //
 CREATE PROCEDURE selectPipingGroupInfo(IN staffNo INT, IN id INT)
 BEGIN
   IF NOT EXISTS (SELECT 1 FROM zfbConsM z WHERE z.CID = id
-      AND z.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.StaffNo = staffNo OR s.SuperiorAccount = staffNo)) THEN
+      AND accountOwned(staffNo, z.StaffNo)) THEN
     SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = '施工报单编号有误';
   END IF;
   SELECT g.GroupName, g.GroupIndex FROM pipingGroupInfo g ORDER BY g.GroupIndex;
@@ -153,7 +145,7 @@ END //
 CREATE PROCEDURE selectImgInfoOfPiping(IN staffNo INT, IN projectID INT)
 BEGIN
   IF NOT EXISTS (SELECT 1 FROM zfbConsM z WHERE z.CID = projectID
-      AND z.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.StaffNo = staffNo OR s.SuperiorAccount = staffNo)) THEN
+      AND accountOwned(staffNo, z.StaffNo)) THEN
     SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = '施工报单编号有误';
   END IF;
   CALL pipingPhotosByGroup(projectID);
@@ -179,7 +171,7 @@ CREATE PROCEDURE deleteImgFromSGBD(IN staffNo VARCHAR(50), IN id VARCHAR(50), OU
 BEGIN
   DECLARE vPath VARCHAR(300);
   SELECT p.imgpath INTO vPath FROM imgInfoOfPiping p JOIN zfbConsM z ON z.CID = p.CID
-  WHERE p.id = id AND z.StaffNo IN (SELECT s.StaffNo FROM basStaff s WHERE s.StaffNo = staffNo OR s.SuperiorAccount = staffNo);
+  WHERE p.id = id AND accountOwned(staffNo, z.StaffNo);
   IF vPath IS NULL THEN
     SET chrReturn = '0';
   ELSE

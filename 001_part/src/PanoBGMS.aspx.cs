@@ -69,6 +69,7 @@ public partial class PanoBGMS : System.Web.UI.Page
 
                 // The on/off state is taken from the first row only.
                 IFBgm.Checked = ds.Tables[0].Rows[0]["ifbgm"].ToStr() == "1"?true:false;              
+                oldBgm = ds.Tables[1].Rows[0]["bgmInForce"].ToStr();
             }
             else
             {

@@ -49,7 +49,8 @@ public partial class PanoBGM_GD : System.Web.UI.Page
                 BgmDropList.DataValueField = "BgmID";
                 BgmDropList.DataTextField = "BgmName";
                 BgmDropList.DataBind();
-                IFBgm.Checked= ds.Tables[0].Rows[0]["ifbgm"].ToStr() == "1";
+                IFBgm.Checked= ds.Tables[1].Rows[0]["ifbgm"].ToStr() == "1";
+                oldBgm = ds.Tables[1].Rows[0]["bgmInForce"].ToStr();
             }
             else
             {

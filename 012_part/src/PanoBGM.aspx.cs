@@ -59,9 +59,10 @@ public partial class PanoBGM : System.Web.UI.Page
                 BgmDropList.DataValueField = "BgmID";
                 BgmDropList.DataTextField = "BgmName";
                 BgmDropList.DataBind();
-                // The on/off state is read from the first row only, so an empty result set throws
-                // here and is reported through the catch below.
-                IFBgm.Checked = ds.Tables[0].Rows[0]["ifbgm"].ToStr() == "1";
+                // The on/off state and the track in force come from the second table, which has its
+                // row even when no global music is listed.
+                IFBgm.Checked = ds.Tables[1].Rows[0]["ifbgm"].ToStr() == "1";
+                oldBgm = ds.Tables[1].Rows[0]["bgmInForce"].ToStr();
             }
             else
             {

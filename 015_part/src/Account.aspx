@@ -25,6 +25,9 @@
         <script type="text/html" id="barDemo">
           <a class="layui-btn layui-btn-xs" lay-event="edit">编辑</a>
           <a class="layui-btn layui-btn-normal layui-btn-xs" lay-event="pwd">密码</a>
+          <a class="layui-btn layui-btn-xs" href="UploadLogo.aspx?ID={{d.StaffNo}}">Logo</a>
+          <a class="layui-btn layui-btn-xs" href="UploadBottom.aspx?ID={{d.StaffNo}}">底图</a>
+          <a class="layui-btn layui-btn-xs" href="UpdateEnterprise.aspx?ID={{d.StaffNo}}">企业信息</a>
           <a class="layui-btn layui-btn-danger layui-btn-xs" lay-event="del">删除</a>
       </script>
     </form>
@@ -52,7 +55,7 @@ function loadAccounts() {
                         , { field: 'SuperiorAccount', width: 120, title: '所属父亲账户' }
                         , { field: 'VIPStartTime', width: 120, title: 'VIP起始时间' }
                         , { field: 'VIPEndTime', width: 120, title: 'VIP结束时间' }
-                        , { width: 180, title: '操作', toolbar: '#barDemo' }
+                        , { width: 380, title: '操作', toolbar: '#barDemo' }
                     ]]
                     , page: true
                     , limit: 15

@@ -4,9 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using SqlConnection = Stubs.SqlClient.SqlConnection;
 using SqlCommand = Stubs.SqlClient.SqlCommand;
-using SqlDataAdapter = Stubs.SqlClient.SqlDataAdapter;
-using SqlDataReader = Stubs.SqlClient.SqlDataReader;
-using SqlTransaction = Stubs.SqlClient.SqlTransaction;
 using System.IO;
 
 

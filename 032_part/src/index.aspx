@@ -21,8 +21,6 @@
                 <li class="layui-nav-item"><a href="ProjectControl.aspx">项目管理</a></li>
                 <li class="layui-nav-item"><a href="ProjectControlP.aspx">管道图报单管理</a></li>
                 <li class="layui-nav-item"><a href="EnterpriseInfoAdmin.aspx">企业信息管理</a></li>
-                <li class="layui-nav-item"><a href="UploadLogo.aspx">上传全景Logo</a></li>
-                <li class="layui-nav-item"><a href="UploadBottom.aspx">上传全景底图</a></li>
             </ul>
         </div>
     </form>

@@ -9,8 +9,11 @@ using Utility;
 /// </summary>
 public partial class LoginNew : System.Web.UI.Page
 {
+    // 打开登录页即退出登录(AccountSettingV 的"退出登录"链接到此页)
     protected void Page_Load(object sender, EventArgs e)
     {
+        Session.Abandon();
+        CookiesHelper.RemoveCookie("ASP.NET_SessionId");
     }
 
     [WebMethod(EnableSession = true)]

@@ -35,8 +35,11 @@ public partial class ConsForm_Login : System.Web.UI.Page
         {
             DataSet dsResult = db.ExecuteDataSet(dbCommand);
 
-            // Only row 0 of the first table is read. If the procedure returns no rows, Rows[0]
-            // throws, and the catch sends that exception's message to the page as its reply.
+            // Only row 0 of the first table is read; an unknown DocNo gives no row.
+            if (dsResult.Tables[0].Rows.Count == 0)
+            {
+                return "工单号无效";
+            }
             if (dsResult.Tables[0].Rows[0]["ttype"].ToString() == "1")
             {
                 Utility.UserInfo.TempType = "1";

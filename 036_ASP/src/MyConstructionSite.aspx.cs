@@ -39,9 +39,14 @@ public class MyConstructionSite : System.Web.UI.Page, System.Web.SessionState.IR
         Param[1].Value = id;
         try
         {
-            // The procedure deletes the site and returns its project path. If it returns no rows,
-            // Rows[0] throws, and that exception is rethrown below.
-            string path = mydb.GetDataSet("DeleteConstructionSite", Param).Tables[0].Rows[0]["ProjectPath"].ToStr();
+            // The procedure deletes the site and returns its project path; no row when the id is
+            // not this account's site.
+            DataSet ds = mydb.GetDataSet("DeleteConstructionSite", Param);
+            if (ds.Tables[0].Rows.Count == 0)
+            {
+                return "账户与素材编号不匹配!";
+            }
+            string path = ds.Tables[0].Rows[0]["ProjectPath"].ToStr();
             // An empty path means there is no folder to remove, so the delete still counts as a
             // success.
             if (path == "")

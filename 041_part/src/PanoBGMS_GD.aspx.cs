@@ -64,6 +64,7 @@ public partial class PanoBGMS_GD : System.Web.UI.Page
                 this.BgmDropList.DataBind();
 
                 IFBgm.Checked = dataset.Tables[0].Rows[0]["ifbgm"].ToStr()=="1"?true:false;
+                oldBgm = dataset.Tables[1].Rows[0]["bgmInForce"].ToStr();
 
             }
             else

@@ -11,8 +11,6 @@ using System.Data.SqlClient;
 using SqlConnection = Stubs.SqlClient.SqlConnection;
 using SqlCommand = Stubs.SqlClient.SqlCommand;
 using SqlDataAdapter = Stubs.SqlClient.SqlDataAdapter;
-using SqlDataReader = Stubs.SqlClient.SqlDataReader;
-using SqlTransaction = Stubs.SqlClient.SqlTransaction;
 using System.IO;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;

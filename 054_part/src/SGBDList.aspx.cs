@@ -45,6 +45,11 @@ public class ConsForm_SGBDList : System.Web.UI.Page, System.Web.SessionState.IRe
             // The procedure runs before any image is touched. Its first table lists the image
             // paths to remove.
             var reader = AD.GetDataSet("DeleteSGBD", paras);
+            // The second table has the order deleted; none when it is not this account's.
+            if (reader.Tables[1].Rows.Count == 0)
+            {
+                return "账户与素材编号不匹配!";
+            }
             var imgPath = "";
             if (reader.Tables[0].Rows.Count > 0)
             {

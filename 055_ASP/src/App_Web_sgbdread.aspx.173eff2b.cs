@@ -146,7 +146,7 @@ public class ConsForm_SGBDRead : System.Web.UI.Page, System.Web.SessionState.IRe
 
     protected void btnEdit_Click(object sender, EventArgs e)
     {
-        Response.Redirect("SGBD.aspx");
+        Response.Redirect("SGBDDetails.aspx?ID=" + m_strCID);
     }
 
     protected void btnExit_Click(object sender, EventArgs e)
@@ -156,5 +156,12 @@ public class ConsForm_SGBDRead : System.Web.UI.Page, System.Web.SessionState.IRe
 
     protected void btnDel_Click(object sender, EventArgs e)
     {
+        string result = ConsForm_SGBDList.SGBD_delID(m_strCID);
+        if (result != "1")
+        {
+            Utility.JScript.AlertAndRedirect(result, "SGBDList.aspx");
+            return;
+        }
+        Response.Redirect("SGBDList.aspx");
     }
 }

@@ -1259,8 +1259,8 @@ namespace Utility
                     {
                         extra["marker"] = marker;
                     }
-                    // SortedDictionary with ordinal order puts the parameters in a stable order,
-                    // so the same query text goes into both the URL and the signed resource.
+                    // SortedDictionary with ordinal order puts the parameters in a stable order
+                    // in the URL; they are not signed (see CreateRequest).
                     string query = BuildSortedQuery(extra);
                     HttpWebRequest req = CreateRequest("GET", "", query, null, null);
                     using (HttpWebResponse resp = GetResponse(req))
@@ -1330,9 +1330,9 @@ namespace Utility
                     SetHeaderWithoutValidate(req, "Content-Type", contentType);
                 }
                 // The canonical resource uses the unescaped key, while the URL uses the escaped
-                // one. For the listing call the key is empty, so it becomes "/bucket/" and the
-                // whole query is appended.
-                string canonicalResource = BuildCanonicalResource(_bucket, key, query);
+                // one. For the listing call the key is empty, so it becomes "/bucket/"; its query
+                // (prefix, marker, max-keys) holds no sub-resource, so OSS signs none of it.
+                string canonicalResource = BuildCanonicalResource(_bucket, key);
                 // The signed string is verb, empty Content-MD5, Content-Type, Date and resource,
                 // each separated by a newline. Content-Type and Date must match the headers sent
                 // byte for byte or the signature check fails.
@@ -1341,7 +1341,7 @@ namespace Utility
                 return req;
             }
 
-            private static string BuildCanonicalResource(string bucket, string objectKey, string query)
+            private static string BuildCanonicalResource(string bucket, string objectKey)
             {
                 var sb = new StringBuilder();
                 sb.Append('/').Append(bucket);
@@ -1352,10 +1352,6 @@ namespace Utility
                 else
                 {
                     sb.Append('/');
-                }
-                if (!string.IsNullOrEmpty(query))
-                {
-                    sb.Append('?').Append(query);
                 }
                 return sb.ToString();
             }

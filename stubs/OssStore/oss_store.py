@@ -6,11 +6,14 @@ continuation (IsTruncated, NextMarker). HTTPS on 127.0.0.1; the bucket is the fi
 Host header (<bucket>.<Oss:Endpoint>). Objects are files under --dir/<bucket>/<key>, their
 Content-Type under --dir/.types/<bucket>/<key>.
 A signed request carries "Authorization: OSS <id>:<signature>", the signature being
-Base64(HMAC-SHA1(secret, VERB\nContent-MD5\nContent-Type\nDate\n/<bucket>/<key>[?<query as sent>])),
-the string the client signs; any other signature gets 403 SignatureDoesNotMatch. The bucket is
-public-read: a GET or HEAD of an object without an Authorization header is answered (so
-Oss:CdnBaseUrl, pointed at the bucket, stands in for the CDN). --page-size caps max-keys, so that
-the continuation is used. scripts/site.sh starts it in OSS mode (OSS=1):
+Base64(HMAC-SHA1(secret, VERB\nContent-MD5\nContent-Type\nDate\n/<bucket>/<key>[?<sub-resources>])),
+as OSS's V1 header signature: the resource carries only the query's sub-resources (acl, uploads,
+uploadId, partNumber...), sorted by name, never the listing parameters (prefix, marker,
+max-keys, delimiter), so a listing signs "/<bucket>/"; any other signature gets 403
+SignatureDoesNotMatch. The bucket is public-read: a GET or HEAD of an object without an
+Authorization header is answered (so Oss:CdnBaseUrl, pointed at the bucket, stands in for the CDN),
+with the CORS rule of a bucket serving a web viewer (Access-Control-Allow-Origin: *). --page-size
+caps max-keys, so that the continuation is used. scripts/site.sh starts it in OSS mode (OSS=1):
   python3 oss_store.py --port 8943 --dir DATA --cert cert.pem --key key.pem --id ID --secret SECRET
 """
 import argparse, base64, hashlib, hmac, os, ssl, sys, tempfile
@@ -20,6 +23,9 @@ from xml.sax.saxutils import escape
 
 NS = "http://doc.oss-cn-hangzhou.aliyuncs.com"
 A = None  # parsed arguments
+# Query parameters that name a sub-resource go into the signed resource (OSS's V1 signature); the
+# client sends none, and listing parameters (prefix, marker, max-keys) are never signed.
+SUBRESOURCES = frozenset("acl uploads location uploadId partNumber".split())
 
 
 def error_xml(code, message):
@@ -35,6 +41,8 @@ class Handler(BaseHTTPRequestHandler):
 
     def send(self, status, body=b"", ctype="application/xml", length=None):
         self.send_response(status)
+        if self.public_read:
+            self.send_header("Access-Control-Allow-Origin", "*")
         self.send_header("Content-Type", ctype)
         self.send_header("Content-Length", str(len(body) if length is None else length))
         self.end_headers()
@@ -42,6 +50,7 @@ class Handler(BaseHTTPRequestHandler):
             self.wfile.write(body)
 
     def parse(self):
+        self.public_read = False  # one handler serves each request of a kept-alive connection
         raw_path, _, query = self.path.partition("?")
         host = (self.headers.get("Host") or "").split(":")[0]
         self.bucket = host.split(".")[0]
@@ -53,14 +62,17 @@ class Handler(BaseHTTPRequestHandler):
         if any(seg in ("..", ".") for seg in self.key.split("/")):
             self.send(400, error_xml("InvalidObjectName", self.key))
             return False
-        resource = "/" + self.bucket + "/" + self.key + ("?" + query if query else "")
+        sub = sorted((k, v) for k, v in parse_qsl(query, keep_blank_values=True) if k in SUBRESOURCES)
+        resource = "/" + self.bucket + "/" + self.key + (
+            "?" + "&".join(k + ("=" + v if v else "") for k, v in sub) if sub else "")
         to_sign = "\n".join([self.command, self.headers.get("Content-MD5", ""),
                              self.headers.get("Content-Type", ""), self.headers.get("Date", ""), resource])
         expected = base64.b64encode(hmac.new(A.secret.encode("utf-8"), to_sign.encode("utf-8"),
                                              hashlib.sha1).digest()).decode()
         auth = self.headers.get("Authorization")
         if auth is None and self.key and self.command in ("GET", "HEAD"):
-            return True  # a public-read bucket: objects are read without a signature (as by a CDN)
+            self.public_read = True  # a public-read bucket: objects are read without a signature (as by a CDN)
+            return True
         if not self.headers.get("Date") or auth != "OSS " + A.id + ":" + expected:
             self.send(403, error_xml("SignatureDoesNotMatch", "string to sign: " + to_sign))
             return False

@@ -14,10 +14,8 @@ namespace Stubs.SqlClient
     {
         internal readonly MySqlConnection Inner;
 
-        public SqlConnection() : this("") { }
         public SqlConnection(string connectionString) { Inner = new MySqlConnection(connectionString); }
 
-        public string ConnectionString { get { return Inner.ConnectionString; } set { Inner.ConnectionString = value; } }
         public ConnectionState State { get { return Inner.State; } }
         public void Open() { Inner.Open(); }
         public void Close() { Inner.Close(); }
@@ -63,13 +61,6 @@ namespace Stubs.SqlClient
             return Add(name, type);
         }
 
-        public MySqlParameter AddWithValue(string name, object value)
-        {
-            return owner.Inner.Parameters.AddWithValue(Name(name), value ?? DBNull.Value);
-        }
-
-        public void Clear() { owner.Inner.Parameters.Clear(); owner.Bound.Clear(); }
-
         public MySqlParameter this[string name] { get { return owner.Inner.Parameters[Name(name)]; } }
 
         public System.Collections.IEnumerator GetEnumerator() { return owner.Inner.Parameters.GetEnumerator(); }
@@ -85,9 +76,7 @@ namespace Stubs.SqlClient
         SqlTransaction transaction;
 
         public SqlCommand() { }
-        public SqlCommand(string commandText) { CommandText = commandText; }
-        public SqlCommand(string commandText, SqlConnection connection) : this(commandText) { Connection = connection; }
-        public SqlCommand(string commandText, SqlConnection connection, SqlTransaction transaction) : this(commandText, connection) { Transaction = transaction; }
+        public SqlCommand(string commandText, SqlConnection connection) { CommandText = commandText; Connection = connection; }
 
         public string CommandText { get { return Inner.CommandText; } set { Inner.CommandText = value; } }
         public CommandType CommandType { get { return Inner.CommandType; } set { Inner.CommandType = value; } }
@@ -139,23 +128,19 @@ namespace Stubs.SqlClient
         public void Dispose() { Inner.Dispose(); }
     }
 
-    public class SqlDataReader : IDisposable
+    public class SqlDataReader
     {
         readonly MySqlDataReader inner;
         internal SqlDataReader(MySqlDataReader inner) { this.inner = inner; }
         public bool Read() { return inner.Read(); }
         public object this[string name] { get { return inner[name]; } }
-        public object this[int index] { get { return inner[index]; } }
-        public bool HasRows { get { return inner.HasRows; } }
         public void Close() { inner.Close(); }
-        public void Dispose() { inner.Dispose(); }
     }
 
-    public class SqlDataAdapter : IDisposable
+    public class SqlDataAdapter
     {
         public SqlDataAdapter() { }
         public SqlDataAdapter(SqlCommand selectCommand) { SelectCommand = selectCommand; }
-        public SqlDataAdapter(string commandText, SqlConnection connection) { SelectCommand = new SqlCommand(commandText, connection); }
 
         public SqlCommand SelectCommand { get; set; }
 
@@ -168,17 +153,5 @@ namespace Stubs.SqlClient
                 return rows;
             }
         }
-
-        public int Fill(DataTable table)
-        {
-            using (var adapter = new MySqlDataAdapter(SelectCommand.Prepared()))
-            {
-                int rows = adapter.Fill(table);
-                SelectCommand.CopyOutputValues();
-                return rows;
-            }
-        }
-
-        public void Dispose() { }
     }
 }

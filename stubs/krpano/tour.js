@@ -1,25 +1,19 @@
 /*
- * Stand-in for the krpano viewer script (tour.js: embedpano / removepano), a commercial panorama
+ * Stand-in for the krpano viewer script (tour.js: embedpano), a commercial panorama
  * renderer that is not in the repo. It renders nothing in 3D: it loads the tour xml the page names,
  * reads its <scene> elements and shows the current scene's image with a strip of the scenes to
  * switch between. Laid out into the site as js/vtour/tour.js by scripts/assets.sh.
  *
- *   embedpano({ xml, target, id, vars: { startscene, startType }, onready })
+ *   embedpano({ xml, target, vars: { startscene, startType } })
  *     xml        tour xml url; scene image urls are resolved against its folder
  *                (%CURRENTXML%, %FIRSTXML%, %SWFPATH% are read as that folder too)
  *     target     id of the element the viewer fills
  *     startscene scene name to show first (else the first scene shown)
  *     startType  "groupN": the strip lists the scenes with panos_type="groupN" (all when none has it)
- *     onready    called with the viewer object: get(name), set(name, value), call(action)
- *                get: "xml.url", "xml.scene", "scene.count", "scene[i].name", "scene[name].title"...
- *                call: "loadscene(name, ...)"; other actions are ignored
- *   removepano(id)
  * A scene's image: image/sphere|flat|cylinder url, else the front face of image/cube url (%s = f),
  * else preview url, else thumburl.
  */
 (function (window) {
-    var viewers = {};
-
     function folderOf(url) {
         url = String(url || "").split("?")[0];
         var i = url.lastIndexOf("/");
@@ -44,15 +38,10 @@
     }
 
     function Viewer(opts) {
-        this.opts = opts;
-        this.xmlUrl = opts.xml;
         this.base = folderOf(opts.xml);
         this.scenes = [];
         this.all = [];
-        this.current = null;
-        this.vars = {};
-        var v = opts.vars || {};
-        for (var k in v) this.vars[k] = v[k];
+        this.vars = opts.vars || {};
     }
 
     Viewer.prototype.load = function (text) {
@@ -106,28 +95,8 @@
     Viewer.prototype.show = function (name) {
         var s = this.find(name);
         if (!s) return;
-        this.current = s;
         this.image.src = s.image;
         this.image.alt = s.title || s.name;
-    };
-
-    Viewer.prototype.get = function (name) {
-        var m;
-        if (name === "xml.url") return this.xmlUrl;
-        if (name === "xml.scene") return this.current ? this.current.name : null;
-        if (name === "scene.count") return this.scenes.length;
-        if ((m = /^scene\[([^\]]+)\]\.(\w+)$/.exec(name))) {
-            var s = /^\d+$/.test(m[1]) ? this.scenes[+m[1]] : this.find(m[1]);
-            return s ? (m[2] === "url" ? s.image : s[m[2]]) : null;
-        }
-        return this.vars[name];
-    };
-
-    Viewer.prototype.set = function (name, value) { this.vars[name] = value; };
-
-    Viewer.prototype.call = function (action) {
-        var m = /loadscene\(\s*['"]?([^,'")]+)/.exec(String(action));
-        if (m) this.show(m[1]);
     };
 
     window.embedpano = function (opts) {
@@ -135,7 +104,6 @@
         if (!target) return;
         var viewer = new Viewer(opts);
         viewer.target = target;
-        viewers[opts.id || "krpanoSWFObject"] = viewer;
         var request = new XMLHttpRequest();
         request.open("GET", opts.xml, true);
         request.onload = function () {
@@ -144,13 +112,7 @@
                 return;
             }
             viewer.load(request.responseText);
-            if (typeof opts.onready === "function") opts.onready(viewer);
         };
         request.send();
-    };
-
-    window.removepano = function (id) {
-        var viewer = viewers[id || "krpanoSWFObject"];
-        if (viewer) { viewer.target.innerHTML = ""; delete viewers[id || "krpanoSWFObject"]; }
     };
 })(window);

@@ -449,7 +449,7 @@ namespace ASP {
         //事件
         $(function () {
             $(""#btnLoginJXS"").click(function () {
-                window.location.href = ""LoginJXS.aspx"";
+                window.location.href = ""../LoginNew.aspx"";
             })
             $(""#btnLogin"").click(function () {
                 window.location.href = ""Login.aspx"";
