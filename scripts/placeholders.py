@@ -23,7 +23,7 @@ def pages():
                 if m:
                     yield os.path.join(dirpath, n), os.path.dirname(m.group(1))
 
-CODE_REF = re.compile(r"(?:src\s*=\s*|then )'([A-Za-z0-9_./-]+\.(?:png|jpg|jpeg|gif))'", re.I)  # HTML or SQL in code-behind
+CODE_REF = re.compile(r"'([A-Za-z0-9_./-]+\.(?:png|jpg|jpeg|gif))'", re.I)  # image paths quoted in code-behind (HTML, SQL)
 
 for path, vdir in pages():
     text = open(path, encoding="utf-8-sig", errors="replace").read()

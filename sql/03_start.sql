@@ -20,6 +20,10 @@ CREATE FUNCTION companyOwner(staffNo INT) RETURNS INT NOT DETERMINISTIC READS SQ
 CREATE FUNCTION accountOwned(staffNo INT, accountNo INT) RETURNS INT READS SQL DATA
   RETURN accountNo = staffNo OR EXISTS (SELECT 1 FROM basStaff s WHERE s.StaffNo = accountNo AND s.SuperiorAccount = staffNo) //
 
+-- 1 when account staffNo is an administrator (userType 3), whose Manager pages it may use.
+CREATE FUNCTION accountIsAdmin(staffNo INT) RETURNS INT READS SQL DATA
+  RETURN EXISTS (SELECT 1 FROM basStaff s WHERE s.StaffNo = staffNo AND s.userType = 3) //
+
 -- Table 0: the company information of the account (a child account sees its parent's) with the
 -- owner's VIP end date; no row when none was saved. Table 1: the account's type.
 CREATE PROCEDURE sysGetEnterpriseInfo(IN staffNo INT)

@@ -87,7 +87,7 @@ CREATE PROCEDURE unsubscribe(IN staffNo INT, IN unsubscribe INT)
 BEGIN
   IF NOT EXISTS (SELECT 1 FROM basStaff t WHERE t.StaffNo = unsubscribe
                  AND (t.StaffNo = staffNo OR t.SuperiorAccount = staffNo
-                      OR EXISTS (SELECT 1 FROM basStaff a WHERE a.StaffNo = staffNo AND a.userType = 3))) THEN
+                      OR accountIsAdmin(staffNo))) THEN
     SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'no such account of this user';
   END IF;
   DELETE FROM ConstructionSiteGroupInfo
@@ -138,7 +138,7 @@ BEGIN
          DATE_FORMAT(s.VIPStartTime, '%Y-%m-%d') AS VIPStartTime, DATE_FORMAT(s.VIPEndTime, '%Y-%m-%d') AS VIPEndTime
   FROM basStaff s
   LEFT JOIN basUserType t ON t.userType = s.userType
-  WHERE EXISTS (SELECT 1 FROM basStaff a WHERE a.StaffNo = staffNo AND a.userType = 3)
+  WHERE accountIsAdmin(staffNo)
   ORDER BY s.StaffNo DESC;
 END //
 
@@ -151,7 +151,7 @@ BEGIN
          s.SuperiorAccount
   FROM basStaff s
   WHERE s.StaffNo = chrStaffNo
-    AND EXISTS (SELECT 1 FROM basStaff a WHERE a.StaffNo = staffNo AND a.userType = 3);
+    AND accountIsAdmin(staffNo);
   SELECT t.typeName, t.userType FROM basUserType t ORDER BY t.userType;
 END //
 
@@ -160,7 +160,7 @@ CREATE PROCEDURE UserTypeALl_Admin(IN staffNo INT)
 BEGIN
   SELECT t.userType, t.typeName, t.projectlimit, t.childlimit, t.ifDownload, t.ifTransfer, t.ifChildAccount
   FROM basUserType t
-  WHERE EXISTS (SELECT 1 FROM basStaff a WHERE a.StaffNo = staffNo AND a.userType = 3)
+  WHERE accountIsAdmin(staffNo)
   ORDER BY t.userType;
 END //
 
@@ -170,7 +170,7 @@ BEGIN
   SELECT t.userType, t.typeName, t.projectlimit, t.childlimit, t.ifDownload, t.ifTransfer, t.ifChildAccount
   FROM basUserType t
   WHERE t.userType = userType
-    AND EXISTS (SELECT 1 FROM basStaff a WHERE a.StaffNo = staffNo AND a.userType = 3);
+    AND accountIsAdmin(staffNo);
 END //
 
 -- SaveDataXML <basUserType .../>: Flag 1 a new type (the next free number), Flag 2 an edit.
@@ -206,7 +206,7 @@ END //
 -- 2 child, 3 admin) or is still held by an account.
 CREATE PROCEDURE deleteUserType_Admin(IN staffNo INT, IN userType INT)
 BEGIN
-  IF NOT EXISTS (SELECT 1 FROM basStaff a WHERE a.StaffNo = staffNo AND a.userType = 3)
+  IF NOT accountIsAdmin(staffNo)
      OR NOT EXISTS (SELECT 1 FROM basUserType t WHERE t.userType = userType)
      OR userType IN (0, 1, 2, 3)
      OR EXISTS (SELECT 1 FROM basStaff s WHERE s.userType = userType) THEN

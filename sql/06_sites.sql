@@ -193,7 +193,7 @@ BEGIN
     DATE_FORMAT(a.CreateDate, '%Y-%m-%d %H:%i') AS CreateDate
   FROM MyConstructionSite a
   LEFT JOIN basStaff s ON s.StaffNo = a.StaffNo
-  WHERE EXISTS (SELECT 1 FROM basStaff m WHERE m.StaffNo = staffNo AND m.userType = 3)
+  WHERE accountIsAdmin(staffNo)
     AND (IFNULL(keyWord, '') = '' OR a.Title LIKE CONCAT('%', keyWord, '%') OR a.DocNo LIKE CONCAT('%', keyWord, '%')
       OR s.StaffName LIKE CONCAT('%', keyWord, '%') OR s.MobileTel LIKE CONCAT('%', keyWord, '%'))
   ORDER BY a.ID DESC;
@@ -203,7 +203,7 @@ END //
 -- the message shown.
 CREATE PROCEDURE improPano_Admin(IN staffNo INT, IN id INT, OUT chrReturn VARCHAR(100))
 BEGIN
-  IF NOT EXISTS (SELECT 1 FROM basStaff m WHERE m.StaffNo = staffNo AND m.userType = 3) THEN
+  IF NOT accountIsAdmin(staffNo) THEN
     SET chrReturn = '无后台操作权限!';
   ELSEIF NOT EXISTS (SELECT 1 FROM MyConstructionSite a WHERE a.ID = id) THEN
     SET chrReturn = '不存在的项目编号';
@@ -219,7 +219,7 @@ END //
 -- administrator; chrReturn '0' and Tables[0] ProjectPath, otherwise the message shown.
 CREATE PROCEDURE deleteProject_Admin(IN staffNo INT, IN id INT, OUT chrReturn VARCHAR(100))
 BEGIN
-  IF NOT EXISTS (SELECT 1 FROM basStaff m WHERE m.StaffNo = staffNo AND m.userType = 3) THEN
+  IF NOT accountIsAdmin(staffNo) THEN
     SET chrReturn = '无后台操作权限!';
   ELSEIF NOT EXISTS (SELECT 1 FROM MyConstructionSite a WHERE a.ID = id) THEN
     SET chrReturn = '不存在的项目编号';

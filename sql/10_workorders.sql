@@ -215,7 +215,7 @@ BEGIN
          s.StaffNo, s.MobileTel, DATE_FORMAT(z.TrnDate, '%Y-%m-%d %H:%i') AS TrnDate,
          (SELECT COUNT(*) FROM imgInfoOfPiping p WHERE p.CID = z.CID) AS PhotoCount
   FROM zfbConsM z LEFT JOIN basStaff s ON s.StaffNo = z.StaffNo
-  WHERE EXISTS (SELECT 1 FROM basStaff a WHERE a.StaffNo = staffNo AND a.userType = 3)
+  WHERE accountIsAdmin(staffNo)
   ORDER BY z.CID DESC;
 END //
 
@@ -223,7 +223,7 @@ END //
 -- chrReturn '0' with Table 0 ProjectPath (the folder the page removes), else the message shown.
 CREATE PROCEDURE deleteSGBD_Admin(IN staffNo INT, IN id INT, OUT chrReturn VARCHAR(100))
 BEGIN
-  IF NOT EXISTS (SELECT 1 FROM basStaff a WHERE a.StaffNo = staffNo AND a.userType = 3) THEN
+  IF NOT accountIsAdmin(staffNo) THEN
     SET chrReturn = '无后台操作权限!';
   ELSEIF NOT EXISTS (SELECT 1 FROM zfbConsM z WHERE z.CID = id) THEN
     SET chrReturn = '工单不存在!';
