@@ -39,12 +39,12 @@
 
              </div>
         <div class="layui-row" style="margin: auto; width: 80%; text-align: center; padding: 20px;margin-top:20px;">
-                  <a href="PanoBGM.aspx?projectID=<%: HttpUtility.UrlEncode(PanoBGMS.projectID ?? "") %>">   
+                  <a href="PanoBGM.aspx?projectID=<%: HttpUtility.UrlEncode(projectID ?? "") %>">   
                       
                       <img src="images/u96.png" style="width:20px;" />
                        <span style="font-size:16px">点击全景背景音乐库切换音乐</span> 
                   </a>
-                 <div style="font-size:18px;text-align:left">全景背景音乐库：默认背景音乐 <span style="color:red;"><%: PanoBGMS.oldBgm %></span> </div>
+                 <div style="font-size:18px;text-align:left">全景背景音乐库：默认背景音乐 <span style="color:red;"><%: oldBgm %></span> </div>
              </div>
         <script>
             layui.use('form', function () {

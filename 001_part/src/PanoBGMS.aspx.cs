@@ -14,11 +14,11 @@ using System.IO;
 public partial class PanoBGMS : System.Web.UI.Page
 {
     /// <summary>
-    /// Static, so one value is held for the whole application rather than per page instance. It is
-    /// overwritten on every first load and read by BindSource.
+    /// Held per page instance, so each request keeps its own value. It is
+    /// set on every first load and read by BindSource.
     /// </summary>
-    public static string projectID = "";
-    public static String oldBgm = "";
+    public string projectID = "";
+    public String oldBgm = "";
     
     protected void Page_Load(object sender, EventArgs e)
     {
