@@ -66,6 +66,7 @@ public partial class ConstructionSiteDetailed : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            throw;
         }
     }
 
