@@ -48,13 +48,13 @@
     <div id="pano" style="width:100%;height:100%;">
         <script>
             embedpano({
-                swf: "<%=ShowPano.path%>/vtour/tour.swf?x=<%=ShowPano.arg1%>",
-                xml: "<%=ShowPano.path%>/vtour/tour.xml?x=<%=ShowPano.arg1%>",
+                swf: "<%=path%>/vtour/tour.swf?x=<%=arg1%>",
+                xml: "<%=path%>/vtour/tour.xml?x=<%=arg1%>",
                 target: "pano",
                 html5: "auto",
                 mobilescale: 0.5,
                 passQueryParameters: true,
-                vars: { startscene: "scene_<%=ShowPano.scene%>",startType: "group<%=ShowPano.group%>"}
+                vars: { startscene: "scene_<%=scene%>",startType: "group<%=group%>"}
             });
         </script>
     </div>

@@ -10,15 +10,15 @@ using Utility;
 using exs = Utility.Extensions;
 public partial class ShowPano : System.Web.UI.Page
 {
-    public static string path = "";
+    public string path = "";
 
-    public static string arg1 = "";
+    public string arg1 = "";
 
-    public static string projectID = "";
+    public string projectID = "";
 
-    public static string scene = "";
+    public string scene = "";
 
-    public static string group = "";
+    public string group = "";
 
     protected string ShareTitle = "全景预览";
     protected string ShareDesc = "点击查看";

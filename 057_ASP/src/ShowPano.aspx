@@ -48,13 +48,13 @@
     <div id="pano" style="width:100%;height:100%;">
         <script>
             embedpano({
-                swf: "<%=HttpUtility.JavaScriptStringEncode(Convert.ToString(ShowPano.path))%>/vtour/tour.swf?x=<%=HttpUtility.JavaScriptStringEncode(Convert.ToString(ShowPano.arg1))%>",
-                xml: "<%=HttpUtility.JavaScriptStringEncode(Convert.ToString(ShowPano.path))%>/vtour/tour.xml?x=<%=HttpUtility.JavaScriptStringEncode(Convert.ToString(ShowPano.arg1))%>",
+                swf: "<%=HttpUtility.JavaScriptStringEncode(Convert.ToString(path))%>/vtour/tour.swf?x=<%=HttpUtility.JavaScriptStringEncode(Convert.ToString(arg1))%>",
+                xml: "<%=HttpUtility.JavaScriptStringEncode(Convert.ToString(path))%>/vtour/tour.xml?x=<%=HttpUtility.JavaScriptStringEncode(Convert.ToString(arg1))%>",
                 target: "pano",
                 html5: "auto",
                 mobilescale: 0.5,
                 passQueryParameters: true,
-                vars: { startscene: "scene_<%=HttpUtility.JavaScriptStringEncode(Convert.ToString(ShowPano.scene))%>",startType: "group<%=HttpUtility.JavaScriptStringEncode(Convert.ToString(ShowPano.group))%>"}
+                vars: { startscene: "scene_<%=HttpUtility.JavaScriptStringEncode(Convert.ToString(scene))%>",startType: "group<%=HttpUtility.JavaScriptStringEncode(Convert.ToString(group))%>"}
             });
         </script>
     </div>

@@ -593,7 +593,7 @@ namespace ASP {
             // JavaScriptStringEncode escapes quotes and backslashes, so path cannot close the
             // surrounding string literal. A null value becomes an empty string through
             // Convert.ToString.
-            @__w.Write(HttpUtility.JavaScriptStringEncode(Convert.ToString(ShowPano.path)));
+            @__w.Write(HttpUtility.JavaScriptStringEncode(Convert.ToString(this.path)));
             __PageInspector_EndRenderTracing(new object[] {
                         @__w});
             __PageInspector_BeginRenderTracing(new object[] {
@@ -613,7 +613,7 @@ namespace ASP {
                         2223,
                         9,
                         false});
-            @__w.Write(HttpUtility.JavaScriptStringEncode(Convert.ToString(ShowPano.arg1)));
+            @__w.Write(HttpUtility.JavaScriptStringEncode(Convert.ToString(this.arg1)));
             __PageInspector_EndRenderTracing(new object[] {
                         @__w});
             __PageInspector_BeginRenderTracing(new object[] {
@@ -633,7 +633,7 @@ namespace ASP {
                         false});
             // The xml URL uses the same path and arg1 as the swf URL. Both must point to the same
             // tour folder.
-            @__w.Write(HttpUtility.JavaScriptStringEncode(Convert.ToString(ShowPano.path)));
+            @__w.Write(HttpUtility.JavaScriptStringEncode(Convert.ToString(this.path)));
             __PageInspector_EndRenderTracing(new object[] {
                         @__w});
             __PageInspector_BeginRenderTracing(new object[] {
@@ -651,7 +651,7 @@ namespace ASP {
                         2285,
                         9,
                         false});
-            @__w.Write(HttpUtility.JavaScriptStringEncode(Convert.ToString(ShowPano.arg1)));
+            @__w.Write(HttpUtility.JavaScriptStringEncode(Convert.ToString(this.arg1)));
             __PageInspector_EndRenderTracing(new object[] {
                         @__w});
             __PageInspector_BeginRenderTracing(new object[] {
@@ -675,7 +675,7 @@ namespace ASP {
                         false});
             // The start scene name is "scene_" followed by scene. For example, scene "2" gives
             // "scene_2", which must match a scene name in tour.xml.
-            @__w.Write(HttpUtility.JavaScriptStringEncode(Convert.ToString(ShowPano.scene)));
+            @__w.Write(HttpUtility.JavaScriptStringEncode(Convert.ToString(this.scene)));
             __PageInspector_EndRenderTracing(new object[] {
                         @__w});
             __PageInspector_BeginRenderTracing(new object[] {
@@ -694,7 +694,7 @@ namespace ASP {
                         10,
                         false});
             // startType is "group" followed by group. For example, group "4" gives "group4".
-            @__w.Write(HttpUtility.JavaScriptStringEncode(Convert.ToString(ShowPano.group)));
+            @__w.Write(HttpUtility.JavaScriptStringEncode(Convert.ToString(this.group)));
             __PageInspector_EndRenderTracing(new object[] {
                         @__w});
             __PageInspector_BeginRenderTracing(new object[] {

@@ -481,7 +481,7 @@ namespace ASP {
             // The player and scene URLs are built by plain string joins. For example, a path of
             // "/t" and an arg1 of "5" give "/t/vtour/tour.swf?x=5". The values go into a script
             // string without any encoding here, so they must not contain a double quote.
-            @__w.Write(global::ShowPano.path);
+            @__w.Write(this.path);
             this.__PageInspector_EndRenderTracing(@__w);
             this.__PageInspector_BeginRenderTracing(@__w, "/ShowPano_GD.aspx", 2205, 18, true);
             @__w.Write("/vtour/tour.swf?x=");
@@ -489,19 +489,19 @@ namespace ASP {
             this.__PageInspector_BeginRenderTracing(@__w, "/ShowPano_GD.aspx", 2223, 9, false);
             // arg1 is added after "?x=" on both the player and the XML URL. Changing it gives the
             // browser a different URL and so skips any cached copy.
-            @__w.Write(global::ShowPano.arg1);
+            @__w.Write(this.arg1);
             this.__PageInspector_EndRenderTracing(@__w);
             this.__PageInspector_BeginRenderTracing(@__w, "/ShowPano_GD.aspx", 2232, 26, true);
             @__w.Write("\",\r\n                xml: \"");
             this.__PageInspector_EndRenderTracing(@__w);
             this.__PageInspector_BeginRenderTracing(@__w, "/ShowPano_GD.aspx", 2258, 9, false);
-            @__w.Write(global::ShowPano.path);
+            @__w.Write(this.path);
             this.__PageInspector_EndRenderTracing(@__w);
             this.__PageInspector_BeginRenderTracing(@__w, "/ShowPano_GD.aspx", 2267, 18, true);
             @__w.Write("/vtour/tour.xml?x=");
             this.__PageInspector_EndRenderTracing(@__w);
             this.__PageInspector_BeginRenderTracing(@__w, "/ShowPano_GD.aspx", 2285, 9, false);
-            @__w.Write(global::ShowPano.arg1);
+            @__w.Write(this.arg1);
             this.__PageInspector_EndRenderTracing(@__w);
             this.__PageInspector_BeginRenderTracing(@__w, "/ShowPano_GD.aspx", 2294, 191, true);
             // The player is told which page element to use ("pano"), to choose HTML5
@@ -513,7 +513,7 @@ namespace ASP {
             // The scene value is added straight after "scene_", so a scene of "3" becomes
             // startscene "scene_3". That name has to exist in tour.xml or the player cannot open
             // it.
-            @__w.Write(global::ShowPano.scene);
+            @__w.Write(this.scene);
             this.__PageInspector_EndRenderTracing(@__w);
             this.__PageInspector_BeginRenderTracing(@__w, "/ShowPano_GD.aspx", 2495, 19, true);
             // The group value is added straight after "group", so a group of "2" becomes startType
@@ -521,7 +521,7 @@ namespace ASP {
             @__w.Write("\",startType: \"group");
             this.__PageInspector_EndRenderTracing(@__w);
             this.__PageInspector_BeginRenderTracing(@__w, "/ShowPano_GD.aspx", 2514, 10, false);
-            @__w.Write(global::ShowPano.group);
+            @__w.Write(this.group);
             this.__PageInspector_EndRenderTracing(@__w);
             this.__PageInspector_BeginRenderTracing(@__w, "/ShowPano_GD.aspx", 2524, 175, true);
             // This text closes the player script and its container, then opens the top overlay
