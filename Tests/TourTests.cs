@@ -283,6 +283,7 @@ namespace Tests
                 string chosen = site.Get("PanoBGM.aspx?projectID=" + company);
                 Assert.Matches("id=\"BgmDropList\"[^>]*>\\s*<option value=\"" + bgm + "\"", chosen);
                 Assert.Contains("<i style=\"color:#F6122B\">" + track + "</i>", chosen);
+                using (var other = new SiteClient()) Assert.DoesNotContain(track, other.Get("PanoBGM.aspx"));
                 Assert.Equal("1", Call(site, "PanoBGM.aspx", "SaveBGM", new { panoID = company.ToString(), BgmID = bgm.ToString(), state = "0", bgm = track }));
                 AssertMusic(folder, false);
                 Assert.Equal(0, Col("IFBgm", company));

@@ -12,11 +12,10 @@ using System.Xml;
 public partial class PanoBGM : System.Web.UI.Page
 {
     /// <summary>
-    /// Static fields are shared by every request and user of the application, not kept per page
-    /// instance.
+    /// Held per page instance, so each request keeps its own values.
     /// </summary>
-    public static string projectID;
-    public static string oldBgm;
+    public string projectID;
+    public string oldBgm;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (IsPostBack)
