@@ -17,13 +17,13 @@ public class ConsForm_CarouselSelf : Page, IRequiresSessionState
     protected HtmlGenericControl PicList;
 
     /// <summary>
-    /// These fields are static, so their values are shared by every request to this page.
+    /// These fields belong to the page instance, so each request has its own values.
     /// </summary>
-    public static string CID;
+    public string CID;
 
-    public static string Group;
+    public string Group;
 
-    public static string Index;
+    public string Index;
 
     protected void Page_Load(object sender, EventArgs e)
     {

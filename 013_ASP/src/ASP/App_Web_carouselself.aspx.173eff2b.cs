@@ -331,7 +331,7 @@ namespace ASP {
                         false});
             // Index is placed straight into the script. Page_Load always writes it as a parsed
             // integer, so the value is a plain number.
-            __w.Write(ConsForm_CarouselSelf.Index);
+            __w.Write(this.Index);
             __PageInspector_EndRenderTracing(new object[] {
                         __w});
             __PageInspector_BeginRenderTracing(new object[] {
