@@ -33,6 +33,9 @@ public class Manager_AddUserType : System.Web.UI.Page, System.Web.SessionState.I
     [System.Web.Services.WebMethod(EnableSession = true)]
     public static string AddUserType(string typeName, string projectlimit, string childlimit, string ifDownload,string ifTransfer,string ifChildAccount)
     {
+        if (string.IsNullOrEmpty(Utility.UserInfo.StaffNo_BS))
+            return string.Empty;
+
         //新增类型
 
         return Bussiness.Public.Public.SaveDataXML("<root><basUserType" + 
