@@ -18,9 +18,9 @@ public partial class ConsForm_carousel : System.Web.UI.Page
     protected System.Web.UI.HtmlControls.HtmlMeta shareOgUrl;
     protected System.Web.UI.HtmlControls.HtmlMeta shareOgSiteName;
     protected System.Web.UI.HtmlControls.HtmlGenericControl PicList;
-    public static string CID;
-    public static string Group;
-    public static string Index;
+    public string CID;
+    public string Group;
+    public string Index;
     protected string ShareTitle = "水路图";
     protected string ShareDesc = "点击查看";
     protected string ShareImage = "";
