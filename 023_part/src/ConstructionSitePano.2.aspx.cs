@@ -13,7 +13,7 @@ using System.Web.UI.WebControls.WebParts;
 
 public partial class ConstructionSitePano : System.Web.UI.Page
 {
-    public static string panoID="";
+    public string panoID="";
     protected void Page_Load(object sender, EventArgs e)
     {
          if (Session["UserName"] == null)
@@ -47,7 +47,7 @@ public partial class ConstructionSitePano : System.Web.UI.Page
         string sql = string.Format(@"select a.*,(select max(orderCode)+1 from T_Source a where a.isDelete=0 and a.panoID='{0}' and FileName<>'' and FileName<>''  ) as maxOrderCode from T_Source a where a.isDelete=0 and a.panoID='{0}' and FileName<>'' and FileName<>'' and  SourceGroupID='1'  order by orderCode", EscapeSql(panoID));
         DataSet ds = ManageDB.QueryDataSet(sql);
         string panoIDJs = HttpUtility.JavaScriptStringEncode(panoID);
-        string panoIDInMarkup = HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(panoIDJs));
+        string panoIDInMarkup = HttpUtility.HtmlAttributeEncode(panoIDJs);
         System.Text.StringBuilder strbul = new System.Text.StringBuilder(string.Empty);
         strbul.Append(@"<div class=""layui-row"" style=""border-bottom:1px solid rgba(22,155,213,0.2);padding:10px"">
                   <div class=""layui-col-xs6"">
@@ -57,9 +57,13 @@ public partial class ConstructionSitePano : System.Web.UI.Page
                  ");
         if (ds.Tables[0].Rows.Count == 0)
         {
-            DataRow dr = ManageDB.QueryDR(@"select max(orderCode)+1 as maxOrderCode,'1' as SourceGroupID,'1' as IsAutomatic from T_Source where   FileName<>'' and FileName<>'' and  SourceGroupID='1'  order by orderCode");
+            DataRow dr = ManageDB.QueryDR(string.Format(@"select max(orderCode)+1 as maxOrderCode,'1' as SourceGroupID,'1' as IsAutomatic from T_Source where isDelete=0 and panoID='{0}' and  FileName<>'' and FileName<>''", EscapeSql(panoID)));
             dr["IsAutomatic"] = "0";
-            ds.Tables[0].Rows.Add(dr.ItemArray);
+            DataRow newRow = ds.Tables[0].NewRow();
+            newRow["maxOrderCode"] = dr["maxOrderCode"];
+            newRow["SourceGroupID"] = dr["SourceGroupID"];
+            newRow["IsAutomatic"] = dr["IsAutomatic"];
+            ds.Tables[0].Rows.Add(newRow);
         }
         foreach (DataRow row in ds.Tables[0].Rows)
         {
@@ -122,7 +126,7 @@ public partial class ConstructionSitePano : System.Web.UI.Page
 
           ss=yy.innerHTML;
                $('#SourceGroup').html("+ "'"+PageBase.SourceGroupStr+"'"+@");
-               $('#showSource').html('" + strbul + @"');
+               $('#showSource').html('" + HttpUtility.JavaScriptStringEncode(strbul.ToString()) + @"');
                $('#panoID').val('" + panoIDJs + @"');
                " + PageBase.GetPanoInfoJs(imgAndVideos, null,strbul1.ToString())+ @"
        });
@@ -382,7 +386,7 @@ public partial class ConstructionSitePano : System.Web.UI.Page
             strbul2.Append(@"<script type=""text/javascript"">
                     $(function(){   
                     $(""#IFBrowsePasswords"").attr(""checked"", true );
-                    $(""#BrowsePasswords"").val('" + dr2["SeePasswordStr"] + @"');   $(""#BrowsePasswords"").css( ""display"", ""block""); 
+                    $(""#BrowsePasswords"").val('" + HttpUtility.JavaScriptStringEncode(dr2["SeePasswordStr"] + "") + @"');   $(""#BrowsePasswords"").css( ""display"", ""block""); 
                     
                     })
                 </script>
@@ -394,7 +398,7 @@ public partial class ConstructionSitePano : System.Web.UI.Page
                     $(function(){
                      
                     $(""#IFBrowsePasswords"").attr(""checked"", false);
-                    $(""#BrowsePasswords"").val('" + dr2["SeePasswordStr"] + @"');
+                    $(""#BrowsePasswords"").val('" + HttpUtility.JavaScriptStringEncode(dr2["SeePasswordStr"] + "") + @"');
                     $(""#BrowsePasswords"").css(""display"", ""none"");
                     })
                 </script>
@@ -408,7 +412,7 @@ public partial class ConstructionSitePano : System.Web.UI.Page
                     $(function(){
                      
                     $(""#IFRollingCaptions"").attr(""checked"", true);
-                    $(""#RollingCaptionsText"").val('" + dr2["RollCaption"] + @"');
+                    $(""#RollingCaptionsText"").val('" + HttpUtility.JavaScriptStringEncode(dr2["RollCaption"] + "") + @"');
                     $(""#RollingCaptionsText"").css(""display"", ""block"");
                     })
                 </script>
@@ -420,7 +424,7 @@ public partial class ConstructionSitePano : System.Web.UI.Page
                     $(function(){
                      
                     $(""#IFRollingCaptions"").attr(""checked"", false);
-                    $(""#RollingCaptionsText"").val('" + dr2["RollCaption"] + @"');
+                    $(""#RollingCaptionsText"").val('" + HttpUtility.JavaScriptStringEncode(dr2["RollCaption"] + "") + @"');
                     $(""#RollingCaptionsText"").css(""display"", ""none"");
                     })
                 </script>
