@@ -58,42 +58,42 @@ public partial class EnterpriseInfo : System.Web.UI.Page
     {
             if(companyName.Value.Trim().Length==0)
             {
-                AlertMthod("请输入公司名称");
+                AlertMthod("请输入公司名称"); return;
             }
             if (linkMan.Value.Trim().Length == 0)
             {
-                AlertMthod("请输入联系人姓名");
+                AlertMthod("请输入联系人姓名"); return;
             }
             if (linkNum.Value.Trim().Length == 0)
             {
-                AlertMthod("请输入联系人电话");
+                AlertMthod("请输入联系人电话"); return;
             }
             if (companyAddress1.Value.Trim().Length == 0)
             {
-                AlertMthod("请输入公司所属区域");
+                AlertMthod("请输入公司所属区域"); return;
             }
             else if (companyAddress1.Value.Trim().Length >= 25)
             {
-                AlertMthod("所属区域输入过长！");
+                AlertMthod("所属区域输入过长！"); return;
             }
             if (companyAddress2.Value.Trim().Length == 0)
             {
-                AlertMthod("请输入公司详细地址");
+                AlertMthod("请输入公司详细地址"); return;
             }
             else if (companyAddress2.Value.Trim().Length >= 25) {
-                AlertMthod("公司详细地址过长！");
+                AlertMthod("公司详细地址过长！"); return;
             }
             if (companyWeb.Value.Trim().Length == 0)
             {
-                AlertMthod("请输入公司官网网址");
+                AlertMthod("请输入公司官网网址"); return;
             }
             if (companyProfile.Value.Trim().Length == 0)
             {
-                AlertMthod("请输入公司简介");
+                AlertMthod("请输入公司简介"); return;
             }
             else if (companyProfile.Value.Trim().Length >= 50)
             {
-                AlertMthod("公司简介过长!");
+                AlertMthod("公司简介过长!"); return;
             }
 
           btn_subMethod();
@@ -106,6 +106,11 @@ public partial class EnterpriseInfo : System.Web.UI.Page
     {
 
         UserInfo uin = PublicMethod.LoginUser;
+        if (uin == null)
+        {
+            Response.Write("<script> window.location.href='index.aspx'; </script>");
+            return;
+        }
         if (FileUpload1.HasFile)
         {
             var name = FileUpload1.FileName;
