@@ -530,7 +530,7 @@ namespace ASP {
                             //执行下一页渲染，第二参数为：满足“加载更多”的条件，即后面仍有分页
                             //pages为Ajax返回的总页数，只有当前页小于总页数的情况下，才会继续出现加载更多
                             next(lis.join(''), page < res.count);
-                            $("".logindelID"").click(function () {
+                            $("".logindelID"").off(""click"").click(function () {
                                 var id = $(this).data(""role"");
                                 layer.confirm('确定要删除选择的数据吗？', function (index) {
                                     $.ajax({
@@ -602,7 +602,7 @@ namespace ASP {
                                     + ' <a href= ""ConstructionSitePano.aspx?ID=' + htmlEncode(item.ID) + '"" style= ""margin-left: 3%"" >  <img src=""images/cpano/cemare_GD.png"" style=""width:20px;height:20px;color:gray""/></a > '
                                     + '<a href= ""ShowPano.aspx?ID=' + htmlEncode(item.ID) + '&Group=1&fs=1&x=' + randomNum+'"" style= ""margin-left: 3%"" >  <img src=""images/cpano/eye_.GD.png"" style=""width:20px;height:20px;color:gray""/></a >  '
                                     + '<a class=""logindelID"" data-role=""' + htmlEncode(item.ID) + '"" style= ""margin-left: 3%;cursor:pointer"" > <img src=""images/cpano/garbage_GD.png"" style=""width:20px;height:20px;color:gray""/></a >'
-                                    + '<a  data-role=""' + htmlEncode(item.ID) + '"" style= ""margin-left: 3%;cursor:pointer;display:' + ifTransfer + '"" > <img src=""images/cpano/transfer_GD.png"" style=""width:20px;height:20px;color:gray""/></a > '
+                                    + '<a href=""Transfer.aspx?ID=' + htmlEncode(item.ID) + '""  data-role=""' + htmlEncode(item.ID) + '"" style= ""margin-left: 3%;cursor:pointer;display:' + ifTransfer + '"" > <img src=""images/cpano/transfer_GD.png"" style=""width:20px;height:20px;color:gray""/></a > '
                                     + '<a href=""ImproPano.aspx?ID=' + htmlEncode(item.ID) + '""   data-role=""' + htmlEncode(item.ID) + '"" style= ""margin-left: 3%;cursor:pointer;display:' + ifDownload + '"" > <img src=""images/cpano/Download_GD.png"" style=""width:20px;height:20px;color:gray""/></a ></div > '
                                     + ' </div>');
                             });
@@ -610,7 +610,7 @@ namespace ASP {
                             //执行下一页渲染，第二参数为：满足“加载更多”的条件，即后面仍有分页
                             //pages为Ajax返回的总页数，只有当前页小于总页数的情况下，才会继续出现加载更多
                             next(lis.join(''), page < res.count);
-                            $("".logindelID"").click(function () {
+                            $("".logindelID"").off(""click"").click(function () {
                                 var id = $(this).data(""role"");
                                 layer.confirm('确定要删除选中的数据吗？', function (index) {
                                     $.ajax({
