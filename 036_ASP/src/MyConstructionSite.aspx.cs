@@ -13,7 +13,7 @@ public class MyConstructionSite : System.Web.UI.Page, System.Web.SessionState.IR
 {
     protected System.Web.UI.HtmlControls.HtmlInputHidden StaffNo;
     protected System.Web.UI.HtmlControls.HtmlForm form1;
-    public static string right;
+    public string right;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!IsPostBack)
