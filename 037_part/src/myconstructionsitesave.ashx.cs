@@ -154,7 +154,7 @@ public class MyConstructionSiteSaveHandler : IHttpHandler
         string test1 = context.Request.Form["test1"].ToString();
         string test2 = context.Request.Form["test2"].ToString();
         string Title = context.Request.Form["Title"].ToString();
-        if (procName == "MyConstructionSite_Page")
+        if (context.Request.QueryString["procName"].ToString() == "MyConstructionSite_Page")
         {
             if (Title != "")
             {
