@@ -110,8 +110,11 @@ namespace Tests
                 var first = site.Send(HttpMethod.Get, "newTest.aspx");
                 Assert.Equal(HttpStatusCode.Found, first.StatusCode);
                 Assert.StartsWith("https://open.weixin.qq.com/connect/oauth2/authorize?", first.Headers.Location.ToString());
-                // WeChat cannot be reached: its stand-in answers "system error", which has no access_token.
-                Assert.Equal(HttpStatusCode.InternalServerError, site.Send(HttpMethod.Get, "newTest.aspx?code=abc").StatusCode);
+                // WeChat cannot be reached: its stand-in answers "system error", which has no access_token,
+                // so the page starts the sign-in again.
+                var refused = site.Send(HttpMethod.Get, "newTest.aspx?code=abc");
+                Assert.Equal(HttpStatusCode.Found, refused.StatusCode);
+                Assert.StartsWith("https://open.weixin.qq.com/connect/oauth2/authorize?", refused.Headers.Location.ToString());
                 Assert.False(File.Exists(Path.Combine(Db.SiteRoot, "test.jpg")));
             }
         }

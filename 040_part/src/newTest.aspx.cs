@@ -27,9 +27,8 @@ public partial class newTest : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            // accesstoken is a per-request field and starts null on every load, so this branch is
-            // always taken; the session token is never reused here.
-            if (Session["access_token"].ToStr() == "" || accesstoken == null)
+            // The token stored in the session is reused; a new one is requested only when none is stored.
+            if (Session["access_token"].ToStr() == "")
             {
                 if (!StringUtil.IsBlank(Request["code"]))//微信传过来的code
                     code = Request["code"];
@@ -41,6 +40,11 @@ public partial class newTest : System.Web.UI.Page
 
                 string resultJson = HttpClientHelper.GetResponse(string.Format("https://api.weixin.qq.com/sns/oauth2/access_token?appid={0}&secret={1}&code={2}&grant_type=authorization_code", appid, appsecret, code));
                 JObject Jso = JObject.Parse(resultJson);
+                if (Jso["access_token"] == null || Jso["openid"] == null)
+                {
+                    OpenAccess();
+                    return;
+                }
                 accesstoken = Jso["access_token"].ToString();
                 openid = Jso["openid"].ToString();
 
