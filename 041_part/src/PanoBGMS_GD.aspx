@@ -20,7 +20,7 @@
                     <div class="layui-col-xs7 layui-col-xs-offset3" style="padding:10px;text-align:right">
                     </div>
             <div class="layui-col-xs3" style="padding: 10px; text-align: right;">
-                <a href="ConstructionSitePano.aspx?ID=<%: HttpUtility.UrlEncode(PanoBGMS_GD.projectID ?? "") %>">   <img src="images/u96.png" style="width:20px;" />返回 </a> 
+                <a href="ConstructionSitePano.aspx?ID=<%: HttpUtility.UrlEncode(projectID ?? "") %>">   <img src="images/u96.png" style="width:20px;" />返回 </a> 
                 </div>
                   <input type="hidden" id="panoID" runat="server"/>
                   <div class="layui-col-xs12 layui-form">
@@ -39,12 +39,12 @@
 
              </div>
         <div class="layui-row" style="margin: auto; width: 80%; text-align: center; padding: 20px;margin-top:20px;">
-                  <a href="PanoBGM_GD.aspx?ID=<%: HttpUtility.UrlEncode(PanoBGMS_GD.projectID ?? "") %>">   
+                  <a href="PanoBGM_GD.aspx?ID=<%: HttpUtility.UrlEncode(projectID ?? "") %>">   
                       
                       <img src="images/u96.png" style="width:20px;" />
                        <span style="font-size:16px">点击全景背景音乐库切换音乐</span> 
                   </a>
-                 <div style="font-size:18px;text-align:left">全景背景音乐库：默认背景音乐 <span style="color:red;"><%: PanoBGMS_GD.oldBgm %></span> </div>
+                 <div style="font-size:18px;text-align:left">全景背景音乐库：默认背景音乐 <span style="color:red;"><%: oldBgm %></span> </div>
              </div>
         <script>
             layui.use('form', function () {

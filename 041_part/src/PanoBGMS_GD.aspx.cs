@@ -14,8 +14,8 @@ using Utility;
 
 public partial class PanoBGMS_GD : System.Web.UI.Page
 {
-    public static string projectID;
-    public static string oldBgm;
+    public string projectID;
+    public string oldBgm;
 
     protected void Page_Load(object sender, EventArgs e)
     {
