@@ -66,7 +66,7 @@ public class PanoGroup : System.Web.UI.Page
         param[0].Value = UserInfo.StaffNo;
         param[1].Value = projectID;
         System.Data.DataSet ds = MyDB.GetDataSet("getConstructionSiteGroupinfo", param);
-        if (ds.Tables.Count == 0) { JScript.AlertAndRedirect("项目编号有误", "CompanyPano.aspx"); return; }
+        if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0) { JScript.AlertAndRedirect("项目编号有误", "CompanyPano.aspx"); return; }
 
         // The column names are built from the group number. For group 2 they are "Group2" and
         // "Visable2".
