@@ -9,11 +9,10 @@ using Utility;
 
 public partial class panoramaInfo : System.Web.UI.Page
 {
-    public static string imgUrl = "";
+    public string imgUrl = "";
     protected void Page_Load(object sender, EventArgs e)
     {
-        // The field is static and shared by every request, so it is cleared here to avoid showing
-        // a previous request's image.
+        // The field belongs to this request's page instance and starts empty here.
         imgUrl = "";
         if(!StringUtil.IsBlank(Request.QueryString["imgUrl"]))
         {
