@@ -13,10 +13,11 @@ public class ConsForm_PipingDiagram : System.Web.UI.Page
 {
     protected HtmlSelect SourceGroup;
     protected HtmlForm form1;
-    public static string CID;
+    public string CID;
     public string group;
     protected void Page_Load(object sender, EventArgs e)
     {
+        CID = ViewState["CID"] as string;
         if (!IsPostBack)
         {
             if (String.IsNullOrEmpty(UserInfo.StaffNo))
@@ -32,6 +33,7 @@ public class ConsForm_PipingDiagram : System.Web.UI.Page
             else
             {
                 CID = Request["ID"].ToString();
+                ViewState["CID"] = CID;
                 loginbang(CID);
             }
            
