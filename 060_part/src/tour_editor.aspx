@@ -17,12 +17,12 @@
     <div id="pano" style="width:100%;height:100%;">
         <script>
             embedpano({
-                swf: "<%=HttpUtility.JavaScriptStringEncode(tour_editor.path)%>vtour/tour.swf?x=<%=HttpUtility.JavaScriptStringEncode(tour_editor.arg1)%>",
-                xml: "<%=HttpUtility.JavaScriptStringEncode(tour_editor.path)%>vtour/tour.xml?x=<%=HttpUtility.JavaScriptStringEncode(tour_editor.arg1)%>",
+                swf: "<%=HttpUtility.JavaScriptStringEncode(path)%>vtour/tour.swf?x=<%=HttpUtility.JavaScriptStringEncode(arg1)%>",
+                xml: "<%=HttpUtility.JavaScriptStringEncode(path)%>vtour/tour.xml?x=<%=HttpUtility.JavaScriptStringEncode(arg1)%>",
                 target: "pano",
                 html5: "auto",
                 passQueryParameters: true,
-                vars: { startscene: "scene_<%=HttpUtility.JavaScriptStringEncode(tour_editor.scene)%>", startType: "group<%=HttpUtility.JavaScriptStringEncode(tour_editor.group)%>" }
+                vars: { startscene: "scene_<%=HttpUtility.JavaScriptStringEncode(scene)%>", startType: "group<%=HttpUtility.JavaScriptStringEncode(group)%>" }
             });
         </script>
     </div>

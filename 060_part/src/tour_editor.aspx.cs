@@ -15,11 +15,11 @@ using Bussiness.Public;
 
     public partial class tour_editor : System.Web.UI.Page
     {
-        public static string path = "";
-                public static string projectID = "";
-        public static string arg1 = "";
-        public static string scene = "";
-        public static string group = "";
+        public string path = "";
+                public string projectID = "";
+        public string arg1 = "";
+        public string scene = "";
+        public string group = "";
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
