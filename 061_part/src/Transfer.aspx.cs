@@ -18,8 +18,8 @@ using System.Data.OleDb;
 public class Transfer : System.Web.UI.Page
 {
     protected HtmlForm form1;
-    public static string staffNo;
-    public static string projectID;
+    public string staffNo;
+    public string projectID;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (IsPostBack)
