@@ -121,6 +121,10 @@ namespace Tests
                 Assert.Equal(mobile, Field("MobileTel", user.StaffNo));
                 Assert.Equal(0, Field("userType", user.StaffNo));
                 Assert.Equal(DBNull.Value, Field("VIPEndTime", user.StaffNo));
+                using (var visitor = new SiteClient())
+                    Assert.Equal("", (string)visitor.PageMethod("Manager/UpdateAccount.aspx", "EditAccount",
+                        new { staffNo = user.StaffNo.ToString(), staffName = "x", userType = "3", telephone = NewMobile(), beginDate = "", endDate = "", SuperiorAccount = "" }));
+                Assert.Equal("王五", Field("StaffName", user.StaffNo));
 
                 // an account that does not exist
                 Assert.Contains("无编辑权限!", admin.Get("Manager/UpdateAccount.aspx?ID=99999999"));

@@ -81,6 +81,9 @@ public partial class Maneger_UpdateAccount : System.Web.UI.Page, System.Web.Sess
     {
         string strXml = "";
 
+        if (string.IsNullOrEmpty(Utility.UserInfo.StaffNo_BS))
+            return "";
+
         staffNo = System.Security.SecurityElement.Escape(staffNo);
         staffName = System.Security.SecurityElement.Escape(staffName);
         userType = System.Security.SecurityElement.Escape(userType);
