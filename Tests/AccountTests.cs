@@ -302,7 +302,8 @@ namespace Tests
                 Assert.Contains("未获取子账号信息", site.Get("UpdateChildAccount.aspx?ID=" + stranger.StaffNo));
                 Assert.Contains("未能获取子账号ID", site.Get("UpdateChildAccount.aspx"));
                 Assert.Equal("该手机号已注册", (string)site.PageMethod("AddChildAccount.aspx", "AddAccount", new { strUserName = "x", strPhone = stranger.Mobile, staffNo = vip.StaffNo.ToString() }));
-                Assert.Equal("账户不存在", (string)site.PageMethod("UpdateChildAccount.aspx", "UpdateAcoount", new { strUserName = "x", strPhone = NewMobile(), staffNo = "99999999" }));
+                Assert.Equal("未获取子账号信息", (string)site.PageMethod("UpdateChildAccount.aspx", "UpdateAcoount", new { strUserName = "x", strPhone = NewMobile(), staffNo = stranger.StaffNo.ToString() }));
+                Assert.Equal(stranger.Mobile, Field("MobileTel", stranger.StaffNo));
             }
         }
 

@@ -62,6 +62,13 @@ public class UpdateChildAccount : System.Web.UI.Page
     [System.Web.Services.WebMethod(EnableSession = true)]
     public static string UpdateAcoount(String strUserName, String strPhone, string staffNo)
     {      
+        long staffId;
+        if (string.IsNullOrEmpty(UserInfo.StaffNo) || !long.TryParse(staffNo, out staffId)
+            || Bussiness.Public.Public.GetSQLDataSet("select * from basStaff  where StaffNo=" + staffId + " and SuperiorAccount=" + UserInfo.StaffNo).Tables[0].Rows.Count == 0)
+        {
+            return "未获取子账号信息";
+        }
+        staffNo = staffId.ToString();
         return Bussiness.Public.Public.SaveDataXML("<root><basstaff  MobileTel='" + System.Security.SecurityElement.Escape(strPhone) + "' StaffName='" + System.Security.SecurityElement.Escape(strUserName) + "' Flag='2' StaffNo='" + System.Security.SecurityElement.Escape(staffNo) + "' ></basstaff></root>", "childBasstaffAddNew");
     }
 
