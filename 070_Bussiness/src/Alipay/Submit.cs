@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using System.Net;
+using System.Security;
 using System.Security.Cryptography;
 using System.Web;
 using System.Xml;
@@ -205,20 +206,21 @@ namespace Bussiness.Alipay
                 requestStream.Close();
 
                 //发送POST数据请求服务器
-                HttpWebResponse HttpWResp = (HttpWebResponse)myReq.GetResponse();
-                Stream myStream = HttpWResp.GetResponseStream();
-
-                XmlTextReader reader = new XmlTextReader(myStream);
-                // With DTDs prohibited, a response carrying a DOCTYPE fails to load and ends in
-                // the catch below.
-                reader.DtdProcessing = DtdProcessing.Prohibit;
-                xmlDoc.Load(reader);
+                using (HttpWebResponse HttpWResp = (HttpWebResponse)myReq.GetResponse())
+                using (Stream myStream = HttpWResp.GetResponseStream())
+                using (XmlTextReader reader = new XmlTextReader(myStream))
+                {
+                    // With DTDs prohibited, a response carrying a DOCTYPE fails to load and ends in
+                    // the catch below.
+                    reader.DtdProcessing = DtdProcessing.Prohibit;
+                    xmlDoc.Load(reader);
+                }
             }
             catch (Exception exp)
             {
                 // Any failure, including HTTP error statuses that GetResponse raises as
                 // WebException, is returned as a document whose root is error rather than thrown.
-                string strXmlError = "<error>" + exp.Message + "</error>";
+                string strXmlError = "<error>" + SecurityElement.Escape(exp.Message) + "</error>";
                 xmlDoc.LoadXml(strXmlError);
             }
             return xmlDoc;
@@ -248,16 +250,17 @@ namespace Bussiness.Alipay
                 myReq.Method = "get";
 
                 //发送请求
-                HttpWebResponse HttpWResp = (HttpWebResponse)myReq.GetResponse();
-                Stream myStream = HttpWResp.GetResponseStream();
-
-                XmlTextReader reader = new XmlTextReader(myStream);
-                reader.DtdProcessing = DtdProcessing.Prohibit;
-                xmlDoc.Load(reader);
+                using (HttpWebResponse HttpWResp = (HttpWebResponse)myReq.GetResponse())
+                using (Stream myStream = HttpWResp.GetResponseStream())
+                using (XmlTextReader reader = new XmlTextReader(myStream))
+                {
+                    reader.DtdProcessing = DtdProcessing.Prohibit;
+                    xmlDoc.Load(reader);
+                }
             }
             catch (Exception exp)
             {
-                string strXmlError = "<error>" + exp.Message + "</error>";
+                string strXmlError = "<error>" + SecurityElement.Escape(exp.Message) + "</error>";
                 xmlDoc.LoadXml(strXmlError);
             }
             return xmlDoc;
@@ -277,7 +280,14 @@ namespace Bussiness.Alipay
             XmlDocument xmlDoc = new XmlDocument();
 
             // Nothing is caught here, so network or parse failures propagate to the caller.
-            xmlDoc.Load(Reader);
+            try
+            {
+                xmlDoc.Load(Reader);
+            }
+            finally
+            {
+                Reader.Close();
+            }
 
             // A response without this node makes SelectSingleNode return null, and reading
             // InnerText then throws NullReferenceException.
