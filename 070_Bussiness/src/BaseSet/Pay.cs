@@ -61,9 +61,9 @@ namespace Bussiness.BaseSet
 
                     foreach (var tt in q1)
                     {
-                        // ZAmount here is SubTotal multiplied by quantity, plus the rate. For
-                        // example, SubTotal 100, quantity 2 and rate 0.8 give "200.8".
-                        tt.SetField<string>("ZAmount", (double.Parse(tt.Field<string>("SubTotal")) * int.Parse(tt.Field<string>("TrnQty")) + ZKPrice).ToString());
+                        // ZAmount here is SubTotal multiplied by quantity and by the rate. For
+                        // example, SubTotal 100, quantity 2 and rate 0.8 give "160".
+                        tt.SetField<string>("ZAmount", (double.Parse(tt.Field<string>("SubTotal")) * int.Parse(tt.Field<string>("TrnQty")) * ZKPrice).ToString());
                         // The memo shows the rate multiplied by 10, so 0.8 becomes "打8折".
                         // Floating-point output can show extra digits.
                         tt.SetField<string>("TotalMemo", "打"+(ZKPrice * 10).ToString()+"折");
@@ -379,9 +379,8 @@ namespace Bussiness.BaseSet
                 else
                 {
 
-                    // The quantity passed is q1.Count(), which is the number of single lines, not
-                    // the number of items in the set.
-                    tmpPrice = GetZheKou(q1.Count(), "1");
+                    // The quantity passed is the number of items in the set.
+                    tmpPrice = GetZheKou(drsuit.Sum(D => int.Parse(D.Field<string>("TrnQty"))), "1");
                     foreach (DataRow dr in drsuit)
                     {
                         dr.SetField<string>("ZAmount", (double.Parse(dr.Field<string>("Price")) * int.Parse(dr.Field<string>("TrnQty")) * tmpPrice).ToString("0.00"));
