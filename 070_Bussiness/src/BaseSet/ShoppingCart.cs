@@ -82,10 +82,9 @@ namespace Bussiness.BaseSet
                     if (cit.CartNo == ci.CartNo && cit.ProductSku.Sid == ci.ProductSku.Sid)
                     {
                         //有数据情况 数量加
-                        cit.Qty = cit.Qty + ci.Qty;
-                        Cart.Itmes = lict;
-                        // Returning here skips the database sync below, so a quantity merge into
-                        // an existing line is never written for logged-in customers.
+                        // update_cart_qty adds the quantity in session and writes it for logged-in
+                        // customers, so the database sync below is not needed here.
+                        update_cart_qty(ci);
                         return;
                     }
                 }
@@ -384,10 +383,9 @@ namespace Bussiness.BaseSet
                     Product p = ci.Product;
                     ProductSku sk = ci.ProductSku;
                     DataRow dr = dt1.NewRow();
-                    // Grouping only merges consecutive items with the same CartNo; if equal
-                    // CartNos are separated by another, a second group row is added and later
-                    // updates hit only the first match.
-                    if (preCartNo != ci.CartNo)
+                    // Grouping merges all items with the same CartNo into one group row, wherever
+                    // they sit in the list.
+                    if (dt.Select("CartNo='" + ci.CartNo + "'").Length == 0)
                     {
                         preCartNo = ci.CartNo;
                         preqty = ci.Qty;
@@ -416,7 +414,9 @@ namespace Bussiness.BaseSet
                     }
                     else
                     {
-                        preqty = preqty + ci.Qty;
+                        DataRow[] cur = dt.Select("CartNo='" + ci.CartNo + "'");
+                        preqty = int.Parse(cur[0]["TrnQtyM"].ToString()) + ci.Qty;
+                        presubTotalM = double.Parse(cur[0]["SubTotalM"].ToString());
                         if (p.SalePrice != 0)
                         {
                             presubTotalM = presubTotalM + (double)ci.Qty * p.SalePrice;
