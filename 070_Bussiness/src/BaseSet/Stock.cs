@@ -77,9 +77,9 @@ namespace Bussiness.BaseSet
         public  int GetIDByStkNo(string stkNo)
         {
             Database database = DatabaseFactory.CreateDatabase("BusinessDb");
-            DbCommand command = database.GetSqlStringCommand("SELECT StkID FROM [wahStock] WHERE StkNo like @StkNo");
-            // The wildcards are added in code, so any % or _ in stkNo also acts as a wildcard.
-            database.AddInParameter(command, "@StkNo", DbType.String, "%" + stkNo + "%");
+            DbCommand command = database.GetSqlStringCommand("SELECT StkID FROM [wahStock] WHERE StkNo = @StkNo");
+            // The product number is matched exactly; % and _ in stkNo are ordinary characters.
+            database.AddInParameter(command, "@StkNo", DbType.String, stkNo);
             object stkID = database.ExecuteScalar(command);
              // ExecuteScalar returns null when there are no rows and DBNull when the value is
              // NULL. The cast only succeeds if StkID is an int column.
