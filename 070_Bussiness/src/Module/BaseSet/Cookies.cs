@@ -110,7 +110,12 @@ namespace Bussiness.Module.BaseSet
         /// <returns></returns>
         public static string CookieDecrypt(string name, string key)
         {
-            return Decrypt(HttpContext.Current.Request.Cookies[name].Values[key]);           
+            HttpCookie cookie = HttpContext.Current.Request.Cookies[name];
+            if (cookie == null)
+            {
+                return null;
+            }
+            return Decrypt(cookie.Values[key]);           
         }
 
         /// <summary>
@@ -125,10 +130,14 @@ namespace Bussiness.Module.BaseSet
             Byte[] toEncryptArray = System.Text.Encoding.UTF8.GetBytes(Source);
             System.IO.MemoryStream objMemoryStream = new System.IO.MemoryStream();
 
-            mobjCryptoService.Key = GetLegalKey();
-            mobjCryptoService.IV = GetLegalIV();
+            ICryptoTransform objCryptoTransform;
+            lock (mobjCryptoService)
+            {
+                mobjCryptoService.Key = GetLegalKey();
+                mobjCryptoService.IV = GetLegalIV();
 
-            ICryptoTransform objCryptoTransform = mobjCryptoService.CreateEncryptor();
+                objCryptoTransform = mobjCryptoService.CreateEncryptor();
+            }
 
             CryptoStream objCryptoStream = new CryptoStream(objMemoryStream, objCryptoTransform, CryptoStreamMode.Write);
 
@@ -157,10 +166,14 @@ namespace Bussiness.Module.BaseSet
 
             System.IO.MemoryStream objMemoryStream = new System.IO.MemoryStream(toEncryptArray, 0, toEncryptArray.Length);
 
-            mobjCryptoService.Key = GetLegalKey();
-            mobjCryptoService.IV = GetLegalIV();
+            ICryptoTransform objCryptoTransform;
+            lock (mobjCryptoService)
+            {
+                mobjCryptoService.Key = GetLegalKey();
+                mobjCryptoService.IV = GetLegalIV();
 
-            ICryptoTransform objCryptoTransform = mobjCryptoService.CreateDecryptor();
+                objCryptoTransform = mobjCryptoService.CreateDecryptor();
+            }
 
             CryptoStream objCryptoStream = new CryptoStream(objMemoryStream, objCryptoTransform, CryptoStreamMode.Read);
 
