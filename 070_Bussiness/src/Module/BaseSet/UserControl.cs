@@ -162,7 +162,7 @@ namespace Bussiness.Module.BaseSet
         public DataView wahStockAssociation(string strNo, string strSearch)
         {
             Database db = DatabaseFactory.CreateDatabase("BusinessDb");
-            DbCommand dbCommand = db.GetStoredProcCommand("strSearch");
+            DbCommand dbCommand = db.GetStoredProcCommand("wahStockAssociation");
             db.AddInParameter(dbCommand, "chrNo", DbType.String, strNo);
             db.AddInParameter(dbCommand, "chrSearch", DbType.String, strSearch);
 
@@ -260,7 +260,7 @@ namespace Bussiness.Module.BaseSet
         public void BindCatalog(DropDownList ddlCatalog)
         {
             // Comes from the ten-minute cache, so new categories can take up to that long to show.
-            DataView dv = this.WahCatalogGetAll();
+            DataView dv = new DataView(this.WahCatalogGetAll().Table);
             // Rows with a null or empty ParentNo are the top level of the category tree.
             dv.RowFilter = " isnull(ParentNo,'')=''";
 
@@ -274,7 +274,7 @@ namespace Bussiness.Module.BaseSet
         //绑定第二层筛选条件
         public void BindCatalog(DropDownList ddlCatalog,string strParentNo)
         {
-            DataView dv = this.WahCatalogGetAll();
+            DataView dv = new DataView(this.WahCatalogGetAll().Table);
             // Null is treated as empty, so it matches the top-level rows just like the other
             // overload. Single quotes are doubled so the value stays one filter literal, e.g. A'1
             // becomes 'A''1'.
