@@ -84,11 +84,8 @@ namespace Bussiness.Module.BaseSet
         public void LoadSubArea(DropDownList ddlAreaNo, string strParentNo, string strParentName,string strSearch)
         { 
             strParentName = "　" + strParentName;
-            if (strSearch!="")
-            {
-                strSearch = strSearch+" and a.ParentNo='" + EscapeSql(strParentNo) + "' ";
-            }
-            DataView dv = Area.GetData("", strSearch);
+            string strWhere = strSearch + " and a.ParentNo='" + EscapeSql(strParentNo) + "' ";
+            DataView dv = Area.GetData("", strWhere);
             int i = dv.Count;
             if (i != 0)
             {
@@ -100,7 +97,7 @@ namespace Bussiness.Module.BaseSet
                     item.Text = strAreaName;
                     item.Value = strAreaNo;
                     ddlAreaNo.Items.Add(item);
-                    LoadSubArea(ddlAreaNo, strAreaNo, strParentName);
+                    LoadSubArea(ddlAreaNo, strAreaNo, strParentName, strSearch);
                 }
                 ddlAreaNo.Items[ddlAreaNo.Items.Count - 1].Text = ddlAreaNo.Items[ddlAreaNo.Items.Count - 1].Text.Replace("|-", "|_");
             }
