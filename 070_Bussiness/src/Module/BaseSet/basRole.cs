@@ -89,7 +89,7 @@ namespace Bussiness.Module.BaseSet
         {
             Database db = DatabaseFactory.CreateDatabase("BusinessDb");
             System.Data.Common.DbCommand cm = db.GetStoredProcCommand("baswahPriceGroupGetALL");
-            db.AddInParameter(cm, "chrGroupNo ", DbType.String, strGroupNo);
+            db.AddInParameter(cm, "chrGroupNo", DbType.String, strGroupNo);
             db.AddInParameter(cm, "chrGroupName", DbType.String, strGroupName);
             db.AddInParameter(cm, "chrCondition", DbType.String, strCondition);
             db.AddInParameter(cm, "chrScale", DbType.String, strScale);
