@@ -46,7 +46,7 @@ namespace Bussiness.Module.BaseSet
             db.AddInParameter(cmd, "intSeqNo", DbType.Int32, intSeqNo);
             db.AddInParameter(cmd, "chrSort", DbType.String, strSort);
             db.AddInParameter(cmd, "chrMemo", DbType.String, strMemo);
-            db.AddInParameter(cmd, "chrType", DbType.Int32, strType);
+            db.AddInParameter(cmd, "chrType", DbType.String, strType);
             db.AddOutParameter(cmd, "chrReturn", DbType.String, 100);
             try
             {
