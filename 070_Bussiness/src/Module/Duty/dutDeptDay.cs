@@ -33,7 +33,13 @@ namespace Bussiness.Module.Duty
             {
                 // strManDep is a comma list of group codes; it is requoted before being put into
                 // the IN clause.
-                dvGroup = Public.Public.DisplayDataView("", "and a.type='1' and a.GroupNo in (" + QuoteGroupList(strManDep) + ") ", "basGroupGet");
+                string strGroupList = QuoteGroupList(strManDep);
+                if (strGroupList.Length == 0)
+                {
+                    ddlGroup.Items.Add(new ListItem("无可管理的群组", "0"));
+                    return;
+                }
+                dvGroup = Public.Public.DisplayDataView("", "and a.type='1' and a.GroupNo in (" + strGroupList + ") ", "basGroupGet");
             }
             else
             {
@@ -44,6 +50,11 @@ namespace Bussiness.Module.Duty
 
 
             //排序
+            if (dvGroup.Table.Rows.Count == 0)
+            {
+                ddlGroup.Items.Add(new ListItem("无可管理的群组", "0"));
+                return;
+            }
             int GroupNoLen = dvGroup.Table.Rows[0]["GroupNo"].ToString().Length;
             for (int i = 0; i < dvGroup.Table.Rows.Count; i++)
             {
