@@ -24,6 +24,7 @@ namespace Bussiness.Object.BaseSet
             // A null list means no cart yet; the else branch creates one holding only this item.
             if (li != null)
             {
+                bool merged = false;
                 //判断是否为相同的产品
                 foreach (CartBaseItem d in li)
                 {
@@ -35,14 +36,16 @@ namespace Bussiness.Object.BaseSet
                         d.Qty += ci.Qty;
                         //写入购物车
                         Cart.Itmes = li;
-                        // An early return on a merge also skips the database write below, so only
-                        // new lines are saved for a customer.
-                        return;
+                        // A merge leaves the loop without adding a new line; the added quantity is
+                        // still saved below for a customer.
+                        merged = true;
+                        break;
                     }
                 }
 
                 //非相同的产品增加用品
-                li.Add(ci);
+                if (!merged)
+                    li.Add(ci);
 
                 //写入购物车
                 Cart.Itmes = li;
@@ -108,8 +111,8 @@ namespace Bussiness.Object.BaseSet
         /// </summary>
         public static void empty_cart()
         {
-            // Clearing sets the session value to null, so the count and sum methods below throw
-            // until an item is added.
+            // Clearing sets the session value to null; the count and sum methods below then
+            // return zero until an item is added.
             Cart.Itmes = null;
         }
 
@@ -119,7 +122,7 @@ namespace Bussiness.Object.BaseSet
         public static int get_cart_num()
         {
             // Counts distinct lines, not units.
-            return Cart.Itmes.Count;
+            return Cart.Itmes == null ? 0 : Cart.Itmes.Count;
         }
 
         /// <summary>
@@ -130,7 +133,7 @@ namespace Bussiness.Object.BaseSet
             int Num = 0;
 
             // Adds up the units across all lines, e.g. lines of 2 and 3 give 5.
-            foreach (CartBaseItem d in Cart.Itmes)
+            foreach (CartBaseItem d in Cart.Itmes ?? new List<CartBaseItem>())
             {
                 Num += d.Qty;
             }
@@ -145,7 +148,7 @@ namespace Bussiness.Object.BaseSet
             double d = 0;
 
             // The total uses the current Product.Price, e.g. 2×10 + 1×5 = 25.
-            foreach (CartBaseItem Pro in Cart.Itmes)
+            foreach (CartBaseItem Pro in Cart.Itmes ?? new List<CartBaseItem>())
             {
                 d += Pro.Qty * Pro.Product.Price;
             }
@@ -220,13 +223,13 @@ namespace Bussiness.Object.BaseSet
             // once.
             if (cusid != "" && cusid != "0")
             {
-                // If get_cart returns null, dtCart.Rows throws here.
+                // get_cart returns null when no session cart exists; the loop then adds no rows.
                 DataTable dtCart = get_cart();
 
                 string strxml = "";
-                for (int i = 0; i < dtCart.Rows.Count; i++)
+                for (int i = 0; dtCart != null && i < dtCart.Rows.Count; i++)
                 {
-                    strxml += "<cart CartNo='" + dtCart.Rows[i]["CartNo"].ToString() + "' SID='" + dtCart.Rows[i]["SID"].ToString() + "' CusID='" + dtCart.Rows[i]["CusID"].ToString() + "' TrnQty='" + dtCart.Rows[i]["TrnQty"].ToString() + "' Price='" + dtCart.Rows[i]["Price"].ToString() + "' SubTotal='" + dtCart.Rows[i]["SubTotal"].ToString() + "' ></cart>";
+                    strxml += "<cart CartNo='" + dtCart.Rows[i]["CartNo"].ToString() + "' SID='" + dtCart.Rows[i]["SID"].ToString() + "' CusID='" + cusid + "' TrnQty='" + dtCart.Rows[i]["TrnQty"].ToString() + "' Price='" + dtCart.Rows[i]["Price"].ToString() + "' SubTotal='" + dtCart.Rows[i]["SubTotal"].ToString() + "' ></cart>";
                 }
 
                 strxml = "<root>" + strxml + "</root>";
@@ -236,7 +239,7 @@ namespace Bussiness.Object.BaseSet
                 if (Bussiness.Public.Public.SaveDataXML(strxml, "zenraria_wahGoodsCarAdd") == "1")
                 {
                     //清除购物车
-                    Cart.Itmes.Clear();
+                    if (Cart.Itmes != null) Cart.Itmes.Clear();
 
 
                     //获取购物车数据
