@@ -124,7 +124,7 @@ namespace Stubs.SqlClient
             return result;
         }
 
-        public SqlDataReader ExecuteReader() { return new SqlDataReader(Prepared().ExecuteReader()); }
+        public SqlDataReader ExecuteReader(CommandBehavior behavior = CommandBehavior.Default) { return new SqlDataReader(Prepared().ExecuteReader(behavior)); }
         public void Dispose() { Inner.Dispose(); }
     }
 

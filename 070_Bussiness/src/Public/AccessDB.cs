@@ -16,7 +16,7 @@ namespace Bussiness.Public
         private string m_strConn = "";
         private string m_strConnQF = "";
 
-        private static SqlConnection sqlcon = null;
+        private SqlConnection sqlcon = null;
         private static SqlConnection sqlconQF = null;
 
         public AccessDB()
@@ -63,7 +63,7 @@ namespace Bussiness.Public
             {
                 sqlcon.Open();
                 cmd.ExecuteNonQuery();
-                return Convert.ToInt16(sqlpam[1].Value.ToString());
+                return Convert.ToInt32(sqlpam[1].Value.ToString());
             }
             catch (Exception e)
             {
@@ -175,7 +175,7 @@ namespace Bussiness.Public
             }
         }
 
-        private static SqlCommand BuildQueryCommand(string strProcName, SqlParameter[] sqlpam)
+        private SqlCommand BuildQueryCommand(string strProcName, SqlParameter[] sqlpam)
         {
             SqlCommand cmd = new SqlCommand();
             cmd.CommandType = CommandType.StoredProcedure;
@@ -233,7 +233,7 @@ namespace Bussiness.Public
                 }
                 sqlcon.Open();
 
-                reader = cmd.ExecuteReader();
+                reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch
             {
@@ -465,7 +465,7 @@ namespace Bussiness.Public
             catch (Exception exp)
             {
                 if (tran != null) RollbackTransaction(tran);
-                Console.WriteLine(exp.Message);
+                throw new Exception(exp.Message);
             }
             finally
             {
