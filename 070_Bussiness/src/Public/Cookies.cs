@@ -76,7 +76,10 @@ namespace Bussiness.Public
         /// <returns></returns>
         public static string CookieDecrypt(string name, string key)
         {
-            return Decrypt(HttpContext.Current.Request.Cookies[name].Values[key]);
+            HttpCookie cookie = HttpContext.Current.Request.Cookies[name];
+            if (object.Equals(cookie, null) || object.Equals(cookie.Values[key], null))
+                return string.Empty;
+            return Decrypt(cookie.Values[key]);
         }
 
         /// <summary>
@@ -86,6 +89,8 @@ namespace Bussiness.Public
         /// <returns></returns>
         public static string Encryption(string Source)
         {
+            lock (mobjCryptoService)
+            {
             Byte[] bKey = GetLegalKey();
             Byte[] bIV = GetLegalIV();
 
@@ -105,6 +110,7 @@ namespace Bussiness.Public
             ms.Close();
 
             return Convert.ToBase64String(ms.ToArray());//把内存流对象写入字节数组，并转换成字符串
+            }
 
         }
         /// <summary>
@@ -114,6 +120,8 @@ namespace Bussiness.Public
         /// <returns></returns>
         public static string Decrypt(string Source)
         {
+            lock (mobjCryptoService)
+            {
             Byte[] bytIn = Convert.FromBase64String(Source);
             MemoryStream ms = new MemoryStream(bytIn, 0, bytIn.Length);
 
@@ -124,6 +132,7 @@ namespace Bussiness.Public
             CryptoStream cs = new CryptoStream(ms, encrypto, CryptoStreamMode.Read);
             StreamReader sr = new StreamReader(cs);
             return sr.ReadToEnd();
+            }
         }
 
         /// <summary>
