@@ -64,7 +64,7 @@ namespace Bussiness.Public
                     {
                         DataColumn dc = new DataColumn();
                         string[] strCell = str.Split(':');
-                        dc.ColumnName = strCell[0];
+                        dc.ColumnName = strCell[0].Trim().Replace("\"", "");
                         tb.Columns.Add(dc);
                     }
                     tb.AcceptChanges();
