@@ -322,6 +322,7 @@ namespace Bussiness.Public
             }
             else
                 dv = (DataView)HttpRuntime.Cache["frmBaseType"];
+            dv = new DataView(dv.Table);
             if (strBaseType.Length > 0)
                 dv.RowFilter = "BaseType='" + strBaseType.Replace("'", "''") + "'";
             ddlTemp.DataSource = dv;
@@ -830,7 +831,9 @@ namespace Bussiness.Public
         {
             try
             {
-                System.Drawing.Image.FromFile(path);
+                using (System.Drawing.Image img = System.Drawing.Image.FromFile(path))
+                {
+                }
                 return true;
             }
             catch (Exception)
