@@ -482,7 +482,7 @@ namespace Bussiness.Public
             strTotalQtyMeo = objDv.Table.Rows[0]["TotalQtyMeo"].ToString();
             strStkName1 = objDv.Table.Rows[0]["StkName"].ToString();
             strStkNameEng1 = objDv.Table.Rows[0]["StkNameEng"].ToString();
-            strSepc1 = objDv.Table.Rows[0]["StkName"].ToString();
+            strSepc1 = objDv.Table.Rows[0]["Spec"].ToString();
             strBrand = objDv.Table.Rows[0]["BrandName"].ToString();
             strCatalog = objDv.Table.Rows[0]["CatalogName"].ToString();
             strLength = objDv.Table.Rows[0]["Length"].ToString();
@@ -490,28 +490,6 @@ namespace Bussiness.Public
             strHeight = objDv.Table.Rows[0]["Height"].ToString();
             strContent = objDv.Table.Rows[0]["MaiHead"].ToString();
 
-
-            objSb.Replace("$lblSeqNo", objDv.Table.Rows[0]["SeqNo"].ToString());
-            objSb.Replace("$AppRoot", AppPath);
-
-            string TeachHtml = BindTech(objDv.Table.Rows[0]["LinkTech"].ToString());
-            if (TeachHtml != "")
-            {
-                objSb.Replace("\"divTeach\" style=\"display:none;\"", "\"divTeach\" style=\"display:block;\"");
-                objSb.Replace("$grdList", TeachHtml);
-            }
-            TeachHtml = BindDataFileD(strStkNo);
-            if (TeachHtml != "")
-            {
-                objSb.Replace("\"divFile\" style=\"display:none;\"", "\"divFile\" style=\"display:block;\"");
-                objSb.Replace("$grdFile", TeachHtml);
-            }
-            TeachHtml = BindTech_COA(objDv.Table.Rows[0]["LinkCOA"].ToString());
-            if (TeachHtml != "")
-            {
-                objSb.Replace("\"divFile\" style=\"display:none;\"", "\"divFile\" style=\"display:block;\"");
-                objSb.Replace("$grdCOA", TeachHtml);
-            }
 
             strLinkFileName = "../products/" + strSeqNo + ".html";
             //读取模板文件
@@ -552,10 +530,35 @@ namespace Bussiness.Public
             objSb.Replace("<iframe id=\"Ifpageheartop\"", "<iframe id=\"Ifpageheartop\" src=\"../TempLate/pagelogin.aspx?FilePath=" + strLinkFileName + "\"");
             objSb.Replace("<iframe id=\"ifpagePropView\"", "<iframe id=\"ifpagePropView\" src=\"../TempLate/PageProdView.aspx?SeqNo=" + strSeqNo + "&CatalogNo=" + strCatalogNo + "\"");
 
+            objSb.Replace("$lblSeqNo", objDv.Table.Rows[0]["SeqNo"].ToString());
+            objSb.Replace("$AppRoot", AppPath);
+
+            string TeachHtml = BindTech(objDv.Table.Rows[0]["LinkTech"].ToString());
+            if (TeachHtml != "")
+            {
+                objSb.Replace("\"divTeach\" style=\"display:none;\"", "\"divTeach\" style=\"display:block;\"");
+                objSb.Replace("$grdList", TeachHtml);
+            }
+            TeachHtml = BindDataFileD(strStkNo);
+            if (TeachHtml != "")
+            {
+                objSb.Replace("\"divFile\" style=\"display:none;\"", "\"divFile\" style=\"display:block;\"");
+                objSb.Replace("$grdFile", TeachHtml);
+            }
+            TeachHtml = BindTech_COA(objDv.Table.Rows[0]["LinkCOA"].ToString());
+            if (TeachHtml != "")
+            {
+                objSb.Replace("\"divFile\" style=\"display:none;\"", "\"divFile\" style=\"display:block;\"");
+                objSb.Replace("$grdCOA", TeachHtml);
+            }
+
+            objSb.Replace("$lblProductNameEng1", strStkNameEng1);
+            objSb.Replace("$lblProductName1", strStkName1);
+            objSb.Replace("$lblSpec1", strSepc1);
+            objSb.Replace("$lblProductNameEng", strStkNameEng);
             objSb.Replace("$lblProductName", strStkName);
             objSb.Replace("$lblPrice2", strPrice);
             objSb.Replace("$NewPrice1", strNewPrice);
-            objSb.Replace("$lblProductNameEng", strStkNameEng);
             objSb.Replace("$lblStkNo", strStkNo1);
             objSb.Replace("$lblSpec", strSpec);
             objSb.Replace("$lblTotalQtyMeo", strTotalQtyMeo);
@@ -564,20 +567,16 @@ namespace Bussiness.Public
             objSb.Replace("$lbllink", strlink);
             objSb.Replace("$lblContent3", strfooter);
 
-            objSb.Replace("$lblProductName1", strStkName1);
-            objSb.Replace("$lblProductNameEng1", strStkNameEng1);
-            objSb.Replace("$lblSpec1", strSepc1);
             objSb.Replace("$lblBrand", strBrand);
             objSb.Replace("$lblCatalog", strCatalog);
             objSb.Replace("$lblLength", strLength);
             objSb.Replace("$lblWidth", strWidth);
             objSb.Replace("$lblHeight", strHeight);
             objSb.Replace("$lblContent", strContent);
-            objSb.Replace("$pageheader", headerHtmlSb.ToString().Trim());
             objSb.Replace("$lblNameEng", objDv.Table.Rows[0]["StkNameEng"].ToString());
             objSb.Replace("$grdLinkStk", BindLinkStk(objDv.Table.Rows[0]["LinkStk"].ToString()));
             objSb.Replace("$tdPhoto", BindDataPhotoD(objDv.Table.Rows[0]["StkNo"].ToString()));
-            objSb.Replace("<a id=\"hlkShopping", "<a id=\"hlkShopping\" href=\"MySpping?StkNo=" + strStkNo + " \" ");
+            objSb.Replace("<a id=\"hlkShopping\"", "<a id=\"hlkShopping\" href=\"../MyShopping.aspx?StkNo=" + strStkNo + "\"");
 
             objSb.Replace("url(uploads/", "url(../uploads/");
 
@@ -614,6 +613,7 @@ namespace Bussiness.Public
             headerHtmlSb.Replace("</body>", "");
             headerHtmlSb.Replace("</html>", "");
 
+            objSb.Replace("$pageheader", headerHtmlSb.ToString().Trim());
 
             //生成html文件
             StreamWriter SW = null;
@@ -924,7 +924,7 @@ namespace Bussiness.Public
                         {
                             strRet += "<tr style='height:30px;'>";
                         }
-                        strRet += "<td><a href='" + AppPath + "ProductView.aspx?SeqNo=" + ds_Link_Stk.Table.Rows[0]["SeqNo"].ToString() + "&CatalogNo=" + ds_Link_Stk.Table.Rows[0]["CatalogNo"].ToString() + "'>" + ds_Link_Stk.Table.Rows[0]["StkNo"].ToString() + "</a></td>";
+                        strRet += "<td><a href='" + AppPath + "/ProductView.aspx?SeqNo=" + ds_Link_Stk.Table.Rows[0]["SeqNo"].ToString() + "&CatalogNo=" + ds_Link_Stk.Table.Rows[0]["CatalogNo"].ToString() + "'>" + ds_Link_Stk.Table.Rows[0]["StkNo"].ToString() + "</a></td>";
                         strRet += "<td>" + ds_Link_Stk.Table.Rows[0]["StkName"].ToString() + "</td>";
                         strRet += "<td>" + ds_Link_Stk.Table.Rows[0]["Spec"].ToString() + "</td>";
 
@@ -940,7 +940,7 @@ namespace Bussiness.Public
                     if (ds_Link_Stk.Table.Rows.Count > 0)
                     {
                         strRet += "<tr style='height:30px;'>";
-                        strRet += "<td><a href='" + AppPath + "ProductView.aspx?SeqNo=" + ds_Link_Stk.Table.Rows[0]["SeqNo"].ToString() + "&CatalogNo=" + ds_Link_Stk.Table.Rows[0]["CatalogNo"].ToString() + "'>" + ds_Link_Stk.Table.Rows[0]["StkNo"].ToString() + "</a></td>";
+                        strRet += "<td><a href='" + AppPath + "/ProductView.aspx?SeqNo=" + ds_Link_Stk.Table.Rows[0]["SeqNo"].ToString() + "&CatalogNo=" + ds_Link_Stk.Table.Rows[0]["CatalogNo"].ToString() + "'>" + ds_Link_Stk.Table.Rows[0]["StkNo"].ToString() + "</a></td>";
                         strRet += "<td>" + ds_Link_Stk.Table.Rows[0]["StkName"].ToString() + "</td>";
                         strRet += "<td>" + ds_Link_Stk.Table.Rows[0]["Spec"].ToString() + "</td>";
 
@@ -983,7 +983,7 @@ namespace Bussiness.Public
                                 "\t\t\t<table class='td' width='100%' border='0' cellpadding='0' cellspacing='0'>\r\n" +
                                 "\t\t\t\t<tr height='20'>\r\n" +
                                 "\t\t\t\t\t<td align='left'>\r\n" + "<img src='" + AppPath + "/images/download.gif'>";
-                        strRet1 += "<a class='dataDown' href='" + AppPath + "TechnologyView.aspx?TechID=" + ds.Table.Rows[0]["TechID"].ToString() + "' target='_blank'>" + ds.Table.Rows[0]["Title"].ToString() + "</a></td>";
+                        strRet1 += "<a class='dataDown' href='" + AppPath + "/TechnologyView.aspx?TechID=" + ds.Table.Rows[0]["TechID"].ToString() + "' target='_blank'>" + ds.Table.Rows[0]["Title"].ToString() + "</a></td>";
                         strRet1 += "\r\n\t\t\t\t</tr>\r\n" +
                                     "\t\t\t</table>\r\n" +
                                 "\t\t</td>\r\n" +
@@ -1016,7 +1016,7 @@ namespace Bussiness.Public
                                 "\t\t\t<table class='td' width='100%' border='0' cellpadding='0' cellspacing='0'>\r\n" +
                                 "\t\t\t\t<tr id='grdList__ctl3_r3' height='20'>\r\n" +
                                 "\t\t\t\t\t<td align='left'>\t\t\t\t\t\t\r\n" + "<img src='" + AppPath + "/images/download.gif'>";
-                        strRet1 += "<a class='dataDown' href='" + AppPath + "TechnologyView.aspx?TechID=" + ds.Table.Rows[0]["TechID"].ToString() + "' target='_blank'>" + ds.Table.Rows[0]["Title"].ToString() + "</a></td>";
+                        strRet1 += "<a class='dataDown' href='" + AppPath + "/TechnologyView.aspx?TechID=" + ds.Table.Rows[0]["TechID"].ToString() + "' target='_blank'>" + ds.Table.Rows[0]["Title"].ToString() + "</a></td>";
                         strRet1 += "\r\n\t\t\t\t</tr>\r\n" +
                                     "\t\t\t</table>\r\n" +
                                 "\t\t</td>\r\n" +
