@@ -371,7 +371,7 @@ namespace Bussiness.Public
                 //更新物流状态1为已签收 2在途 3 问题件
                 string strXml = "<root>";
                 strXml += "<traffic DocNo='" + System.Security.SecurityElement.Escape(DocNo) + "' TrafficCompany='" + System.Security.SecurityElement.Escape(Company) + "' TrafficDocNo='" + System.Security.SecurityElement.Escape(No) + "' TrafficState='" + System.Security.SecurityElement.Escape(ds.Tables[0].Rows[0]["state"].ToString()) + "'></traffic>";
-                if (ds.Tables[1].Rows.Count > 0)
+                if (ds.Tables.Count > 1 && ds.Tables[1].Rows.Count > 0)
                 {
                     foreach (DataRow dr in ds.Tables[1].Rows)
                     {
