@@ -171,12 +171,12 @@ namespace Bussiness.Public
             if (dsBaidu != null && dsBaidu.Tables.Count > 0 && dsBaidu.Tables[0].Rows.Count > 0 && dsBaidu.Tables[0].Columns.Count > 3)
             {        
                     string strXML = "<root>";
-                    strXML += "<traffic DocNo='" + DocNo + "' TrafficCompany='" + Company + "' TrafficDocNo='" + No + "' TrafficState='" + dsBaidu.Tables[0].Rows[0]["state"].ToString() + "'></traffic>";
-                    if ( dsBaidu.Tables[1].Rows.Count > 0)
+                    strXML += "<traffic DocNo='" + System.Security.SecurityElement.Escape(DocNo) + "' TrafficCompany='" + System.Security.SecurityElement.Escape(Company) + "' TrafficDocNo='" + System.Security.SecurityElement.Escape(No) + "' TrafficState='" + System.Security.SecurityElement.Escape(dsBaidu.Tables[0].Rows[0]["state"].ToString()) + "'></traffic>";
+                    if (dsBaidu.Tables.Count > 1 && dsBaidu.Tables[1].Rows.Count > 0)
                     {
                         foreach (DataRow dr in dsBaidu.Tables[1].Rows)
                         {
-                            strXML += "<trafficRecord RecordDate='" + dr["time"].ToString() + "' Memo='" + dr["context"].ToString() + "'></trafficRecord>";
+                            strXML += "<trafficRecord RecordDate='" + System.Security.SecurityElement.Escape(dr["time"].ToString()) + "' Memo='" + System.Security.SecurityElement.Escape(dr["context"].ToString()) + "'></trafficRecord>";
                         }
                     }
                     strXML += "</root>";
@@ -269,6 +269,7 @@ namespace Bussiness.Public
                     ddlCatalogNo.Items[i].Value = strCatalog;
                     i++;
                     LoadSubNode(ddlCatalogNo, strCatalog, i);
+                    i = ddlCatalogNo.Items.Count;
                     m_strPlace = "";
                 }
                 string strLastText = ddlCatalogNo.Items[i - 1].Text;
@@ -298,6 +299,7 @@ namespace Bussiness.Public
 
                     intRow++;
                     LoadSubNode(ddlCatalogNo, strCatalog, intRow);
+                    intRow = ddlCatalogNo.Items.Count;
                 }
                 m_strPlace = strRec;
                 ddlCatalogNo.Items[ddlCatalogNo.Items.Count - 1].Text = ddlCatalogNo.Items[ddlCatalogNo.Items.Count - 1].Text.Replace("|-", "|_");
