@@ -121,15 +121,15 @@ namespace Bussiness.Public
                     string pathToZip = Path.GetDirectoryName(theEntry.Name); //得到根目录下的子目录名
                     string fileToZip = Path.GetFileName(theEntry.Name);      //得到根目录下的文件名
 
-                    if (pathToZip != " ") //判断给定的路径是否存在,如果不存在则创建文件夹
+                    if (pathToZip != "") //判断给定的路径是否存在,如果不存在则创建文件夹
                     {
-                        if (!Directory.Exists(fileDir + @"\" + pathToZip))
+                        path = fileDir + @"\" + pathToZip;
+                        if (!Directory.Exists(path))
                         {
-                            path = fileDir + @"\" + pathToZip;
                             Directory.CreateDirectory(path);
                         }
                     }
-                    else if (pathToZip == " " && fileToZip != "")
+                    else if (pathToZip == "" && fileToZip != "")
                     {
                         path = fileDir;
                         rootFile = fileToZip;
@@ -239,7 +239,6 @@ namespace Bussiness.Public
                     Console.WriteLine(rule.FileSystemRights.ToString());
                 }
             }
-            Console.Read();
         }
         #endregion
     }
