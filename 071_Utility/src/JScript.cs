@@ -83,7 +83,7 @@ namespace Utility
 
 			string strScript = "<Script language='JavaScript'>\r\n" +
 				                     "\t\t\t\t\t strWinCtrl = true;\r\n                     "+
-				                     "strWinCtrl = if(!confirm('"+strMessage+"'))return false;</Script>";
+				                     "strWinCtrl = confirm('"+strMessage+"');</Script>";
 
 			System.Web.HttpContext.Current.Response.Write(strScript);
 		}
