@@ -300,6 +300,10 @@ namespace Utility
                 return string.Empty;
             else
             {
+                string before;
+                do
+                {
+                before = value;
                 value = System.Text.RegularExpressions.Regex.Replace(value, ";", string.Empty);
                 value = System.Text.RegularExpressions.Regex.Replace(value, "'", string.Empty);
                 value = System.Text.RegularExpressions.Regex.Replace(value, "&", string.Empty);
@@ -321,6 +325,7 @@ namespace Utility
                 value = System.Text.RegularExpressions.Regex.Replace(value.ToLower(), "net", string.Empty);
                 value = System.Text.RegularExpressions.Regex.Replace(value.ToLower(), "insert", string.Empty);
                 value = System.Text.RegularExpressions.Regex.Replace(value.ToLower(), "or", string.Empty);
+                } while (value != before);
 
                 return value;
             }
@@ -337,12 +342,17 @@ namespace Utility
                 return string.Empty;
             else
             {
+                string before;
+                do
+                {
+                before = value;
                 value = System.Text.RegularExpressions.Regex.Replace(value, ";", string.Empty);
                 value = System.Text.RegularExpressions.Regex.Replace(value, "'", string.Empty);
                 value = System.Text.RegularExpressions.Regex.Replace(value, "&", string.Empty);
                 value = System.Text.RegularExpressions.Regex.Replace(value, "%20", string.Empty);
                 value = System.Text.RegularExpressions.Regex.Replace(value, "--", string.Empty);
                 value = System.Text.RegularExpressions.Regex.Replace(value, "=", string.Empty);
+                } while (value != before);
                 return value;
             }
         }
