@@ -19,7 +19,7 @@
                <div class="layui-input-block" style="padding:10px;text-align:right">
                     </div>
             <div class="layui-col-xs3" style="padding: 10px; text-align: right;">
-                <a href="ConstructionSitePano.aspx?ID=<%=PanoBGM_GD.projectID %>">   <img src="images/u96.png" style="width:20px;" />返回 </a> 
+                <a href="ConstructionSitePano.aspx?ID=<%=projectID %>">   <img src="images/u96.png" style="width:20px;" />返回 </a> 
                 </div>
                   <input type="hidden" id="panoID" runat="server" />
         <!--=============-->
@@ -45,8 +45,8 @@
 
              </div>
         <div class="layui-row" style="margin: auto; width: 80%; text-align: center; padding: 20px;margin-top:20px;">
-                  <a href="PanoBGMS_GD.aspx?ID=<%=PanoBGM_GD.projectID %>">   <i class="layui-icon layui-icon-tabs" style="font-size: 30px;margin-left:25px; color: #049AD0;"> 点击查看“本项目可使用音效”及“全局可使用音效”</i></a>
-                 <a style="margin:24px;">当前选择生效的环境音效为：<i style="color:#F6122B"><%=PanoBGM_GD.oldBgm %></i></a>
+                  <a href="PanoBGMS_GD.aspx?ID=<%=projectID %>">   <i class="layui-icon layui-icon-tabs" style="font-size: 30px;margin-left:25px; color: #049AD0;"> 点击查看“本项目可使用音效”及“全局可使用音效”</i></a>
+                 <a style="margin:24px;">当前选择生效的环境音效为：<i style="color:#F6122B"><%=oldBgm %></i></a>
                 <a style="text-decoration: underline;float:left;padding: 5px;display: block;
     cursor: initial;">如需获取本项目或全局的环境音乐或环境音效列表，咨询管理员添加。本项目可使用音效，由员工“科慧自建”上传至科慧平台中，方便该项目播放；全局可使用音效由管理员统一上传，平台所有项目均可自由使用。选中像喇叭的图标，可试听项目对应音效，建议科慧自建的单个项目目标大小限制在10M以内，加载更迅速。无法识别的单个文件或上传失败。</a>
            

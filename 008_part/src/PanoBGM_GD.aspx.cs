@@ -10,8 +10,8 @@ using System.Web.Services;
 
 public partial class PanoBGM_GD : System.Web.UI.Page
 {
-    public static string projectID;
-    public static string oldBgm;
+    public string projectID;
+    public string oldBgm;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!IsPostBack)
