@@ -206,6 +206,7 @@ namespace Tests
             {
                 string page = site.Get("AccountSettingV.aspx");
                 Assert.Contains("var staffNo = '" + vip.StaffNo + "'", page);
+                using (var visitor = new SiteClient()) Assert.DoesNotContain("var staffNo = '" + vip.StaffNo + "'", visitor.Get("AccountSettingV.aspx"));
                 Assert.Contains("id=\"newPhone\"", page);
                 var panel = JObject.Parse((string)site.PageMethod("AccountSettingV.aspx", "LoginBand", null));
                 Assert.Equal(1, (int)panel["childAccount"]);

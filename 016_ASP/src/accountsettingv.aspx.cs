@@ -13,7 +13,7 @@ using Utility;
 
 public class AccountSettingV : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
-    public static string staffNo;
+    public string staffNo;
 
     protected new System.Web.Profile.DefaultProfile Profile
     {

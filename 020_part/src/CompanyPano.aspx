@@ -100,7 +100,7 @@
         </div>
     </form>
     <script>
-        var panoID = "<%= HttpUtility.JavaScriptStringEncode(CompanyPano.panoID ?? "") %>";
+        var panoID = "<%= HttpUtility.JavaScriptStringEncode(panoID ?? "") %>";
         var ifCompany = "1";
         var layer;
         // the group asked for (?Group=): Page_Load selects it before the list is bound

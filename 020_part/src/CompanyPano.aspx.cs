@@ -40,7 +40,7 @@ public class CompanyPano : System.Web.UI.Page
     protected System.Web.UI.HtmlControls.HtmlForm form1;
 
     static string rootPath = Utility.OssHelper.MapPath("~/");
-    public static string panoID;
+    public string panoID;
     public string group;
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -14,7 +14,7 @@ public class ConsForm_ShowP : System.Web.UI.Page
     protected HtmlGenericControl ShowSource;
     protected HtmlForm form1;
 
-    public static string CID;//图片项目号
+    public string CID;//图片项目号
     protected void Page_Load(object sender, EventArgs e)
     {
         // The markup is built only on the first request. On postback, ShowSource keeps the content

@@ -19,7 +19,7 @@ public partial class ConsForm_ShowSourceP :System.Web.UI.Page
     protected string ShareUrl = "";
     private string _shareDocNo = "";
 
-    public static string CID;
+    public string CID;
 
     protected void Page_Load(object sender, EventArgs e)
     {
