@@ -63,6 +63,9 @@ public partial class Manager_AddAccount : System.Web.UI.Page
     [WebMethod(EnableSession = true)]
     public static string AddAccount(string staffName, string  strPassword, string userType, string telephone, string beginDate, string endDate,string SuperiorAccount)
     {
+        if (string.IsNullOrEmpty(UserInfo.StaffNo_BS))
+            return string.Empty;
+
         string strPassword2 = Bussiness.Public.Cookies.PassWordMd5(strPassword);
         staffName = SecurityElement.Escape(staffName);
         telephone = SecurityElement.Escape(telephone);

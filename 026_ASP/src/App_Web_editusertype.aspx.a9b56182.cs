@@ -128,6 +128,8 @@ public class Manager_EditUserType : System.Web.UI.Page, System.Web.SessionState.
     [WebMethod(EnableSession = true)]
     public static string EditUserType(string userType, string typeName, string projectlimit, string childlimit, string ifDownload, string ifTransfer, string ifChildAccount)
     {
+        if (string.IsNullOrEmpty(UserInfo.StaffNo_BS))
+            return string.Empty;
 
         return Public.SaveDataXML("<root><basUserType userType='" + System.Security.SecurityElement.Escape(userType) + "' typeName='" + System.Security.SecurityElement.Escape(typeName) + "' projectlimit='" + System.Security.SecurityElement.Escape(projectlimit) + "' childlimit='" + System.Security.SecurityElement.Escape(childlimit) + "' Flag='2' ifDownload='" + System.Security.SecurityElement.Escape(ifDownload) + "' ifTransfer='" + System.Security.SecurityElement.Escape(ifTransfer) + "' ifChildAccount='" + System.Security.SecurityElement.Escape(ifChildAccount) + "'></basUserType></root>", "userTypeAdd_admin");
     }

@@ -27,6 +27,9 @@ public partial class Manager_PwdAdmin : System.Web.UI.Page, IRequiresSessionStat
     [System.Web.Services.WebMethod(EnableSession = true)]
     public static string UpdateAccountPwd(string pwd, string staffno)
     {
+        if (string.IsNullOrEmpty(Utility.UserInfo.StaffNo_BS))
+            return string.Empty;
+
         string md5String = Bussiness.Public.Cookies.PassWordMd5(pwd);
         return Bussiness.Public.Public.SaveDataXML("<root><basstaff  StaffNo='" + SecurityElement.Escape(staffno) + "' Flag='2' Password='" + md5String + "'></basstaff></root>", "BasstaffupdatePartial");
 
