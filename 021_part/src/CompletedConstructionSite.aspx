@@ -173,7 +173,7 @@
                             //执行下一页渲染，第二参数为：满足“加载更多”的条件，即后面仍有分页
                             //pages为Ajax返回的总页数，只有当前页小于总页数的情况下，才会继续出现加载更多
                             next(lis.join(''), page < res.count);
-                            $(".logindelID").click(function () {
+                            $(".logindelID").off("click").click(function () {
                                 var id = $(this).data("role");
                                 layer.confirm('确定要删除选择的数据吗？', function (index) {
                                     $.ajax({
@@ -277,7 +277,7 @@
                             //执行下一页渲染，第二参数为：满足“加载更多”的条件，即后面仍有分页
                             //pages为Ajax返回的总页数，只有当前页小于总页数的情况下，才会继续出现加载更多
                             next(lis.join(''), page < res.count);
-                            $(".logindelID").click(function () {
+                            $(".logindelID").off("click").click(function () {
                                 var id = $(this).data("role");
                                 layer.confirm('确定要删除选中的数据吗？', function (index) {
                                     $.ajax({
