@@ -60,7 +60,7 @@ public class ConstructionSitePano : System.Web.UI.Page
             return Context.ApplicationInstance;
         }
     }
-    public static string panoID;
+    public string panoID;
 
     protected void Page_Load(object sender, EventArgs e)
     {
