@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Issue 4: accounts and account types (admin pages, account settings, child accounts, registration).</summary>
+    /// <summary>Accounts and account types (admin pages, account settings, child accounts, registration).</summary>
     public class AccountTests
     {
         static string NewMobile() { return "13" + ((uint)Guid.NewGuid().GetHashCode() % 1000000000).ToString("D9"); }

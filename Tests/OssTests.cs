@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 11: the jobs that store and serve files, with the site in OSS mode (OSS=1 bash
+    /// The jobs that store and serve files, with the site in OSS mode (OSS=1 bash
     /// scripts/test.sh) against the object store stand-in (stubs/OssStore). The tests arrange objects
     /// by writing them into the store's folder, as they arrange rows with Db.
     /// </summary>

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Issue 6: construction sites (lists, create, edit, details, delete, transfer, download, admin projects).</summary>
+    /// <summary>Construction sites (lists, create, edit, details, delete, transfer, download, admin projects).</summary>
     public class SiteTests
     {
         const string Handler = "MyConstructionSiteSave.ashx?procName=";

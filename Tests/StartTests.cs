@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Issue 3: logins, the two home pages, the navigation page.</summary>
+    /// <summary>Logins, the two home pages, the navigation page.</summary>
     public class StartTests
     {
         [Fact]

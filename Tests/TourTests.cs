@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 8: the company and site panorama editors, groups, background music, floor plan, scene
+    /// The company and site panorama editors, groups, background music, floor plan, scene
     /// titles and the tour editor. Slicing stops at the krpano licence check, so every test writes
     /// the tour (vtour/tour.xml, vtour/skin/vtourskin.xml) its project starts from.
     /// </summary>

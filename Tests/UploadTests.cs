@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Issue 7: fileupload.ashx, the material library, panoramas into groups, scene replacement.</summary>
+    /// <summary>The upload handler fileupload.ashx, the material library, panoramas into groups, scene replacement.</summary>
     public class UploadTests
     {
         const string Handler = "js/webuploader/fileupload.ashx";

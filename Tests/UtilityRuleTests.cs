@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Rules of the first commit's own helpers that the jobs rest on (issue 2).</summary>
+    /// <summary>Rules of the site's own helpers that the jobs rest on.</summary>
     public class UtilityRuleTests
     {
         [Fact]

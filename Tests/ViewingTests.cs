@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Issue 9: the tour viewers (ShowPano, ShowPano_GD), the panorama picture page, the WeChat test page, ContactUs.</summary>
+    /// <summary>The tour viewers (ShowPano, ShowPano_GD), the panorama picture page, the WeChat test page, ContactUs.</summary>
     public class ViewingTests
     {
         /// <summary>A project of the account with a finished tour (two scenes in groups 1 and 2) in its folder.</summary>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Issue 10: pipe-diagram work orders (ConsForm): look-up by order number, viewers,
+    /// <summary>Pipe-diagram work orders (ConsForm): look-up by order number, viewers,
     /// carousels, piping photos, work orders, admin work orders.</summary>
     public class WorkOrderTests
     {
