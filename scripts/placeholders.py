@@ -9,10 +9,12 @@ REF = re.compile(r'(?:src|href)=\\?"([A-Za-z0-9_./-]+\.(?:js|css|png|jpg|jpeg|gi
 VPATH = re.compile(r'AppRelativeVirtualPath = "~/([^"]*)"')
 
 def pages():
-    for line in open(os.path.join(repo, "site.map"), encoding="utf-8"):
-        parts = line.split()
-        if len(parts) == 2 and not line.startswith("#"):
-            yield os.path.join(repo, parts[0]), os.path.dirname(parts[1])
+    web = os.path.join(repo, "ConstructiontManagement.Site")
+    for dirpath, _, names in os.walk(web):
+        vdir = os.path.relpath(dirpath, web)
+        for n in names:
+            if not n.endswith(".cs"):
+                yield os.path.join(dirpath, n), "" if vdir == "." else vdir
     for dirpath, _, names in os.walk(repo):
         if "/." in dirpath or "node_modules" in dirpath:
             continue
@@ -28,7 +30,7 @@ CODE_REF = re.compile(r"'([A-Za-z0-9_./-]+\.(?:png|jpg|jpeg|gif))'", re.I)  # im
 for path, vdir in pages():
     text = open(path, encoding="utf-8-sig", errors="replace").read()
     code = re.search(r'CodeFile="([^"]+\.cs)"', text, re.I)
-    # a page without CodeFile= has its code-behind beside it as <page>.<hash>.cs
+    # a page without CodeFile= has its code-behind beside it as <page>.cs
     for cs in [code.group(1)] if code else [n for n in os.listdir(os.path.dirname(path)) if n.startswith(os.path.basename(path) + ".") and n.endswith(".cs")]:
         if os.path.exists(os.path.join(os.path.dirname(path), cs)):
             text += "".join('src="%s"' % r for r in CODE_REF.findall(open(os.path.join(os.path.dirname(path), cs), encoding="utf-8-sig", errors="replace").read()))

@@ -12,6 +12,7 @@ FCGI_PORT="${FCGI_PORT:-$((SITE_PORT + 1000))}"
 DB_PORT="${DB_PORT:-$((SITE_PORT + 5226))}"
 RUN_DIR="${RUN_DIR:-$ROOT/.run/$SITE_PORT}"
 SITE="$RUN_DIR/site"
+WEB=ConstructiontManagement.Site   # the site's own files, as they are served
 export BUILD_ROOT="${BUILD_ROOT:-$RUN_DIR/build}"
 export MONO_IOMAP=all
 
@@ -54,10 +55,11 @@ layout() {
     s#\"Oss:Bucket\" value=\"\"#\"Oss:Bucket\" value=\"$OSS_BUCKET\"#; s#\"Oss:AccessKeyId\" value=\"\"#\"Oss:AccessKeyId\" value=\"$OSS_ID\"#
     s#\"Oss:AccessKeySecret\" value=\"\"#\"Oss:AccessKeySecret\" value=\"$OSS_SECRET\"#
     s#\"Oss:CdnBaseUrl\" value=\"\"#\"Oss:CdnBaseUrl\" value=\"https://$OSS_BUCKET.$OSS_ENDPOINT\"#" "$SITE/web.config"
-  grep -v '^#' "$ROOT/site.map" | while read -r src dst; do
-    [ -n "$src" ] || continue
+  # the pages, handlers and scripts of the site's folder, where they are served (CodeFile= read as
+  # CodeBehind=); pages whose generated class is their handler are mapped in web.config instead
+  (cd "$ROOT/$WEB" && find . -type f ! -name '*.cs' | sed 's#^\./##') | while read -r dst; do
     mkdir -p "$(dirname "$SITE/$dst")"
-    sed -E 's/\bcodefile=/CodeBehind=/I' "$ROOT/$src" > "$SITE/$dst"
+    sed -E 's/\bcodefile=/CodeBehind=/I' "$ROOT/$WEB/$dst" > "$SITE/$dst"
     # links in the pages spell some names in lower case (IIS ignores case; Linux does not)
     lower="$(dirname "$dst")/$(basename "$dst" | tr 'A-Z' 'a-z')"
     [ "$lower" = "$(dirname "$dst")/$(basename "$dst")" ] || ln -sf "$(basename "$dst")" "$SITE/$lower"

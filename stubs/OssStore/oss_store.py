@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 """Stand-in for Aliyun OSS, the object store Utility.OssHelper keeps files in when Oss:Enabled is
-true. It answers only the calls Utility.OssRestClient (071_Utility/src/OssHelper.cs) makes: HEAD,
+true. It answers only the calls Utility.OssRestClient (Utility/OssHelper.cs) makes: HEAD,
 GET, PUT and DELETE of an object, and the bucket listing GET /?max-keys=&prefix=[&marker=] with its
 continuation (IsTruncated, NextMarker). HTTPS on 127.0.0.1; the bucket is the first label of the
 Host header (<bucket>.<Oss:Endpoint>). Objects are files under --dir/<bucket>/<key>, their
