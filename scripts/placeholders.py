@@ -5,7 +5,7 @@ import base64, os, re, sys
 repo, site = sys.argv[1], sys.argv[2]
 # 48x48 pixels of one light colour, large enough to see and click where an icon is the only link
 PNG = base64.b64decode("iVBORw0KGgoAAAANSUhEUgAAADAAAAAwCAIAAADYYG7QAAAAOklEQVR42u3OMQ0AAAgDsPn3yMeNBlwQjiYV0FTPKxESEhISEhISEhISEhISEhISEhISEhISEhISurPoDChpWFGDoAAAAABJRU5ErkJggg==")
-REF = re.compile(r'(?:src|href)=\\?"([A-Za-z0-9_./-]+\.(?:js|css|png|jpg|jpeg|gif|ico|mp3))(?:\?[^"\\]*)?\\?"', re.I)
+REF = re.compile(r'(?:src|href)=(?:\\?|")"([A-Za-z0-9_./-]+\.(?:js|css|png|jpg|jpeg|gif|ico|mp3))(?:\?[^"\\]*)?\\?"', re.I)
 VPATH = re.compile(r'AppRelativeVirtualPath = "~/([^"]*)"')
 
 def pages():
