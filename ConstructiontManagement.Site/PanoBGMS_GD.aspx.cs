@@ -93,7 +93,7 @@ public partial class PanoBGMS_GD : System.Web.UI.Page
         Database db = DatabaseFactory.CreateDatabase("BusinessDb");
 
         DbCommand cmd = db.GetStoredProcCommand("editPanoBGMSource");
-        db.AddInParameter(cmd, "staffNo", System.Data.DbType.String, (object)Utility.UserInfo.StaffNo);
+        db.AddInParameter(cmd, "staffNo", System.Data.DbType.String, Utility.UserInfo.StaffNo);
         db.AddInParameter(cmd, "panoID", System.Data.DbType.String, panoID);
         db.AddInParameter(cmd, "BGMID", System.Data.DbType.String, BgmID);
         db.AddInParameter(cmd, "IFBgm", System.Data.DbType.String, state);

@@ -50,7 +50,7 @@ public class PanoGroup_GD : Page, System.Web.SessionState.IRequiresSessionState
         {
             group = "1";
         }
-        projectID = Utility.Extensions.ToStr((object)Request["ID"]);
+        projectID = Utility.Extensions.ToStr(Request["ID"]);
         // The selected group's button gets the danger style, which is how it is highlighted; any
         // value outside "1" to "6" sends the user back a page.
         switch (group)

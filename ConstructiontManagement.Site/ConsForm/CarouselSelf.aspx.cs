@@ -31,7 +31,7 @@ public class ConsForm_CarouselSelf : Page, IRequiresSessionState
         {
             // Each check warns the user, goes back one history step and returns before any
             // database call is made.
-            if (string.IsNullOrEmpty(Extensions.ToStr((object)Request["Group"])))
+            if (string.IsNullOrEmpty(Extensions.ToStr(Request["Group"])))
             {
                 JScript.Alert("无工单编号！");
                 JScript.GoHistory(-1);
@@ -40,23 +40,23 @@ public class ConsForm_CarouselSelf : Page, IRequiresSessionState
             int index;
             // Index must parse as an invariant-culture integer; for example "3" is accepted, while
             // "" or "3a" leads back.
-            if (!int.TryParse(Extensions.ToStr((object)Request["Index"]), NumberStyles.Integer, CultureInfo.InvariantCulture, out index))
+            if (!int.TryParse(Extensions.ToStr(Request["Index"]), NumberStyles.Integer, CultureInfo.InvariantCulture, out index))
             {
                 JScript.Alert("未获取该图片信息！");
                 JScript.GoHistory(-1);
                 return;
             }
-            if (string.IsNullOrEmpty(Extensions.ToStr((object)Request["CID"])))
+            if (string.IsNullOrEmpty(Extensions.ToStr(Request["CID"])))
             {
                 JScript.Alert("未获取该工地信息！");
                 JScript.GoHistory(-1);
                 return;
             }
-            Group = Extensions.ToStr((object)Request["Group"]);
+            Group = Extensions.ToStr(Request["Group"]);
             // Index is re-serialised from the parsed int, so the rendered script receives only
             // digits and an optional sign.
             Index = index.ToString(CultureInfo.InvariantCulture);
-            CID = Extensions.ToStr((object)Request["CID"]);
+            CID = Extensions.ToStr(Request["CID"]);
             string html = ShowGroupSource(CID, Group);
             PicList.InnerHtml = html;
         }
