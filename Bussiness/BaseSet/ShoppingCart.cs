@@ -375,7 +375,6 @@ namespace Bussiness.BaseSet
             List<CartBaseItem> li = Cart.Itmes;
             if (li != null)
             {
-                string preCartNo = "";
                 int preqty = 0;
                 double presubTotalM = 0;
                 foreach (CartBaseItem ci in li)
@@ -387,7 +386,6 @@ namespace Bussiness.BaseSet
                     // they sit in the list.
                     if (dt.Select("CartNo='" + ci.CartNo + "'").Length == 0)
                     {
-                        preCartNo = ci.CartNo;
                         preqty = ci.Qty;
                         if (p.SalePrice != 0)
                         {
@@ -458,7 +456,6 @@ namespace Bussiness.BaseSet
                         dr["Price"] = Math.Round(p.Price, 2).ToString("0.00");
                     }
                     dt1.Rows.Add(dr);
-                    preCartNo = ci.CartNo;
                 }
                 dat.Tables.Add(dt);
                 dat.Tables.Add(dt1);
@@ -499,7 +496,6 @@ namespace Bussiness.BaseSet
             List<CartBaseItem> li = Cart.Itmes;
             if (li != null)
             {
-                string preCartNo = "";
                 int preqty = 0;
                 double presubTotalM = 0;
                 foreach (CartBaseItem ci in li)
@@ -509,9 +505,8 @@ namespace Bussiness.BaseSet
                         Product p = ci.Product;
                         ProductSku sk = ci.ProductSku;
                         DataRow dr = dt1.NewRow();
-                        if (preCartNo != ci.CartNo)
+                        if (dt.Select("CartNo='" + ci.CartNo + "'").Length == 0)
                         {
-                            preCartNo = ci.CartNo;
                             preqty = ci.Qty;
                             if (p.SalePrice != 0)
                             {
@@ -536,7 +531,9 @@ namespace Bussiness.BaseSet
                         }
                         else
                         {
-                            preqty = preqty + ci.Qty;
+                            DataRow[] cur = dt.Select("CartNo='" + ci.CartNo + "'");
+                            preqty = int.Parse(cur[0]["TrnQtyM"].ToString()) + ci.Qty;
+                            presubTotalM = double.Parse(cur[0]["SubTotalM"].ToString());
                             if (p.SalePrice != 0)
                             {
                                 presubTotalM = presubTotalM + (double)ci.Qty * p.SalePrice;
@@ -576,7 +573,6 @@ namespace Bussiness.BaseSet
                         }
                         dr["SellType"] = p.SellType;
                         dt1.Rows.Add(dr);
-                        preCartNo = ci.CartNo;
                     }
                 }
                 dat.Tables.Add(dt);
