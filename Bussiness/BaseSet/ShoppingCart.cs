@@ -412,9 +412,11 @@ namespace Bussiness.BaseSet
                     }
                     else
                     {
-                        DataRow[] cur = dt.Select("CartNo='" + ci.CartNo + "'");
-                        preqty = int.Parse(cur[0]["TrnQtyM"].ToString()) + ci.Qty;
-                        presubTotalM = double.Parse(cur[0]["SubTotalM"].ToString());
+                        // CartNo is inserted into the filter unescaped, so a quote in a CartNo
+                        // breaks the Select expression.
+                        DataRow[] drs = dt.Select("CartNo='" + ci.CartNo + "'");
+                        preqty = int.Parse(drs[0]["TrnQtyM"].ToString()) + ci.Qty;
+                        presubTotalM = double.Parse(drs[0]["SubTotalM"].ToString());
                         if (p.SalePrice != 0)
                         {
                             presubTotalM = presubTotalM + (double)ci.Qty * p.SalePrice;
@@ -423,9 +425,6 @@ namespace Bussiness.BaseSet
                         {
                             presubTotalM = presubTotalM + (double)ci.Qty * p.Price;
                         }
-                        // CartNo is inserted into the filter unescaped, so a quote in a CartNo
-                        // breaks the Select expression.
-                        DataRow[] drs = dt.Select("CartNo='" + ci.CartNo + "'");
                         if (drs.Length != 0)
                         {
                             drs[0]["TrnQtyM"] = preqty;
@@ -531,9 +530,9 @@ namespace Bussiness.BaseSet
                         }
                         else
                         {
-                            DataRow[] cur = dt.Select("CartNo='" + ci.CartNo + "'");
-                            preqty = int.Parse(cur[0]["TrnQtyM"].ToString()) + ci.Qty;
-                            presubTotalM = double.Parse(cur[0]["SubTotalM"].ToString());
+                            DataRow[] drs = dt.Select("CartNo='" + ci.CartNo + "'");
+                            preqty = int.Parse(drs[0]["TrnQtyM"].ToString()) + ci.Qty;
+                            presubTotalM = double.Parse(drs[0]["SubTotalM"].ToString());
                             if (p.SalePrice != 0)
                             {
                                 presubTotalM = presubTotalM + (double)ci.Qty * p.SalePrice;
@@ -542,7 +541,6 @@ namespace Bussiness.BaseSet
                             {
                                 presubTotalM = presubTotalM + (double)ci.Qty * p.Price;
                             }
-                            DataRow[] drs = dt.Select("CartNo='" + ci.CartNo + "'");
                             if (drs.Length != 0)
                             {
                                 drs[0]["TrnQtyM"] = preqty;
