@@ -45,7 +45,7 @@ public class UpdateChildAccount : System.Web.UI.Page
             JScript.AlertAndRedirect("未获取子账号信息", "AccountSettingV.aspx");
             return;
         }
-        DataSet ds1 =Bussiness.Public.Public.GetSQLDataSet("select * from basStaff  where StaffNo=" + staffId + " and SuperiorAccount=" + UserInfo.StaffNo);
+        DataSet ds1 = ChildAccount(staffId);
         if (ds1.Tables[0].Rows.Count == 0)
         {
             JScript.AlertAndRedirect("未获取子账号信息", "AccountSettingV.aspx"); 
@@ -57,6 +57,14 @@ public class UpdateChildAccount : System.Web.UI.Page
     }
 
     /// <summary>
+    /// The account staffId, when it is a child account of the signed-in account; no row otherwise.
+    /// </summary>
+    private static DataSet ChildAccount(long staffId)
+    {
+        return Bussiness.Public.Public.GetSQLDataSet("select * from basStaff  where StaffNo=" + staffId + " and SuperiorAccount=" + UserInfo.StaffNo);
+    }
+
+    /// <summary>
     /// 修改
     /// </summary>
     [System.Web.Services.WebMethod(EnableSession = true)]
@@ -64,7 +72,7 @@ public class UpdateChildAccount : System.Web.UI.Page
     {      
         long staffId;
         if (string.IsNullOrEmpty(UserInfo.StaffNo) || !long.TryParse(staffNo, out staffId)
-            || Bussiness.Public.Public.GetSQLDataSet("select * from basStaff  where StaffNo=" + staffId + " and SuperiorAccount=" + UserInfo.StaffNo).Tables[0].Rows.Count == 0)
+            || ChildAccount(staffId).Tables[0].Rows.Count == 0)
         {
             return "未获取子账号信息";
         }
