@@ -123,6 +123,14 @@ public class CompanyPano : System.Web.UI.Page
     [System.Web.Services.WebMethod(EnableSession = true)]
     public static string ShowGroupSource(string panoID)
     {
+        if (string.IsNullOrEmpty(UserInfo.StaffNo))
+        {
+            return "未登录";
+        }
+        if (!IsPathSegment(panoID))
+        {
+            return "文件名无效";
+        }
         var path = Utility.OssHelper.MapPath("userSource/" + UserInfo.StaffNo + "/" + panoID + "/");
         if (!Directory.Exists(path))
         {
@@ -232,7 +240,7 @@ public class CompanyPano : System.Web.UI.Page
                "</div ></div >" +
                "</div>" +
                "<img src='" + bg + "' style='position: absolute; margin: auto; top: 0; bottom: 0; left: 0; right: 0;" + "width:" + 120 + "px;" + "height:" + 120 + "px; " + "' />" +
-               "<div style='    position: absolute;top:80%;width:100%;text-align:center;font-family:Arial;color:#FFFFFF;font-size:10px;margin:2px 2px 2px 2px;overflow:hidden;text-overflow:ellipsis;white-space:nowrap; '>" + row["SceneTitle"] + "</div></div></div>";
+               "<div style='    position: absolute;top:80%;width:100%;text-align:center;font-family:Arial;color:#FFFFFF;font-size:10px;margin:2px 2px 2px 2px;overflow:hidden;text-overflow:ellipsis;white-space:nowrap; '>" + HttpUtility.HtmlEncode(row["SceneTitle"].ToString()) + "</div></div></div>";
 
 
             if (i == dt.Rows.Count - 1)
@@ -313,7 +321,7 @@ public class CompanyPano : System.Web.UI.Page
                 doc.Save(xmlPhysicalPath);
                 OssHelper.TryCommitPhysicalPath(xmlPhysicalPath);
             }
-            if (Bussiness.Public.Public.ExcuteSql("delete from imgInfoOfPanosProject where FileName like '" + SqlText(filename) + "%'") != "1")
+            if (Bussiness.Public.Public.ExcuteSql("delete from imgInfoOfPanosProject where FileName = '" + SqlText(fileName) + "' and projectID = '" + SqlText(panoID) + "' and staffNo = '" + SqlText(UserInfo.StaffNo) + "'") != "1")
             {
                 return "数据未能删除";
             }
@@ -637,6 +645,10 @@ public class CompanyPano : System.Web.UI.Page
         {
             return "未登录";
         }
+        if (!IsPathSegment(panoID))
+        {
+            return "文件名无效";
+        }
         if (ifCompany == "1")
         {
             Random ran = new Random();
@@ -793,19 +805,7 @@ public class CompanyPano : System.Web.UI.Page
             doc.Load(xmlPath);
             XmlNode sence = doc.SelectSingleNode("//scene[@name='scene_" + name + "']");
             XmlNode root = doc.SelectSingleNode("//krpano");
-            XmlElement newsence = doc.CreateElement("scene");
-            newsence.SetAttribute("panos_type", sence.Attributes["panos_type"].Value);
-            newsence.SetAttribute("onstart", "");
-            newsence.SetAttribute("lat", "");
-            newsence.SetAttribute("lng", "");
-            newsence.SetAttribute("heading", "");
-            newsence.SetAttribute("name", "scene_" + name);
-            newsence.SetAttribute("title", sence.Attributes["title"].Value);
-            newsence.SetAttribute("thumburl", "panos/" + name + ".tiles/thumb.jpg");
-
-            newsence.InnerXml = "<view hlookat=\"0.0\" vlookat=\"0.0\" fovtype=\"MFOV\" fov=\"120\" maxpixelzoom=\"2.0\" fovmin=\"70\" fovmax=\"140\" limitview=\"auto\" /> " +
-                "<preview url=\"panos/" + name + ".tiles/preview.jpg\" />" +
-                "<image prealign=\"0|0.0|0\"><cube url=\"panos/" + name + ".tiles/pano_%s.jpg\" /> </image>";
+            XmlNode newsence = sence;
 
             if (tag == "r")
             {

@@ -14,10 +14,6 @@ public partial class PanoGroup : System.Web.UI.Page
     {
         projectID = Request.QueryString["projectID"] + string.Empty;
 
-        if (Request.QueryString["showType"]!=null&&Request.QueryString["showType"] == "Edit")
-        {
-            div1.Style.Add("display", "none");
-        }
         if (!IsPostBack)
         {
             string GroupInfoss = Request.QueryString["GroupInfo"];
@@ -40,6 +36,10 @@ public partial class PanoGroup : System.Web.UI.Page
                 hiddenGroup.Value = "1";
                 showGroup("1");
             }
+        }
+        if (Request.QueryString["showType"]!=null&&Request.QueryString["showType"] == "Edit")
+        {
+            div1.Style.Add("display", "none");
         }
         ClassGroup cg = new ClassGroup();
         DataTable dt = cg.getCompanyIDByProjectID(projectID);

@@ -264,7 +264,7 @@ public class ConstructionSitePano : System.Web.UI.Page
                 "</div ></div >";
             tmp = tmp + "</div>";
             tmp = tmp + "<img src='" + showPic + "' style='position: absolute; margin: auto; top: 0; bottom: 0; left: 0; right: 0;width:120px;height:120px; ' />";
-            tmp = tmp + "<div style='    position: absolute;top:80%;width:100%;text-align:center;font-family:Arial;color:#FFFFFF;font-size:10px;margin:2px 2px 2px 2px;overflow:hidden;text-overflow:ellipsis;white-space:nowrap; '>" + dr["SceneTitle"] + "</div>";
+            tmp = tmp + "<div style='    position: absolute;top:80%;width:100%;text-align:center;font-family:Arial;color:#FFFFFF;font-size:10px;margin:2px 2px 2px 2px;overflow:hidden;text-overflow:ellipsis;white-space:nowrap; '>" + HttpUtility.HtmlEncode(dr["SceneTitle"].ToString()) + "</div>";
             tmp += "</div>"+"</div>";
 
             if (i == dt.Rows.Count - 1)
@@ -384,7 +384,7 @@ public class ConstructionSitePano : System.Web.UI.Page
          
 
             tmp = tmp + "<img src='" + showPic + "' style='position: absolute; margin: auto; top: 0; bottom: 0; left: 0; right: 0;width:120px;height:120px; ' />";
-            tmp = tmp + "<div style='    position: absolute;top:80%;width:100%;text-align:center;font-family:Arial;color:#FFFFFF;font-size:10px;margin:2px 2px 2px 2px;overflow:hidden;text-overflow:ellipsis;white-space:nowrap; '>" + dr["SceneTitle"] + "</div>";
+            tmp = tmp + "<div style='    position: absolute;top:80%;width:100%;text-align:center;font-family:Arial;color:#FFFFFF;font-size:10px;margin:2px 2px 2px 2px;overflow:hidden;text-overflow:ellipsis;white-space:nowrap; '>" + HttpUtility.HtmlEncode(dr["SceneTitle"].ToString()) + "</div>";
             tmp += "</div>"+"</div>";
 
             if (i == dt.Rows.Count - 1)
@@ -450,7 +450,11 @@ public class ConstructionSitePano : System.Web.UI.Page
             string xmlRel = panoPath + "vtour/tour.xml";
             string tilesRel = panoPath + "vtour/panos/" + picName + ".tiles/";
 
-
+            string deleted = DeleteImgFromConstructionSiteDb(fileName);
+            if (deleted != "1")
+            {
+                return deleted;
+            }
             OssHelper.TryDeleteObject(rawUrl);
 
             if (OssHelper.Enabled)
@@ -485,7 +489,7 @@ public class ConstructionSitePano : System.Web.UI.Page
                 OssHelper.TryCommitPhysicalPath(xmlFile);
             }
 
-            return DeleteImgFromConstructionSiteDb(fileName);
+            return deleted;
         }
         catch (Exception ex)
         {
@@ -983,19 +987,7 @@ public class ConstructionSitePano : System.Web.UI.Page
 
             XmlNode parentNode = xmlDoc.SelectSingleNode("//krpano");
 
-            XmlElement copy_node = xmlDoc.CreateElement("scene");
-
-            copy_node.SetAttribute("panos_type", xmlNode.Attributes["panos_type"].Value);
-            copy_node.SetAttribute("onstart", "");
-            copy_node.SetAttribute("lat", "");
-            copy_node.SetAttribute("lng", "");
-            copy_node.SetAttribute("heading", "");
-            copy_node.SetAttribute("name", "scene_" + picture_name);
-            copy_node.SetAttribute("title", xmlNode.Attributes["title"].Value);
-            copy_node.SetAttribute("thumburl", "panos/" + picture_name + ".tiles/thumb.jpg");
-            copy_node.InnerXml = "<view hlookat=\"0.0\" vlookat=\"0.0\" fovtype=\"MFOV\" fov=\"120\" maxpixelzoom=\"2.0\" fovmin=\"70\" fovmax=\"140\" limitview=\"auto\" /> " +
-                "<preview url=\"panos/" + picture_name + ".tiles/preview.jpg\" />" +
-                "<image prealign=\"0|0.0|0\"><cube url=\"panos/" + picture_name + ".tiles/pano_%s.jpg\" /> </image>";
+            XmlNode copy_node = xmlNode;
 
             if (tag == "r")
             {

@@ -5,7 +5,7 @@ using System.Data;
 using Bussiness.Public;
 using Utility;
 
-public class MyConstructionSiteSaveHandler : IHttpHandler
+public class MyConstructionSiteSaveHandler : IHttpHandler, IRequiresSessionState
 {
     public void ProcessRequest(HttpContext context)
     {
@@ -277,7 +277,7 @@ public class MyConstructionSiteSaveHandler : IHttpHandler
         string BrowsePasswords = context.Request.Form["BrowsePasswords"].ToString();
         string RollingCaptionsText = context.Request.Form["RollingCaptionsText"].ToString();
         string ID = context.Request.Form["ID"].ToString();
-        string result = Public.ExcuteSql("Update MyConstructionSite set IFgyroscope='" + SqlText(IFgyroscope) + "',IFVRcomponents='" + SqlText(IFVRcomponents) + "',IFmessage='" + SqlText(IFmessage) + "',IFshare='" + SqlText(IFshare) + "',IFFabulous='" + SqlText(IFFabulous) + "',IFHuxing='" + SqlText(IFHuxing) + "',IFAsteroid='" + SqlText(IFAsteroid) + "',IFPopularity='" + SqlText(IFPopularity) + "',IFBrowsePasswords='" + SqlText(IFBrowsePasswords) + "',IFRollingCaptions='" + SqlText(IFRollingCaptions) + "',IFProjectRotation='" + SqlText(IFProjectRotation) + "',FirstScene='" + SqlText(FirstScene) + "',SkinFormwork='" + SqlText(SkinFormwork) + "',OfficialWebAddress='" + SqlText(OfficialWebAddress) + "',BrowsePasswords='" + SqlText(BrowsePasswords) + "',RollingCaptionsText='" + SqlText(RollingCaptionsText) + "'  where ID='" + SqlText(ID) + "'");
+        string result = Public.ExcuteSql("Update MyConstructionSite set IFgyroscope='" + SqlText(IFgyroscope) + "',IFVRcomponents='" + SqlText(IFVRcomponents) + "',IFmessage='" + SqlText(IFmessage) + "',IFshare='" + SqlText(IFshare) + "',IFFabulous='" + SqlText(IFFabulous) + "',IFHuxing='" + SqlText(IFHuxing) + "',IFAsteroid='" + SqlText(IFAsteroid) + "',IFPopularity='" + SqlText(IFPopularity) + "',IFBrowsePasswords='" + SqlText(IFBrowsePasswords) + "',IFRollingCaptions='" + SqlText(IFRollingCaptions) + "',IFProjectRotation='" + SqlText(IFProjectRotation) + "',FirstScene='" + SqlText(FirstScene) + "',SkinFormwork='" + SqlText(SkinFormwork) + "',OfficialWebAddress='" + SqlText(OfficialWebAddress) + "',BrowsePasswords='" + SqlText(BrowsePasswords) + "',RollingCaptionsText='" + SqlText(RollingCaptionsText) + "'  where ID='" + SqlText(ID) + "' and StaffNo in (select StaffNo from basStaff where StaffNo='" + SqlText(UserInfo.StaffNo) + "' or SuperiorAccount='" + SqlText(UserInfo.StaffNo) + "')");
         return result;
     }
 

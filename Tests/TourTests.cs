@@ -108,7 +108,7 @@ namespace Tests
             var user = Account.Create();
             using (var site = SiteClient.As(user))
             {
-                string a = Name(), b = Name(), folder; int[] ids;
+                string a = Name(), b = a + "b", folder; int[] ids;
                 int id = Company(site, user, out folder, out ids, a, b);
                 Assert.Equal("1", Call(site, "CompanyPano.aspx", "RemoveKr", new { fileName = a + ".jpg", group = "1", panoID = id.ToString(), imgPath = folder + a + ".jpg" }));
                 Assert.False(File.Exists(File_(folder, a + ".jpg")));
@@ -148,14 +148,35 @@ namespace Tests
             {
                 string a = Name(), b = Name(), folder; int[] ids;
                 int id = Company(site, user, out folder, out ids, a, b);
+                AddHotspot(folder, a);
                 Assert.Equal("1", Call(site, "CompanyPano.aspx", "Displace", new { imgID = ids[0].ToString(), tag = "r" }));
                 Assert.Equal(new[] { b, a }, SceneOrder(folder));
+                Assert.NotNull(Scene(Tour(folder), a).Element("hotspot"));
                 Assert.Equal(2, Db.Scalar("select orderNo from imgInfoOfPanosProject where ID = @p0", ids[0]));
                 Assert.Contains(">客餐厅 </button>", site.Get("ImgTitleAdd.aspx"));
-                Assert.Equal("1", Call(site, "CompanyPano.aspx", "ImgTitleUpdate", new { imgID = ids[1].ToString(), title = "客厅" }));
-                Assert.Equal("客厅", (string)Scene(Tour(folder), b).Attribute("title"));
-                Assert.Equal("客厅", Db.Scalar("select SceneTitle from imgInfoOfPanosProject where ID = @p0", ids[1]));
+                Assert.Equal("1", Call(site, "CompanyPano.aspx", "ImgTitleUpdate", new { imgID = ids[1].ToString(), title = "客厅&餐厅" }));
+                Assert.Equal("客厅&餐厅", (string)Scene(Tour(folder), b).Attribute("title"));
+                Assert.Equal("客厅&餐厅", Db.Scalar("select SceneTitle from imgInfoOfPanosProject where ID = @p0", ids[1]));
+                Assert.Contains(">客厅&amp;餐厅</div>", Call(site, "CompanyPano.aspx", "ShowGroupSource", new { panoID = id.ToString() }));
             }
+        }
+
+        /// <summary>保存设置 as the page's script posts it to the handler.</summary>
+        static Dictionary<string, string> VrSettings(int id)
+        {
+            var form = new[] { "IFgyroscope", "IFVRcomponents", "IFmessage", "IFshare", "IFFabulous", "IFHuxing", "IFAsteroid", "IFPopularity", "IFBrowsePasswords", "IFRollingCaptions", "IFProjectRotation" }
+                .ToDictionary(k => k, k => k == "IFRollingCaptions" ? "1" : "0");
+            form["FirstScene"] = "3"; form["SkinFormwork"] = "简洁皮肤"; form["OfficialWebAddress"] = "http://example.test";
+            form["BrowsePasswords"] = "8888"; form["RollingCaptionsText"] = "欢迎'参观'"; form["ID"] = id.ToString();
+            return form;
+        }
+
+        /// <summary>A hotspot added to the scene in the tour editor.</summary>
+        static void AddHotspot(string folder, string scene)
+        {
+            var tour = Tour(folder);
+            Scene(tour, scene).Add(new XElement("hotspot", new XAttribute("name", "spot1"), new XAttribute("ath", "10")));
+            tour.Save(File_(folder, "vtour/tour.xml"));
         }
 
         [Fact]
@@ -173,12 +194,7 @@ namespace Tests
                 string list = Call(site, "ConstructionSitePano.aspx", "ShowGroupSource", new { projectID = id.ToString() });
                 Assert.Contains("removeKr('0@" + user.StaffNo + "@" + id + "@" + a + ".jpg@" + folder + a + ".jpg')", list);
                 Assert.Contains("id='group6'", list);
-                // 保存设置 posts the form to the handler as the page's script does
-                var form = new[] { "IFgyroscope", "IFVRcomponents", "IFmessage", "IFshare", "IFFabulous", "IFHuxing", "IFAsteroid", "IFPopularity", "IFBrowsePasswords", "IFRollingCaptions", "IFProjectRotation" }
-                    .ToDictionary(k => k, k => k == "IFRollingCaptions" ? "1" : "0");
-                form["FirstScene"] = "3"; form["SkinFormwork"] = "简洁皮肤"; form["OfficialWebAddress"] = "http://example.test";
-                form["BrowsePasswords"] = "8888"; form["RollingCaptionsText"] = "欢迎'参观'"; form["ID"] = id.ToString();
-                Assert.Equal("1", site.PostForm("MyConstructionSiteSave.ashx?procName=SiteSaveaddVR", form));
+                Assert.Equal("1", site.PostForm("MyConstructionSiteSave.ashx?procName=SiteSaveaddVR", VrSettings(id)));
                 page = site.Get("ConstructionSitePano.aspx?ID=" + id);
                 Assert.Contains("<option selected=\"selected\" value=\"3\">油漆</option>", page);
                 Assert.Contains("<option selected=\"selected\" value=\"简洁皮肤\">", page);
@@ -198,10 +214,13 @@ namespace Tests
                 Assert.Equal("1", Call(site, "ConstructionSitePano.aspx", "RemoveKr", new { fileName = a + ".jpg", projectID = id.ToString(), staffNo = user.StaffNo.ToString(), imgPath = folder + a + ".jpg" }));
                 Assert.False(File.Exists(File_(folder, a + ".jpg")));
                 Assert.Equal(0L, Db.Scalar("select count(*) from imgInfoOfPanosProject where ID = @p0", ids[0]));
+                AddHotspot(folder, c);
                 Assert.Equal("1", Call(site, "ConstructionSitePano.aspx", "Displace", new { imgID = ids[2].ToString(), tag = "l" }));
                 Assert.Equal(new[] { c, b }, SceneOrder(folder));
-                Assert.Equal("1", Call(site, "ConstructionSitePano.aspx", "ImgTitleUpdate", new { imgID = ids[2].ToString(), title = "厨房" }));
-                Assert.Equal("厨房", (string)Scene(Tour(folder), c).Attribute("title"));
+                Assert.NotNull(Scene(Tour(folder), c).Element("hotspot"));
+                Assert.Equal("1", Call(site, "ConstructionSitePano.aspx", "ImgTitleUpdate", new { imgID = ids[2].ToString(), title = "厨房&餐厅" }));
+                Assert.Equal("厨房&餐厅", (string)Scene(Tour(folder), c).Attribute("title"));
+                Assert.Contains(">厨房&amp;餐厅</div>", Call(site, "ConstructionSitePano.aspx", "ShowGroupSource", new { projectID = id.ToString() }));
             }
         }
 
@@ -382,10 +401,12 @@ namespace Tests
                 Assert.Contains("项目编号有误", site.Get("PanoGroup_GD.aspx?ID=" + id));
                 Assert.Contains("项目编号有误", site.Get("HuxingAdd.aspx?projectID=" + id));
                 Assert.Contains("项目编号参数有误", site.Get("tour_editor.aspx?ID=" + id));
+                Assert.Equal("0", site.PostForm("MyConstructionSiteSave.ashx?procName=SiteSaveaddVR", VrSettings(id)));
             }
             Assert.True(File.Exists(File_(folder, a + ".jpg")));
             Assert.Equal(new[] { a }, SceneOrder(folder));
             Assert.Equal(0, Col("IFAsteroid", id));
+            Assert.Equal(DBNull.Value, Col("BrowsePasswords", id));
             Assert.Equal("T" + a, Db.Scalar("select SceneTitle from imgInfoOfPanosProject where ID = @p0", ids[0]));
         }
 
@@ -400,7 +421,10 @@ namespace Tests
                 Assert.Equal("不匹配的素材编号", Call(site, "ConstructionSitePano.aspx", "ImgTitleUpdate", new { imgID = "0", title = "x" }));
                 Assert.Equal("该位置无法左移或者右移!", Call(site, "ConstructionSitePano.aspx", "Displace", new { imgID = "0", tag = "l" }));
                 Assert.Equal("该位置无法左移或者右移!", Call(site, "ConstructionSitePano.aspx", "Displace", new { imgID = ids[0].ToString(), tag = "l" }));
-                Assert.Equal("不具备删除此素材权限!", Call(site, "ConstructionSitePano.aspx", "RemoveKr", new { fileName = Name() + ".jpg", projectID = id.ToString(), staffNo = user.StaffNo.ToString(), imgPath = "" }));
+                string unlisted = Name() + ".jpg";
+                File.WriteAllBytes(File_(folder, unlisted), Png);
+                Assert.Equal("不具备删除此素材权限!", Call(site, "ConstructionSitePano.aspx", "RemoveKr", new { fileName = unlisted, projectID = id.ToString(), staffNo = user.StaffNo.ToString(), imgPath = "" }));
+                Assert.True(File.Exists(File_(folder, unlisted)));
                 int company = Company(site, user, out folder, out ids);
                 Assert.Equal("数据未能删除", Call(site, "CompanyPano.aspx", "RemoveKr", new { fileName = Name() + ".jpg", group = "1", panoID = company.ToString(), imgPath = "" }));
             }
@@ -414,6 +438,7 @@ namespace Tests
                 foreach (var page in new[] { "CompanyPano.aspx", "ConstructionSitePano.aspx?ID=1", "PanoGroup.aspx?projectID=1", "PanoGroup_GD.aspx?ID=1", "PanoBGM.aspx?projectID=1", "tour_editor.aspx?ID=1" })
                     Assert.Contains("请先登录", site.Get(page));
                 Assert.Equal("未登录", Call(site, "CompanyPano.aspx", "RemoveKr", new { fileName = "a.jpg", group = "1", panoID = "1", imgPath = "" }));
+                Assert.Equal("未登录", Call(site, "CompanyPano.aspx", "ShowGroupSource", new { panoID = "1" }));
                 Assert.Equal("未登录", Call(site, "ConstructionSitePano.aspx", "OperateAttribute", new { panoID = "1", attribute = "share", ifCompany = "0", state = "1" }));
                 Assert.Equal("未登录", Call(site, "PanoBGMS.aspx", "SaveBGM", new { panoID = "1", BgmID = "1", state = "1", bgm = "" }));
             }

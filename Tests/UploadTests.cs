@@ -101,6 +101,9 @@ namespace Tests
         {
             var user = Account.Create(1);
             int project = Project(user, 1, "公司前台", "办公区", "样板间");
+            string tour = "userSource/" + user.StaffNo + "/" + project + "/vtour/tour.xml";
+            Directory.CreateDirectory(Path.GetDirectoryName(SitePath(tour)));
+            File.WriteAllText(SitePath(tour), "<krpano><scene name=\"scene_hall\" title=\"前台\" thumburl=\"panos/hall.tiles/thumb.jpg\"><image/></scene></krpano>");
             using (var site = SiteClient.As(user))
             {
                 string page = site.Get("uploadFile_company.aspx?Group=2");
@@ -112,6 +115,7 @@ namespace Tests
             string file = (string)Db.Scalar("select FileName from imgInfoOfPanosProject where projectID = @p0 and projectGroup = 2 and SceneTitle = '办公区1'", project);
             Assert.True(File.Exists(SitePath("userSource/" + user.StaffNo + "/" + project + "/" + file)));
             AssertStoppedAtLicence(file);
+            Assert.Contains("scene_hall", File.ReadAllText(SitePath(tour)));
         }
 
         [Fact]
@@ -160,6 +164,7 @@ namespace Tests
             Assert.True(File.Exists(SitePath(dir + file)));
             AssertStoppedAtLicence("QueuePanoReplace old=old.jpg file=" + SitePath(dir + file));
             Assert.False(File.Exists(SitePath(dir + "old.jpg")));
+            Assert.Contains("scene_old", File.ReadAllText(SitePath(dir + "vtour/tour.xml")));
         }
 
         [Fact]

@@ -169,6 +169,8 @@ namespace Tests
                 Assert.Contains("alert('施工报单编号有误！')", other.Get("ConsForm/uploadFile_Piping.aspx?ID=" + cid));
                 Assert.Equal("0", (string)other.PageMethod("ConsForm/PipingDiagram.aspx", "ShowGroupSource", new { CID = cid.ToString() }));
                 Assert.Equal("不具备删除此素材权限!", (string)other.PageMethod("ConsForm/PipingDiagram.aspx", "RemoveP", new { id }));
+                var upload = new Dictionary<string, string> { { "TP", "pp" }, { "projectID", cid.ToString() }, { "groupGD", "1" } };
+                Assert.Contains("项目参数有误", other.PostFile("js/webuploader/fileupload.ashx", upload, "file", "a.png", Png, "image/png"));
             }
             using (var site = new SiteClient())
             {
@@ -192,6 +194,10 @@ namespace Tests
                 int cid = Convert.ToInt32(Db.Scalar("select CID from zfbConsM where DocNo = @p0", docNo));
                 Assert.Equal("userSource_GLT/" + owner.StaffNo + "/" + cid + "/", Db.Scalar("select ProjectPath from zfbConsM where CID = @p0", cid));
                 Assert.Equal("厨房 & <卫生间>", Db.Scalar("select Memo from zfbConsM where CID = @p0", cid));
+                var edit = Form(docNo, "王宅水路");
+                edit["txtMemo"] = "厨房";
+                Assert.Contains("alert('保存成功')", site.PostBack("ConsForm/SGBD.aspx?CID=" + cid, edit));
+                Assert.Equal("厨房", Db.Scalar("select Memo from zfbConsM where CID = @p0", cid));
 
                 Assert.Contains("value=\"王宅水路\"", site.Get("ConsForm/SGBDDetails.aspx?ID=" + cid));
                 Assert.Contains("alert('修改成功')", site.PostBack("ConsForm/SGBDDetails.aspx?ID=" + cid, Form(docNo, "王宅水路改")));

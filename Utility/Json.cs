@@ -91,9 +91,7 @@ namespace Utility
         /// <returns></returns>
         public static JArray ToJArray(this string json)
         {
-            // Backslashes are doubled before parsing, so the input is read as holding raw
-            // backslashes. For example, ["C:\dir"] parses to the string C:\dir.
-            return json == null ? JArray.Parse("[]") : JArray.Parse(json.Replace("&nbsp;", "").Replace("\\", "\\\\"));
+            return json == null ? JArray.Parse("[]") : JArray.Parse(json.Replace("&nbsp;", ""));
         }
     }
 }

@@ -688,8 +688,6 @@ namespace Utility
                 {
                     Directory.CreateDirectory(dir);
                 }
-                // A failed download can leave a partial file at workPath, which later calls would
-                // then find and reuse.
                 GetClient().DownloadObject(key, workPath);
                 return workPath;
             }
@@ -1208,9 +1206,17 @@ namespace Utility
                     {
                         Directory.CreateDirectory(dir);
                     }
-                    using (FileStream fs = File.Create(localPath))
+                    try
                     {
-                        stream.CopyTo(fs);
+                        using (FileStream fs = File.Create(localPath))
+                        {
+                            stream.CopyTo(fs);
+                        }
+                    }
+                    catch
+                    {
+                        File.Delete(localPath);
+                        throw;
                     }
                 }
             }

@@ -316,15 +316,15 @@ namespace Utility
                 value = System.Text.RegularExpressions.Regex.Replace(value, "%", string.Empty);
                 value = System.Text.RegularExpressions.Regex.Replace(value, "1=1", string.Empty);
                 value = System.Text.RegularExpressions.Regex.Replace(value, "1==1", string.Empty);
-                value = System.Text.RegularExpressions.Regex.Replace(value.ToLower(), "truncate", string.Empty);
-                value = System.Text.RegularExpressions.Regex.Replace(value.ToLower(), "delete", string.Empty);
-                value = System.Text.RegularExpressions.Regex.Replace(value.ToLower(), "drop", string.Empty);
-                value = System.Text.RegularExpressions.Regex.Replace(value.ToLower(), "xp_cmdshell", string.Empty);
-                value = System.Text.RegularExpressions.Regex.Replace(value.ToLower(), "exec", string.Empty);
-                value = System.Text.RegularExpressions.Regex.Replace(value.ToLower(), "update", string.Empty);
-                value = System.Text.RegularExpressions.Regex.Replace(value.ToLower(), "net", string.Empty);
-                value = System.Text.RegularExpressions.Regex.Replace(value.ToLower(), "insert", string.Empty);
-                value = System.Text.RegularExpressions.Regex.Replace(value.ToLower(), "or", string.Empty);
+                value = System.Text.RegularExpressions.Regex.Replace(value, @"\btruncate\b", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                value = System.Text.RegularExpressions.Regex.Replace(value, @"\bdelete\b", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                value = System.Text.RegularExpressions.Regex.Replace(value, @"\bdrop\b", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                value = System.Text.RegularExpressions.Regex.Replace(value, @"\bxp_cmdshell\b", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                value = System.Text.RegularExpressions.Regex.Replace(value, @"\bexec\b", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                value = System.Text.RegularExpressions.Regex.Replace(value, @"\bupdate\b", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                value = System.Text.RegularExpressions.Regex.Replace(value, @"\bnet\b", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                value = System.Text.RegularExpressions.Regex.Replace(value, @"\binsert\b", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                value = System.Text.RegularExpressions.Regex.Replace(value, @"\bor\b", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 } while (value != before);
 
                 return value;

@@ -37,7 +37,11 @@ namespace Bussiness.Alipay
         {
 
             //处理重复提交问题
-            Alipay.SeleSet.VerifyOrderSave(cusID,outTradeNo);
+            string saved = Alipay.SeleSet.VerifyOrderSave(cusID,outTradeNo);
+            if (saved != "1")
+            {
+                return saved;
+            }
             //判断是否启用二维码
             if (ConfigurationManager.AppSettings["payScene"].ToString().Trim() == "Native") {
                 // In "Native" mode every request charges 0.01 whatever totalFee was passed. The

@@ -109,8 +109,8 @@ namespace Bussiness.Alipay
         public static string VerifyOrderSave(string strCusID, string strDocNo)
         {
             // The fixed "1" marks success because this procedure has no output parameter; any
-            // failure returns the exception message instead. AliRealPay.pay calls this before
-            // building the payment form.
+            // failure returns the exception message instead. AliRealPay.pay calls this first and
+            // builds no payment form when it fails.
             Database TestData = DatabaseFactory.CreateDatabase("BusinessDb");
             System.Data.Common.DbCommand dbCommand = TestData.GetStoredProcCommand("wahverifyOrderSave");
             TestData.AddInParameter(dbCommand, "chrCusID", DbType.String, strCusID);

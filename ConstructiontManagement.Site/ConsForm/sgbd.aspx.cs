@@ -101,6 +101,7 @@ public class SGBD : System.Web.UI.Page, System.Web.SessionState.IRequiresSession
 
         //创建数据元素
         XmlElement xe = XmlToSqlxml.AddAttibute(XmlToSqlxml.AddAttibute(XmlToSqlxml.AddAttibute(XmlToSqlxml.AddAttibute(XmlToSqlxml.AddAttibute(XmlToSqlxml.AddAttibute(XmlToSqlxml.AddAttibute(XmlToSqlxml.AddAttibute(XmlToSqlxml.AddAttibute(XmlToSqlxml.AddAttibute(XmlToSqlxml.AddAttibute(XmlToSqlxml.AddAttibute(m_xmldoc.CreateElement("datam"), "StaffNo", UserInfo.StaffNo.ToStr()), "Title", this.Title.Value.ToStr()), "StaffName", this.txtJXS.Value.ToStr()), "YZName", this.txtName.Value.ToStr()), "YZTel", this.txtTel.Value.ToStr()), "YZAddress", this.txtAddress.Value.ToStr()), "YZAddressD", this.txtAddressDetail.Value.ToStr()), "SGName", this.txtSGName.Value.ToStr()), "SGTel", this.txtSGTel.Value.ToStr()), "DocNo", this.txtDocNo.Value.ToStr()), "Memo", this.txtMemo.Value.ToStr()), "Flag", this.m_strCID == "" ? "1" : "2");
+        XmlToSqlxml.AddAttibute(xe, "CID", this.m_strCID);
 
 
         //添加到主节点

@@ -1027,8 +1027,9 @@ public class fileupload : IHttpHandler, System.Web.SessionState.IRequiresSession
                 {
                     conn = new SqlConnection(connectString);
                     conn.Open();
-                    SqlCommand cmdQuery = new SqlCommand("select ProjectPath from zfbConsM where CID=@CID", conn);
+                    SqlCommand cmdQuery = new SqlCommand("select ProjectPath from zfbConsM where CID=@CID and (StaffNo=@staffno or StaffNo in (select StaffNo from basStaff where SuperiorAccount=@staffno))", conn);
                     cmdQuery.Parameters.Add("@CID", SqlDbType.Int).Value = cidValue;
+                    cmdQuery.Parameters.Add("@staffno", SqlDbType.Int).Value = Convert.ToInt32(UserInfo.StaffNo);
                     SqlDataReader sdr = cmdQuery.ExecuteReader();
                     while (sdr.Read())
                     {
@@ -1040,6 +1041,11 @@ public class fileupload : IHttpHandler, System.Web.SessionState.IRequiresSession
                     }
 
                     sdr.Close();
+                    if (basePath == "")
+                    {
+                        HttpContext.Current.Response.Write("{\"errorMsg\" : \"项目参数有误\"}");
+                        return;
+                    }
                     fileName = getFileName(UserInfo.StaffNo) + new FileInfo(uploadFiles[0].FileName).Extension;
                     fullPath = Path.Combine(basePath.TrimEnd('\\'), fileName);
 
@@ -1285,8 +1291,14 @@ public class fileupload : IHttpHandler, System.Web.SessionState.IRequiresSession
 
         RequireValidTourXml(tourPath, "替换场景前");
         string preservedTour = PreserveTourXmlAside(tourPath);
-        RunKrpanoDroplet(newImgPath, true);
-        RestorePreservedTourXml(tourPath, preservedTour);
+        try
+        {
+            RunKrpanoDroplet(newImgPath, true);
+        }
+        finally
+        {
+            RestorePreservedTourXml(tourPath, preservedTour);
+        }
 
         RequireValidTourXml(tourPath, "替换场景");
         XmlDocument xmlDoc = new XmlDocument();
@@ -1369,9 +1381,15 @@ public class fileupload : IHttpHandler, System.Web.SessionState.IRequiresSession
             string preservedTour = null;
             if (tilesOnlyMode && File.Exists(tourPath))
                 preservedTour = PreserveTourXmlAside(tourPath);
-            RunKrpanoDroplet(filePath, tilesOnlyMode);
-            if (tilesOnlyMode)
-                RestorePreservedTourXml(tourPath, preservedTour);
+            try
+            {
+                RunKrpanoDroplet(filePath, tilesOnlyMode);
+            }
+            finally
+            {
+                if (tilesOnlyMode)
+                    RestorePreservedTourXml(tourPath, preservedTour);
+            }
 
             if (!tilesOnlyMode)
             {
