@@ -805,19 +805,18 @@ public class CompanyPano : System.Web.UI.Page
             doc.Load(xmlPath);
             XmlNode sence = doc.SelectSingleNode("//scene[@name='scene_" + name + "']");
             XmlNode root = doc.SelectSingleNode("//krpano");
-            XmlNode newsence = sence;
 
             if (tag == "r")
             {
                 XmlNode nextscene = sence.NextSibling;
                 root.RemoveChild(sence);
-                root.InsertAfter(newsence, nextscene);
+                root.InsertAfter(sence, nextscene);
             }
             else if (tag == "l")
             {
                 XmlNode prescene = sence.PreviousSibling;
                 root.RemoveChild(sence);
-                root.InsertBefore(newsence, prescene);
+                root.InsertBefore(sence, prescene);
             }
             doc.Save(xmlPath);
             Utility.OssHelper.CommitPhysicalPath(xmlPath);

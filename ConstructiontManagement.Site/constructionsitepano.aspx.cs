@@ -987,20 +987,18 @@ public class ConstructionSitePano : System.Web.UI.Page
 
             XmlNode parentNode = xmlDoc.SelectSingleNode("//krpano");
 
-            XmlNode copy_node = xmlNode;
-
             if (tag == "r")
             {
                 XmlNode after_xml = xmlNode.NextSibling;//获取下一个兄弟节点
                 parentNode.RemoveChild(xmlNode);
-                parentNode.InsertAfter(copy_node, after_xml);
+                parentNode.InsertAfter(xmlNode, after_xml);
 
             }
             else if (tag == "l")
             {
                 XmlNode before_xml = xmlNode.PreviousSibling;//获取上一个兄弟节点
                 parentNode.RemoveChild(xmlNode);
-                parentNode.InsertBefore(copy_node, before_xml);
+                parentNode.InsertBefore(xmlNode, before_xml);
             }
 
             xmlDoc.Save(xmlPath);

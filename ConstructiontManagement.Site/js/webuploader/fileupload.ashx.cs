@@ -1027,7 +1027,7 @@ public class fileupload : IHttpHandler, System.Web.SessionState.IRequiresSession
                 {
                     conn = new SqlConnection(connectString);
                     conn.Open();
-                    SqlCommand cmdQuery = new SqlCommand("select ProjectPath from zfbConsM where CID=@CID and (StaffNo=@staffno or StaffNo in (select StaffNo from basStaff where SuperiorAccount=@staffno))", conn);
+                    SqlCommand cmdQuery = new SqlCommand("select ProjectPath from zfbConsM where CID=@CID and StaffNo in (select StaffNo from basStaff where StaffNo=@staffno or SuperiorAccount=@staffno)", conn);
                     cmdQuery.Parameters.Add("@CID", SqlDbType.Int).Value = cidValue;
                     cmdQuery.Parameters.Add("@staffno", SqlDbType.Int).Value = Convert.ToInt32(UserInfo.StaffNo);
                     SqlDataReader sdr = cmdQuery.ExecuteReader();
