@@ -135,7 +135,7 @@ public class CompanyPano : System.Web.UI.Page
         if (!Directory.Exists(path))
         {
             Directory.CreateDirectory(path);
-            Bussiness.Public.Public.ExcuteSql("update MyConstructionSite set projectPath =' userSource/" + UserInfo.StaffNo + "/" + SqlText(panoID) + "/' where id ='" + SqlText(panoID) + "' and staffno =" + UserInfo.StaffNo + "");
+            Bussiness.Public.Public.ExcuteSql("update MyConstructionSite set projectPath ='userSource/" + UserInfo.StaffNo + "/" + SqlText(panoID) + "/' where id ='" + SqlText(panoID) + "' and staffno =" + UserInfo.StaffNo + "");
         }
         Database db = DatabaseFactory.CreateDatabase("BusinessDb");
         DbCommand cmd = db.GetStoredProcCommand("selectTypeof_imgInfoOfPanosProjectNew");

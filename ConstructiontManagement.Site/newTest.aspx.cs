@@ -84,8 +84,8 @@ public partial class newTest : System.Web.UI.Page
 
         HttpClientHelper.GetResponse(url);
 
-        string filename = "test.jpg";
-        // The file name is fixed, so every visitor overwrites the same image under the site root.
+        // Each account's code goes to a file of its own under the site root.
+        string filename = "test" + UserInfo.StaffNo + ".jpg";
         string path = Server.MapPath("~/") + "/" + filename;
 
         // The old image is deleted before the download so a stale code is not left behind.

@@ -87,6 +87,10 @@ namespace Tests
             var user = Account.Create();
             using (var site = SiteClient.As(user))
             {
+                site.Get("CompanyPano.aspx");
+                object first = Db.Scalar("select ID from MyConstructionSite where StaffNo = @p0 and projectType = 1", user.StaffNo);
+                Call(site, "CompanyPano.aspx", "ShowGroupSource", new { panoID = first.ToString() });
+                Assert.Equal("userSource/" + user.StaffNo + "/" + first + "/", Db.Scalar("select ProjectPath from MyConstructionSite where ID = @p0", first));
                 string a = Name(), b = Name(), folder; int[] ids;
                 int id = Company(site, user, out folder, out ids, a, b);
                 Assert.Equal(3L, Db.Scalar("select count(*) from ConstructionSiteGroupInfo where ConstructionSiteID = @p0", id));
